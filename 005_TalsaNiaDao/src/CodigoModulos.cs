@@ -1,0 +1,51 @@
+namespace TalsaNia.Dao {
+	/// <summary>
+	/// Configuración del software
+	/// </summary>
+	public enum CodigoModulos {
+        /// <summary>
+        /// Every value is set explicitly and the codes run from 100 to 133 without gaps, so each
+        /// name stays tied to its number even if members are reordered; renumbering a member would
+        /// change which permission area it checks.
+        /// </summary>
+        _100_PERMISOS_PRESUPUESTO = 100,
+        _101_PERMISOS_OPERACIONES = 101,
+        _102_PERMISOS_TEMPLATE = 102,
+        _103_PERMISOS_CLIENTE = 103,
+        _104_PERMISOS_AGENDA = 104,
+        _105_PERMISOS_USUARIO = 105,
+        _106_PERMISOS_CLIENTES = 106,
+        _107_PERMISOS_REPORTES = 107,
+		/// <summary>
+		/// Members from here on drop the numeric prefix in the name, but their values continue the
+		/// same sequence from 108.
+		/// </summary>
+		PERMISOS_OPERACIONES_AGENDA = 108,
+		PERMISOS_OPERACIONES_PRESUPUESTOS = 109,
+		PERMISOS_OPERACIONES_CARATULAS = 110,
+		PERMISOS_OPERACIONES_GESTION_DESPACHANTE = 111,
+		PERMISOS_OPERACIONES_OFICIALIZACION = 112,
+		PERMISOS_OPERACIONES_LIBRAMIENTO_MERCADERIA = 113,
+		PERMISOS_OPERACIONES_RESGUARDO_DOCUMENTAL = 114,
+		PERMISOS_OPERACIONES_SEGUIMIENTO = 115,
+		PERMISOS_OPERACIONES_DOCUMENTOS = 116,
+		PERMISOS_OPERACIONES_ESTADO_10 = 117,
+		PERMISOS_OPERACIONES_ESTADO_11 = 118,
+		PERMISOS_OPERACIONES_ESTADO_12 = 119,
+		PERMISOS_OPERACIONES_DJAI = 120,
+		PERMISOS_OPERACIONES_LNA = 121,
+		PERMISOS_OPERACIONES_CERTIFICADOS = 122,
+		PERMISOS_MOTIVOS_DEMORAS = 123,
+		PERMISOS_FACTURACION = 124,
+		PERMISOS_ESTADOSIC06 = 125,
+		PERMISOS_ESTADOSIDA4 = 126,
+		PERMISOS_SERVICIOS1 = 127,
+		PERMISOS_SERVICIOS2 = 128,
+		PERMISOS_SERVICIOS3 = 129,
+		PERMISOS_SERVICIOS4 = 130,
+		PERMISOS_SERVICIOS5 = 131,
+		PERMISOS_MOVIMIENTO_ESTADOS = 132,
+		PERMISOS_CONTENEDORES = 133
+	}
+
+}

@@ -1,0 +1,13 @@
+namespace TalsaNia.Dao.Helper
+{
+    /// <summary>
+    /// Permission helper for the module with id 106.
+    /// </summary>
+    public class HelperClientes : HelperPermisos
+    {
+        public override int getIdModulo()
+        {
+            return 106;
+        }
+    }
+}
