@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Privenex.Util.Log;
 using Privenex.Util;
-using Privenex.Util.Common;
 
 namespace Privenex.DAO.Contable
 {

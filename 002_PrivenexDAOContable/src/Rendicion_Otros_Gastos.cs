@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Privenex.Data;
-using Privenex.Util.Exceptions;
 using Privenex.Util.Log;
 
 namespace Privenex.DAO.Contable

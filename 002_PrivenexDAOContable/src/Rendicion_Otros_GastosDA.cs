@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
-using Privenex.Data;
-using Privenex.Util.Exceptions;
 using Privenex.Util.Log;
 
 namespace Privenex.DAO.Contable

@@ -9,8 +9,6 @@ using Privenex.DAO.Seguimiento.Entities;
 using Privenex.Util;
 using Privenex.Util.Log;
 using Privenex.Util.Crud;
-using Privenex.Util.Stirngs;
-using Privenex.Util.Anotaciones;
 
 namespace Privenex.DAO.Seguimiento
 {

@@ -1,5 +1,4 @@
 using Privenex.DAO.Seguimiento.Entities;
-using Privenex.Persistence.Entities;
 
 namespace Privenex.DAO.Seguimiento
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Privenex.Util;
 using Privenex.Util.Log;
 using Privenex.DAO.Seguimiento.Entities;
-using Privenex.Util.General;
 
 namespace Privenex.DAO.Seguimiento
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Privenex.AgentesRoles.BO;
 namespace Privenex.DAO.Seguimiento{
 public static class ClientesDA
 {

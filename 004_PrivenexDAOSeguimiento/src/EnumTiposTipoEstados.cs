@@ -21,4 +21,17 @@ namespace Privenex.DAO.Seguimiento
         ACTIVAS=3,
         FINALIZADAS=4
     }
+
+    /// <summary>
+    /// State of a tracked folder, as the SeguimientoEstado1 queries filter it.
+    /// </summary>
+    public enum EstadoSeguimiento
+    {
+        activa = 1,
+        finalizada = 2,
+        anuladaCliente = 3,
+        anuladaAduana = 4,
+        anuladaBanco = 5,
+        anuladasPago = 6
+    }
 }

@@ -1,4 +1,3 @@
-using Privenex.Entities;
 
 namespace Privenex.DAO.Seguimiento
 {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Privenex.Util.Log;
 using Privenex.Persistence.Connection;
-using TalsaNia.DAO;
 
 namespace Privenex.DAO.Seguimiento
 {

@@ -1,6 +1,5 @@
 using System;
 using Privenex.DAO.Seguimiento.Entities;
-using Privenex.Persistence.Entities;
 
 namespace Privenex.DAO.Seguimiento
 {

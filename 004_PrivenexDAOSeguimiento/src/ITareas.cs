@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using Privenex.DAO.Seguimiento.DA;
 using Privenex.Persistence.Connection;
-using Privenex.Persistence.RowMapper.Model;
 
 namespace Privenex.DAO.Seguimiento
 {

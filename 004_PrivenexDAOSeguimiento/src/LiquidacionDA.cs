@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Privenex.Util.Log;
-using Privenex.Dao;
 using System.Windows.Forms;
 using Privenex.Util.Crud;
 using Privenex.Util;

@@ -9,7 +9,6 @@ using System.Data;
 
 using Privenex.DAO.Seguimiento;
 using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Bo;
 namespace Privenex.DAO.Seguimiento
 {
     /// <summary>

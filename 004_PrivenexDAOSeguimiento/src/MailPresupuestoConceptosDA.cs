@@ -4,10 +4,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Privenex.Util.Exceptions;
 using Privenex.Util.Log;
-using Privenex.Util.DataAccess;
-using Privenex.Util.ORM;
 
 namespace Privenex.DAO.Seguimiento
 {

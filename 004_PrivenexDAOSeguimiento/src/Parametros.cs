@@ -1,7 +1,5 @@
 using Privenex.Util;
 using Privenex.Persistence;
-using TalsaNia.DAO.criterios;
-using Privenex.DAO.Seguimiento.criterios;
 using log4net;
 
 namespace Privenex.DAO.Seguimiento

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Privenex.Util.Log;
 using System.Data.SqlClient;
 using Privenex.Util.Crud;
-using Privenex.Util.Exception;
 
 namespace Privenex.DAO.Seguimiento
 {

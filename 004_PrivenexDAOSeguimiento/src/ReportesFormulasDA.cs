@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Privenex.Util.Log;
 using Privenex.Util;
 using Privenex.Util.Crud;
-using Privenex.Util.Data;
 
 namespace Privenex.DAO.Seguimiento
 {

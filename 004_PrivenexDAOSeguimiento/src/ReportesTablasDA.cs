@@ -29,7 +29,7 @@ namespace Privenex.DAO.Seguimiento
             // This method does not catch its own errors. Failures such as no row, a closed
             // connection or SQL errors reach the caller, so SelectTablasDisponiblesSistema logs
             // and shows them.
-            SqlConnection cnn = new SqlConnection(Persistence.Configuracion.ConnectionString);
+            SqlConnection cnn = new SqlConnection(Configuracion.ConnectionString);
             try
             {
                 using (SqlCommand cmd = cnn.CreateCommand())
@@ -126,7 +126,7 @@ namespace Privenex.DAO.Seguimiento
         {
             try
             {
-                using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                using (SqlConnection cnn = Configuracion.Connection)
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cnn.Open();
@@ -175,7 +175,7 @@ namespace Privenex.DAO.Seguimiento
         {
             try
             {
-                using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                using (SqlConnection cnn = Configuracion.Connection)
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cnn.Open();
@@ -220,7 +220,7 @@ namespace Privenex.DAO.Seguimiento
                 SqlDataReader dr = null;
                 try
                 {
-                    using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                    using (SqlConnection cnn = Configuracion.Connection)
                     using (SqlCommand cmd = new SqlCommand())
                     {
                         cnn.Open();
@@ -300,7 +300,7 @@ namespace Privenex.DAO.Seguimiento
                 SqlDataReader dr = null;
                 try
                 {
-                    using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                    using (SqlConnection cnn = Configuracion.Connection)
                     using (SqlCommand cmd = new SqlCommand())
                     {
                         cnn.Open();
@@ -356,7 +356,7 @@ namespace Privenex.DAO.Seguimiento
                 SqlDataReader dr = null;
                 try
                 {
-                    using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                    using (SqlConnection cnn = Configuracion.Connection)
                     using (SqlCommand cmd = new SqlCommand())
                     {
                         cnn.Open();
@@ -429,7 +429,7 @@ namespace Privenex.DAO.Seguimiento
                 SqlDataReader dr = null;
                 try
                 {
-                    using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                    using (SqlConnection cnn = Configuracion.Connection)
                     using (SqlCommand cmd = new SqlCommand())
                     {
                         cnn.Open();
@@ -481,7 +481,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                using (SqlConnection cnn = Configuracion.Connection)
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cnn.Open();
@@ -548,7 +548,7 @@ namespace Privenex.DAO.Seguimiento
                 SqlDataReader dr = null;
                 try
                 {
-                    using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                    using (SqlConnection cnn = Configuracion.Connection)
                     using (SqlCommand cmd = new SqlCommand())
                     {
                         cnn.Open();
@@ -600,7 +600,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                using (SqlConnection cnn = Configuracion.Connection)
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cnn.Open();
@@ -665,7 +665,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                using (SqlConnection cnn = Configuracion.Connection)
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cnn.Open();
@@ -730,7 +730,7 @@ namespace Privenex.DAO.Seguimiento
         {
             try
             {
-                using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                using (SqlConnection cnn = Configuracion.Connection)
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cnn.Open();
@@ -767,7 +767,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                using (SqlConnection cnn = Configuracion.Connection)
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cnn.Open();
@@ -830,7 +830,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection cnn = Persistence.Configuracion.Connection)
+                using (SqlConnection cnn = Configuracion.Connection)
                 using (SqlCommand cmd = new SqlCommand())
                 {
                     cnn.Open();

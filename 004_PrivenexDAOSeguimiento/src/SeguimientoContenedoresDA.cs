@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Privenex.Util.Data.Connection;
 using Privenex.Util.Log;
 using System.Windows.Forms;
 

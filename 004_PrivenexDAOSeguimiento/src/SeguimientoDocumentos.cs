@@ -1,6 +1,4 @@
 using System;
-using Privenex.Persistence.Entidad;
-using Privenex.Persistence.Conexion;
 using Privenex.Util.Log;
 
 namespace Privenex.DAO.Seguimiento

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using Privenex.DAO.Configuracion;
-using TalsaNia.Application;
 using TalsaNia.Dao;
-using TalsaNia.Ioc;
 using Privenex.Util.Log;
-using TalsaNia.Constants;
 
 
 namespace  Privenex.DAO.Seguimiento{

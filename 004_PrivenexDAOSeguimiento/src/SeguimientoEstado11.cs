@@ -1,5 +1,4 @@
 using System;
-using TalsaNia.Entidad;
 using Privenex.Util;
 
 namespace Privenex.DAO.Seguimiento

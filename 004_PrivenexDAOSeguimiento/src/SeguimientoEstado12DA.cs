@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using Privenex.Util.Log;
 using System.Windows.Forms;
-using TalsaNia.DAO.Base.Entities;
 namespace Privenex.DAO.Seguimiento
 {
 	/// <summary>

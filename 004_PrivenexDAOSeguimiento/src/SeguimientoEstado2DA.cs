@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Privenex.Util.Log;
-using Privenex.DAO.Generica;
 using Privenex.Util.Crud;
 namespace Privenex.DAO.Seguimiento
 { 

@@ -1,6 +1,5 @@
 using System;
 using Privenex.Util;
-using Privenex.Util.Factories;
 using log4net;
 
 namespace Privenex.DAO.Seguimiento

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using Privenex.Entity.Seguimiento;
 using Privenex.Util.Log;
 using Privenex.Util.Crud;
-using Privenex.Util.Exception;
 namespace Privenex.DAO.Seguimiento
 {
 	public static  class SeguimientoEstado3DA

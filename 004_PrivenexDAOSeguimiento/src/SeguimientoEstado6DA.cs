@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using Privenex.Persistence.Dynamic;
 using System.Windows.Forms;
 using System.Data;
-using Privenex.DAO.Impo;
 using Privenex.DAO;
 using Privenex.Util;
-using Privenex.Impo;
 using Privenex.Util.Crud;
 using Privenex.Util.Log;
 

@@ -1,8 +1,6 @@
 using System;
-using Privenex.Util.Entities;
 using Privenex.Util.Crud;
 using Privenex.Util.Log;
-using Privenex.Util.Exceptions;
 
 namespace Privenex.DAO.Seguimiento 
 {

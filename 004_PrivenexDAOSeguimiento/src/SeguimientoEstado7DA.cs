@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Privenex.Util.DataBase;
 using Privenex.Persistence.Connection;
-using Privenex.Util.Util;
 using Privenex.Util.Log;
-using Privenex.Util.Excepcion;
 using Privenex.Util.Crud;
 using System.Windows.Forms;
 

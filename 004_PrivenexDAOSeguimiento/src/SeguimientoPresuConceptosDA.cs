@@ -1,8 +1,6 @@
 namespace Privenex.DAO.Seguimiento
 {
-    using Privenex.DTO;
     using Privenex.Util.Log;
-    using Privenex.Util.Utility;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 
-using Privenex.DAO.Util;
 
 namespace Privenex.DAO.Seguimiento
 {

@@ -5,8 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Privenex.Util.Crud;
 using Privenex.Util.Log;
-using Privenex.DAO.Servicio;
-using Privenex.DAO.Solicitud;
 
 namespace Privenex.DAO.Seguimiento
 {

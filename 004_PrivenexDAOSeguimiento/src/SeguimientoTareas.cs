@@ -1,5 +1,4 @@
 using System;
-using Privenex.Entities;
 
 namespace Privenex.DAO.Seguimiento
 {

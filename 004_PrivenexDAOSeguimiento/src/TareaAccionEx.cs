@@ -1,7 +1,5 @@
-using Privenex.Util.Exceptions;
 using Privenex.DAO.Seguimiento;
 using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Bo;
 namespace Privenex.DAO.Seguimiento
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Privenex.Util.Databse;
 using Privenex.Util.Log;
 
 namespace Privenex.DAO.Seguimiento

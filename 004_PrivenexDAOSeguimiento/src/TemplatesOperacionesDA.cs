@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Privenex.Util.Databse;
 using Privenex.Util;
 using Privenex.Util.Log;
 using Privenex.Util.Crud;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data;
 
 using Privenex.Util.Crud;
-using TalsaNia.Dao.BD;
 using Privenex.Util.Log;
 
 namespace Privenex.DAO.Seguimiento {

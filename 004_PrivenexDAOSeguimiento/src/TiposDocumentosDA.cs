@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Privenex.Util.Log;
 using Privenex.Util.Crud;
-using Privenex.Persistence.Connection.Providers;
 using Privenex.Persistence.Connection;
 
 namespace Privenex.DAO.Seguimiento {

@@ -4,7 +4,6 @@ using Privenex.Util.Log ;
 
 using System.Data;
 using System.Data.SqlClient;
-using Privenex.Util.DB;
 
 using TalsaNia.Dao.Helper;
 

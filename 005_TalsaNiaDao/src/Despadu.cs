@@ -1,6 +1,5 @@
 namespace TalsaNia.Dao
 {
-    using Persistence;
 
     /// <summary>
     /// Customs agent record with an int Id, a CUIT and a name. The text fields start as null, not

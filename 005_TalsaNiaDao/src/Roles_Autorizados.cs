@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using TalsaNia.Dao.Helper;
 using Privenex.Util.Log;
 using System.Windows.Forms;
-using Privenex.Persistence.Dao;
 
 #endregion
 

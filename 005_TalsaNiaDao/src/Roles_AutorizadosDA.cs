@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Collections.Generic;
 using Privenex.Util.Crud;
-using Privenex.Persistence.Util;
 using TalsaNia.Dao.Helper;
 using Privenex.Util.Log;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using TalsaNia.Dao.Helper;
 using Privenex.Util.Log;
 using System.Windows.Forms;
-using Privenex.Persistence.Dao;
 using Privenex.Util.Crud;
 
 #endregion

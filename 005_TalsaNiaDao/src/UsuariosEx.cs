@@ -1,6 +1,5 @@
 namespace TalsaNia.Dao
 {
-    using Persistence;
     using System;
 
     /// <summary>

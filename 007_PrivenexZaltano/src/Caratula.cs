@@ -1,4 +1,3 @@
-using Privenex.Util.String;
 
 namespace Privenex.Zaltano
 {

@@ -2,7 +2,7 @@ using TalsaNia.Dao;
 using Privenex.DAO.Seguimiento;
 using Privenex.DAO.Seguimiento.Entities;
 
-using Privenex.DAO.Seguimiento.ParametrosDA;
+using static Privenex.DAO.Seguimiento.ParametrosDA;
 using Privenex.Util.Log;
 
 namespace Privenex.BO.Seguimiento

@@ -2,7 +2,7 @@ using System;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento.ParametrosDA;
+using static Privenex.DAO.Seguimiento.ParametrosDA;
 using System.Data;
 using Privenex.Util.Log;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using Privenex.DAO.Seguimiento.ParametrosDA;
+using static Privenex.DAO.Seguimiento.ParametrosDA;
 using Privenex.Util.Log;
 using System.Windows.Forms;
 

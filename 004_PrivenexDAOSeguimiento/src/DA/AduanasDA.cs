@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 
 ///REGION NameSpace Referenced
-using Privenex.Persistence.Connection.Providers;
 using Privenex.DAO.Seguimiento.Entities;
 using Privenex.Util.Crud;
 using Privenex.Util.Log;

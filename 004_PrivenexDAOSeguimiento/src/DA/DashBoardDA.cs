@@ -2,12 +2,8 @@ using System;
 using System.Data.SqlClient;
 using Privenex.DAO.Seguimiento.Entities;
 using Privenex.Util.Crud;
-using Privenex.Util.Util;
 using System.Data;
-using Privenex.Propiedades;
 using System.Windows.Forms;
-using Privenex.Alarmas.Entities;
-using Privenex.Alarmas;
 using Privenex.Persistence.Connection;
 
 //<summary>

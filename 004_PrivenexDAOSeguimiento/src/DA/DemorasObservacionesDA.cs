@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.SA;
 using Privenex.Util.Log;
-using Privenex.Util.General;
 using System.Data.SqlClient;
 using System.Data;
-using Privenex.Util.Paginado;
-using Privenex.DAO.Seguimiento.Util;
 
-using Impresion.Entities;
 
 using System.Windows.Forms;
 

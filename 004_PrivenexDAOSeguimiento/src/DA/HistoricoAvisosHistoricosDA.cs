@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Privenex.Util.Log;
 using Privenex.Util;
-using Privenex.Util.Config;
-using Privenex.Util.Resources;
 
 namespace Privenex.DAO.Seguimiento.DA
 {

@@ -48,7 +48,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 						return logsendmailtarea.ID;
 					}
 				} catch(Exception e) { 
-					this.setError(e, DaoBase._message);
+					this.setError(e, _message);
 				} finally {
 					closeConnection ();
 					closeCmd (sqlCommand);
@@ -77,7 +77,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 
 					return sqlCommand.ExecuteNonQuery();
 				} catch(Exception e) { 
-					this.setError(e, DaoBase._message);
+					this.setError(e, _message);
 				} finally {
 					closeConnection ();
 					closeCmd (sqlCommand);
@@ -136,7 +136,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 						return selectById(Convert.ToInt32(_id.Value));
 					}
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return null;
 			} finally {
 				closeConnection ();
@@ -171,7 +171,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				}
 				return list;
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				// The list may already hold rows read before the failure, so callers cannot tell a
 				// partial result from a complete one.
 				return list;
@@ -197,7 +197,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				}
 				return list;
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return list;
 			} finally {
 				closeConnection ();
@@ -218,7 +218,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				sqlCommand.Parameters.AddWithValue("@ID", id);
 				return sqlCommand.ExecuteNonQuery();
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return -1;
 			} finally {
 				closeConnection ();
@@ -237,7 +237,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 					sqlCommand.Parameters.AddWithValue("@ID", logsendmailtarea.ID);
 					return sqlCommand.ExecuteNonQuery();
 				} catch(Exception e) { 
-					this.setError(e, DaoBase._message);
+					this.setError(e, _message);
 					return -1;
 				} finally {
 					closeConnection ();
@@ -265,7 +265,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				
 				return null;
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return null;
 			} finally {
 				closeConnection ();
@@ -292,7 +292,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				
 				return false;
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return false;
 			} finally {
 				closeConnection ();

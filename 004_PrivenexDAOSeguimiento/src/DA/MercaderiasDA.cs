@@ -5,7 +5,6 @@ namespace Privenex.DAO.Seguimiento.DA
 	using System.Data.SqlClient;
 	using System.Collections.Generic;
 	
-	using Privenex.Util.Exceptions;
 	using Privenex.Persistence.Connection;
 	using Privenex.DAO.Seguimiento.Entities;
     

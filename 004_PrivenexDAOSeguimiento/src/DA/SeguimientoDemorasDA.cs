@@ -6,6 +6,7 @@ using TalsaNia.Dao;
 using Privenex.Persistence.Connection;
 using Privenex.Util.Crud;
 using Privenex.Util;
+using Log = Privenex.Util.Log;
 using Privenex.DAO.Seguimiento.Entities;
 
 namespace Privenex.DAO.Seguimiento.DA

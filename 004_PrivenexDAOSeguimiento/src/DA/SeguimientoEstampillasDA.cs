@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Privenex.Util.Crud;
-using Utilidades = Privenex.Persistence.Connection.Utilidades;
 using Privenex.Persistence.Connection;
 using Privenex.DAO.Seguimiento.Entities;
 using Privenex.Util.Log;

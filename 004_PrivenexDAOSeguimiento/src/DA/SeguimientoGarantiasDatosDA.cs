@@ -7,6 +7,7 @@ using Privenex.Persistence.Connection;
 using Privenex.DAO.Seguimiento.Entities;
 using Privenex.Util.Crud;
 using Privenex.Util;
+using Log = Privenex.Util.Log;
 
 namespace Privenex.DAO.Seguimiento.DA
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 
 using Privenex.Util;
+using TalsaNia.Dao.Helper;
 using Privenex.Util.Crud;
 using Privenex.DAO.Seguimiento.Entities;
 
@@ -21,7 +22,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // The same search text fills every text parameter. The integer fields get it only
                 // when it parses as an integer; otherwise @Id becomes 0 and the two intention ids
                 // become NULL.
-                if (Validation.isValidInteger(search))
+                if (HelperValidation.isValidInteguer(search))
                 {
                     cmd.Parameters.AddWithValue("@Id", search);
                 }
@@ -35,7 +36,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd.Parameters.AddWithValue("@DeclaracionACancelar", search);
                 // Text that is not numeric goes in as NULL here but as 0 for @Id. Keep both
                 // conventions in step with what the procedure expects.
-                if (Validation.isValidInteger(search))
+                if (HelperValidation.isValidInteguer(search))
                 {
                     cmd.Parameters.AddWithValue("@IntencionRoot", search);
                 }
@@ -43,7 +44,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 {
                     cmd.Parameters.AddWithValue("@IntencionRoot", DBNull.Value);
                 }
-                if (Validation.isValidInteger(search))
+                if (HelperValidation.isValidInteguer(search))
                 {
                     cmd.Parameters.AddWithValue("@IntencionPadre", search);
                 }

@@ -8,7 +8,6 @@ using Privenex.Util.Log;
 using Privenex.Util.Crud;
 
 using Privenex.DAO.Seguimiento.Entities;
-using TalsaNia.Dao.View;
 
 namespace Privenex.DAO.Seguimiento.DA
 {

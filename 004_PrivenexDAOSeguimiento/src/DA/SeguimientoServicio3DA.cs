@@ -4,10 +4,8 @@ using System.Data;
 using System.Collections.Generic;
 
 using Privenex.DAO.Seguimiento.Entities;
-using TalsaNia.DAO.GenericaDAO;
 using Privenex.Persistence.Connection;
 using Privenex.Util.Crud;
-using Privenex.Exceptions;
 using Privenex.Util.Log;
 
 namespace Privenex.DAO.Seguimiento.DA

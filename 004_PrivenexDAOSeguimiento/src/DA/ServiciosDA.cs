@@ -49,7 +49,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 						return servicios.ID;
 					}
 				} catch(Exception e) { 
-					this.setError(e, DaoBase._message);
+					this.setError(e, _message);
 				} finally {
 					closeConnection ();
 					closeCmd (sqlCommand);
@@ -77,7 +77,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 
 					return sqlCommand.ExecuteNonQuery();
 				} catch(Exception e) { 
-					this.setError(e, DaoBase._message);
+					this.setError(e, _message);
 				} finally {
 					closeConnection ();
 					closeCmd (sqlCommand);
@@ -139,7 +139,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 						return selectById(Convert.ToInt32(_id.Value));
 					}
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return null;
 			} finally {
 				closeConnection ();
@@ -173,7 +173,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				}
 				return list;
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				// On exception the rows read so far are returned, so a partial or empty list does
 				// not prove that the query succeeded.
 				return list;
@@ -199,7 +199,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				}
 				return list;
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return list;
 			} finally {
 				closeConnection ();
@@ -216,7 +216,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				sqlCommand.Parameters.AddWithValue("@ID", id);
 				return sqlCommand.ExecuteNonQuery();
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return -1;
 			} finally {
 				closeConnection ();
@@ -232,7 +232,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 					sqlCommand.Parameters.AddWithValue("@ID", servicios.ID);
 					return sqlCommand.ExecuteNonQuery();
 				} catch(Exception e) { 
-					this.setError(e, DaoBase._message);
+					this.setError(e, _message);
 					return -1;
 				} finally {
 					closeConnection ();
@@ -260,7 +260,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				
 				return null;
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return null;
 			} finally {
 				closeConnection ();
@@ -288,7 +288,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				
 				return false;
 			} catch(Exception e) { 
-				this.setError(e, DaoBase._message);
+				this.setError(e, _message);
 				return false;
 			} finally {
 				closeConnection ();

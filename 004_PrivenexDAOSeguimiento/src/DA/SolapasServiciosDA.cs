@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Privenex.DAO.Seguimiento.Entities;
 using Privenex.Util.Crud;
 using System.Data;
-using Privenex.Propiedades;
 using System.Windows.Forms;
 
 namespace Privenex.DAO.Seguimiento.DA

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 
 using Privenex.Util.Log;
-using Privenex.Util.Configuration;
 using Privenex.Util;
 using Privenex.Persistence.Connection;
 

@@ -27,7 +27,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 V_DatosTransferenciaSolicitud tDatosTransferenciaSolicitud = new V_DatosTransferenciaSolicitud();
                 try
                 {
-                    using (SqlConnection myConnection = Privenex.Persistence.Connection.Configuracion.Connection)
+                    using (SqlConnection myConnection = Privenex.DAO.Seguimiento.Configuracion.Connection)
                     using (SqlCommand myCommand = new SqlCommand())
                     {
                         myConnection.Open();
@@ -91,7 +91,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 SqlDataReader myReader = null;
                 try
                 {
-                    using (SqlConnection myConnection = Privenex.Persistence.Connection.Configuracion.Connection)
+                    using (SqlConnection myConnection = Privenex.DAO.Seguimiento.Configuracion.Connection)
                     using (SqlCommand myCommand = new SqlCommand())
                     {
                         myConnection.Open();
@@ -148,7 +148,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 SqlDataReader myReader = null;
                 try
                 {
-                    using (SqlConnection myConnection = Privenex.Persistence.Connection.Configuracion.Connection)
+                    using (SqlConnection myConnection = Privenex.DAO.Seguimiento.Configuracion.Connection)
                     using (SqlCommand myCommand = new SqlCommand())
                     {
                         myConnection.Open();

@@ -1,5 +1,4 @@
 using System;
-using Privenex.Persistence.Entities;
 
 namespace Privenex.DAO.Seguimiento.Entities
 {

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using Privenex.DAO.Seguimiento.Sql;
-using TalsaNia.Application;
 using TalsaNia.Dao;
-using TalsaNia.Ioc;
 using Privenex.Util.Log;
 
 namespace  Privenex.DAO.Seguimiento.Entities{

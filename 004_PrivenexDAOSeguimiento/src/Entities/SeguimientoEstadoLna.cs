@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Privenex.Util.Data.Connection;
 using Privenex.Util.Log;
 using Privenex.DAO.Seguimiento;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using TalsaNia.DAO;
 using Privenex.Persistence.Connection;
 using System.Data.SqlClient;
 using Privenex.Util.Log;

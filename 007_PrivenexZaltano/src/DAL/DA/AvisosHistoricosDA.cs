@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Privenex.Zaltano.DAL.Entities;
 using Privenex.Util.Crud;
-using Privenex.Persistence.Exception;
 using Privenex.Util.Log;
 namespace Privenex.Zaltano.DAL.DA
 {

@@ -3,7 +3,6 @@ using Privenex.Persistence.Connection;
 using System.Data;
 using System.Data.SqlClient;
 using Privenex.Zaltano.DAL.Entities;
-using Privenex.Util.Error;
 using Privenex.Util.Log;
 using Privenex.Util.Crud;
 using System.Collections.Generic;

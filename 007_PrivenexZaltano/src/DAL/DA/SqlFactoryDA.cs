@@ -1,7 +1,7 @@
 using System.Data.SqlClient;
 using Privenex.Persistence.Connection;
 using Privenex.Zaltano;
-using Privenex.DAO.Seguimiento.ParametrosDA;
+using static Privenex.DAO.Seguimiento.ParametrosDA;
 
 namespace Privenex.Zaltano.DAL.DA
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Privenex.Persistence.DataAccess;
 using Privenex.Util;
 using Privenex.Util.Log;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System;
-using Privenex.Persistence.Entities;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Privenex.Util.Log;

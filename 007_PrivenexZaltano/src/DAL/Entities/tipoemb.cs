@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using Privenex.Persistence.DataAccess;
 using Privenex.Util;
 using Privenex.Util.Log;
 
