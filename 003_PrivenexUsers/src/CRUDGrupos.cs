@@ -65,7 +65,7 @@ namespace Privenex.Users
         public void ABM()
         {
             frmListGrupos frm = new frmListGrupos();
-            frm.setFormParent(this, CRUD.ListForm);
+            frm.setFormParent(this, CRUD.SELECT_FROM_LIST_ONLY);
             // Blocks until the list closes, so results set through setRet or setIndex are in place
             // when ABM returns.
             frm.ShowDialog();

@@ -1,5 +1,4 @@
 using Privenex.Util.Crud;
-using Privenex.Util.Transaccional;
 using log4net;
 using Privenex.Users.Frm;
 
@@ -62,6 +61,7 @@ namespace Privenex.Users
         public void ABM()
         {
             frmListModulos f = new frmListModulos();
+            f.setParent(null, CRUD.DETAIL);
             f.ShowDialog();
         }
 

@@ -66,7 +66,7 @@ namespace Privenex.Users
             _index = -1;
             _index2 = -1;
 
-            new_frm.setFormParent(this, CRUD.ABM);
+            new_frm.setFormParent(this, CRUD.VIEW);
             // As an MDI child the list is modeless, so this returns before anything is chosen.
             new_frm.MdiParent = parent;
             new_frm.Show();
@@ -78,7 +78,7 @@ namespace Privenex.Users
             _index = -1;
             _index2 = -1;
 
-            new_frm.setFormParent(this, CRUD.ABM);
+            new_frm.setFormParent(this, CRUD.VIEW);
             // Blocks until the list closes, unlike the MDI overload.
             new_frm.ShowDialog();
         }

@@ -133,6 +133,50 @@ namespace Privenex.DAO.Seguimiento
         }
 
         /// <summary>
+        /// First row (lowest Id) whose Carpeta equals carpeta or whose VuestraReferencia equals
+        /// vuestraReferencia; null when nothing matches or the query fails.
+        /// </summary>
+        public static SeguimientoEstado1 SelectByCarpetaOVuestraReferencia(String carpeta, String vuestraReferencia)
+        {
+            SqlDataReader dr = null;
+            try
+            {
+                using (SqlConnection cnn = Configuracion.Connection)
+                {
+                    using (SqlCommand cmd = new SqlCommand())
+                    {
+                        cnn.Open();
+                        cmd.Connection = cnn;
+                        cmd.CommandType = CommandType.Text;
+                        cmd.CommandText = "SELECT SeguimientoEstado1.* FROM SeguimientoEstado1 where Carpeta = @Carpeta or VuestraReferencia = @VuestraReferencia ORDER BY Id";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
+                        cmd.Parameters.AddWithValue("@VuestraReferencia", vuestraReferencia);
+                        cmd.CommandTimeout = 90;
+                        dr = cmd.ExecuteReader();
+                        if (dr.Read())
+                        {
+                            return loadSeguimientoEstado1(dr);
+                        }
+                        return null;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MyLog.getLog().Error("Error:" + ex.Message);
+                MessageBox.Show(ex.Message, "SeguimientoEstado1DA->SelectByCarpetaOVuestraReferencia");
+                return null;
+            }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
+            }
+        }
+
+        /// <summary>
         /// Returns at most 20 rows, ordered from highest Id to lowest. On failure it returns the
         /// empty list created above it.
         /// </summary>

@@ -162,5 +162,15 @@ namespace Privenex.DAO.Seguimiento
             get { return _IdTipoDeCambio; }
             set { _IdTipoDeCambio = value; }
         }
+
+        private String _CategoriaConcepto = null;
+        /// <summary>
+        /// CategoriaConcepto ("A" general expenses, "B" other expenses; read by MailPresupuestoAdapter.getHtml7786_Taltenor)
+        /// </summary>
+        public String CategoriaConcepto
+        {
+            get { return _CategoriaConcepto; }
+            set { _CategoriaConcepto = value; }
+        }
     }
 }

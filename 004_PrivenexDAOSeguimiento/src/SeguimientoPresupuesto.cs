@@ -92,6 +92,7 @@ namespace Privenex.DAO.Seguimiento
 		private int _IdServicio = 0;
 		private String _IdSubRegimen = null;
 		private decimal _TipoDeCambio2 = 0M;
+		private int? _IdDatosTransferenciaSolicitud = null;
 
 		# endregion Campos
 		# region Properties
@@ -144,6 +145,7 @@ namespace Privenex.DAO.Seguimiento
 		public int IdServicio { get { return this._IdServicio; } set { this._IdServicio = value; } }
 		public String IdSubRegimen { get { return this._IdSubRegimen; } set { this._IdSubRegimen = value; } }
 		public decimal TipoDeCambio2 { get { return this._TipoDeCambio2; } set { this._TipoDeCambio2 = value; } }
+		public int? IdDatosTransferenciaSolicitud { get { return this._IdDatosTransferenciaSolicitud; } set { this._IdDatosTransferenciaSolicitud = value; } }
 
 		#endregion Properties
 	}

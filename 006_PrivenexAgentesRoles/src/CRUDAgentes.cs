@@ -137,8 +137,8 @@ namespace Privenex.AgentesRoles
             param.addParam("TipoAgente", 5);
             ListAgentesForm.setParameters(param);
 
-            // ABM mode opens the list for maintenance, and nothing is read back after it closes.
-            ListAgentesForm.setParent(this, CRUD.ABM);
+            // Edit mode opens the list for maintenance, and nothing is read back after it closes.
+            ListAgentesForm.setParent(this, CRUD.Edit);
 
             ListAgentesForm.ShowDialog();
 
@@ -158,7 +158,7 @@ namespace Privenex.AgentesRoles
             param.addParam("TipoAgente", 2);
             ListAgentesForm.setParameters(param);
 
-            ListAgentesForm.setParent(this, CRUD.ABM);
+            ListAgentesForm.setParent(this, CRUD.Edit);
 
             ListAgentesForm.ShowDialog();
 
@@ -174,7 +174,7 @@ namespace Privenex.AgentesRoles
             _index = 2;
             // The older list form takes its parent through setFormParent, which reads getID at
             // once, so _index must be set before this call.
-            ListAgentesForm.setFormParent(this, CRUD.ABM);
+            ListAgentesForm.setFormParent(this, CRUD.NONE);
 
             ListAgentesForm.ShowDialog();
 

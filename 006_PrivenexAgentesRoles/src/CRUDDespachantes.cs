@@ -81,24 +81,24 @@ namespace Privenex.AgentesRoles
             return o.selectById(id);
         }
         /// <summary>
-        /// Opens the broker list in Router mode for managing brokers. No result is read back.
+        /// Opens the broker list in OPEN mode for managing brokers. No result is read back.
         /// </summary>
         public void despachanteABM()
         {
             frmListDespadu o = new frmListDespadu();
-            o.setFormParent(this, CRUD.Router);
+            o.setFormParent(this, CRUD.OPEN);
             o.ShowDialog();
    
         }
 
         /// <summary>
-        /// Opens the list in Find mode and relies on it to set the cancel flag and the chosen id on
+        /// Opens the list in SELECT mode and relies on it to set the cancel flag and the chosen id on
         /// this router. Returns null when the pick was cancelled.
         /// </summary>
         public DespachanteBO seleccionarDespachante()
         {
             frmListDespadu o = new frmListDespadu();
-            o.setFormParent(this, CRUD.Find);
+            o.setFormParent(this, CRUD.SELECT);
             o.ShowDialog();
             if (getCancel() == false)
             {

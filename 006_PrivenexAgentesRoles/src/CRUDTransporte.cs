@@ -100,7 +100,7 @@ namespace Privenex.AgentesRoles
             // Index 2 is set before the form is attached, so the form's getID call already sees
             // it.
             _index = 2;
-            f.setFormParent(this, CRUD.EXCEPCION);
+            f.setFormParent(this, CRUD.ABM);
 
             f.ShowDialog();
         }

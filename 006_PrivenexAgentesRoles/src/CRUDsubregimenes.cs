@@ -61,13 +61,13 @@ namespace Privenex.AgentesRoles
 
 
         /// <summary>
-        /// SELECT mode allows several choices; the ones already chosen are sent under the key
+        /// LISTAR mode allows several choices; the ones already chosen are sent under the key
         /// "listSubRegimenSeleccionados" so the form can start with them.
         /// </summary>
         public List<subregimen> seleccionarListaSubRegimern(List<String> listSubRegimenSeleccionados)
         {
             Frm.frmListsubregimen frmsubregimen = new Frm.frmListsubregimen();
-            frmsubregimen.setParent(this, CRUD.SELECT);
+            frmsubregimen.setParent(this, CRUD.LISTAR);
             Parameters paramet = new Parameters();
             paramet.addParam("listSubRegimenSeleccionados", listSubRegimenSeleccionados);
             frmsubregimen.setParameters(paramet);
@@ -77,7 +77,7 @@ namespace Privenex.AgentesRoles
             List<subregimen> list = null;
             if (!frmsubregimen.isCancel())
             {
-                // Assumes the form stored a List of subregimen in SELECT mode.
+                // Assumes the form stored a List of subregimen in LISTAR mode.
                 list = (List<subregimen>)_selectedObject;
             }
             return list;

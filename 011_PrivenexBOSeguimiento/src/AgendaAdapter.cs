@@ -45,7 +45,7 @@ namespace Privenex.BO.Seguimiento
                _tareaTipo = search.TipoTarea.Id;
            }
 
-           List<ITareas> listTareas = SeguimientoTareasDA.TareasSelectBySearch(search.IdSeguimiento, search.IdEstado, _tareaTipo, search.Carpeta, search.Fecha, _datePart, _periodo, search.Busqueda, search.Finalizado, search.IdSeguimientoTareas, search.IdServicio);
+           List<ITareas> listTareas = SeguimientoTareasDA.SelectBySearch(search.IdSeguimiento, search.IdEstado, _tareaTipo, search.Carpeta, search.Fecha, _datePart, _periodo, search.Busqueda, search.Finalizado, search.IdSeguimientoTareas);
 
            if (listTareas != null)
            {
@@ -73,7 +73,7 @@ namespace Privenex.BO.Seguimiento
 
                    // Only this search path fills Seguimiento, the creation and modification users
                    // and Servicio. The other Select methods leave them unset.
-                   agenda.Seguimiento = SeguimientoEstado1DA.SelectByIdFirst(tarea.IdSeguimiento);
+                   agenda.Seguimiento = SeguimientoEstado1DA.SeguimientoEstado1SelectById(tarea.IdSeguimiento);
 
 
                    agenda.UsuarioCreacion = UsuariosDA.SelectFirstByUsuarioid(tarea.UsuarioIdCreacion);

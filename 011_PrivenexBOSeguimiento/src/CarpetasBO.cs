@@ -224,11 +224,11 @@ namespace Privenex.BO.Seguimiento
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                 case 5230:  
-                    nroCarpeta = CarpetaDA.getNroCarpetaSyraTec(Factory.getUsuarios().Usuarioid, codigoEstablecimiento, servicio);
+                    nroCarpeta = CarpetaDA.getNroCarpetaCustomBrokers(Factory.getUsuarios().Usuarioid, codigoEstablecimiento, servicio);
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                 case 7786:
-                    nroCarpeta = CarpetaDA.getNroCarpetaXMesTaltenor(Factory.getUsuarios().Usuarioid, codigoEstablecimiento, servicio);
+                    nroCarpeta = CarpetaDA.getNroCarpetaXMes(Factory.getUsuarios().Usuarioid, codigoEstablecimiento, servicio);
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;           
                     break;
                 default:
@@ -307,7 +307,7 @@ namespace Privenex.BO.Seguimiento
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                 case 5230:
-                    nroCarpeta = CarpetaDA.getNroCarpetaSyraTec(Factory.getUsuarios().Usuarioid, codigoEstablecimiento, servicio);
+                    nroCarpeta = CarpetaDA.getNroCarpetaCustomBrokers(Factory.getUsuarios().Usuarioid, codigoEstablecimiento, servicio);
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                 case 975:

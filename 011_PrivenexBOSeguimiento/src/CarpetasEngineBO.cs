@@ -6,7 +6,6 @@ using Privenex.DAO.Seguimiento.Factory;
 
 using log4net;
 using Privenex.Util.Log;
-using Privenex.Core.Seguimiento.BO;
 using Privenex.Util;
 
 using Privenex.Core;

@@ -14,7 +14,6 @@ using Privenex.Zaltano;
 using SeguimientoProcesoRet;
 using Privenex.DAO.Contable;
 using Privenex.Util.Log;
-using Privenex.Util.Template;
 
 namespace Privenex.BO.Seguimiento
 {
@@ -73,7 +72,7 @@ namespace Privenex.BO.Seguimiento
             {
                 // The using block disposes the connection, so each call opens and closes its own.
                 // xls calls this once per cell of a type 101 column.
-                using (SqlConnection conn = Configuracion.Connection)
+                using (SqlConnection conn = Privenex.DAO.Seguimiento.Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {

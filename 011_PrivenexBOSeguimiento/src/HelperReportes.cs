@@ -3,7 +3,6 @@ using Privenex.BO.Seguimiento;
 using Privenex.Util.Crud;
 using TalsaNia.Dao;
 using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Seguimiento.Helper;
 
 namespace Privenex.BO.Seguimiento
 {

@@ -2481,7 +2481,7 @@ namespace Privenex.BO.Seguimiento
                             string i = CC;
                             MailAddress copy;
                             if (i.Trim().Length > 0) {
-                                if (Privenex.Util.Validation.isValidEmail(i)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                                     copy = new MailAddress(i);
                                     mail.CC.Add(copy);
                                 }
@@ -2493,7 +2493,7 @@ namespace Privenex.BO.Seguimiento
                             List<TalsaNia.Dao.Usuarios> usuarios = TalsaNia.Dao.UsuariosDA.SelectByGrupoid(TalsaNia.Dao.Factory.getUsuarios().Grupoid);
                             foreach (TalsaNia.Dao.Usuarios usuario in usuarios) {
                                 MailAddress copyUser;
-                                if (Privenex.Util.Validation.isValidEmail(usuario.Email)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(usuario.Email)) {
                                     copyUser = new MailAddress(usuario.Email, usuario.UsuarioNombre);
                                     mail.CC.Add(copyUser);
                                 }
@@ -2505,7 +2505,7 @@ namespace Privenex.BO.Seguimiento
                                 string iUserDefinido = CCUserDefinido;
                                 MailAddress copyUserDefinido;
                                 if (iUserDefinido.Trim().Length > 0) {
-                                    if (Privenex.Util.Validation.isValidEmail(iUserDefinido)) {
+                                    if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(iUserDefinido)) {
                                         copyUserDefinido = new MailAddress(iUserDefinido);
                                         mail.CC.Add(copyUserDefinido);
                                     }
@@ -2583,7 +2583,7 @@ namespace Privenex.BO.Seguimiento
                     string i = CC;
                     MailAddress copy;
                     if (i.Trim().Length > 0) {
-                        if (Privenex.Util.Validation.isValidEmail(i)) {
+                        if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                             copy = new MailAddress(i);
                             mail.CC.Add(copy);
                         }
@@ -2593,7 +2593,7 @@ namespace Privenex.BO.Seguimiento
                 List<TalsaNia.Dao.Usuarios> usuarios = TalsaNia.Dao.UsuariosDA.SelectByGrupoid(TalsaNia.Dao.Factory.getUsuarios().Grupoid);
                 foreach (TalsaNia.Dao.Usuarios usuario in usuarios) {
                     MailAddress copyUser;
-                    if (Privenex.Util.Validation.isValidEmail(usuario.Email)) {
+                    if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(usuario.Email)) {
                         copyUser = new MailAddress(usuario.Email, usuario.UsuarioNombre);
                         mail.CC.Add(copyUser);
                     }
@@ -2654,7 +2654,7 @@ namespace Privenex.BO.Seguimiento
                     string i = CC;
                     MailAddress copy;
                     if (i.Trim().Length > 0) {
-                        if (Privenex.Util.Validation.isValidEmail(i)) {
+                        if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                             copy = new MailAddress(i);
                             mail.CC.Add(copy);
                         }
@@ -2664,7 +2664,7 @@ namespace Privenex.BO.Seguimiento
                 List<TalsaNia.Dao.Usuarios> usuarios = TalsaNia.Dao.UsuariosDA.SelectByGrupoid(TalsaNia.Dao.Factory.getUsuarios().Grupoid);
                 foreach (TalsaNia.Dao.Usuarios usuario in usuarios) {
                     MailAddress copyUser;
-                    if (Privenex.Util.Validation.isValidEmail(usuario.Email)) {
+                    if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(usuario.Email)) {
                         copyUser = new MailAddress(usuario.Email, usuario.UsuarioNombre);
                         mail.CC.Add(copyUser);
                     }
@@ -2711,7 +2711,7 @@ namespace Privenex.BO.Seguimiento
                         string i = CC;
                         MailAddress copy;
                         if (i.Trim().Length > 0) {
-                            if (Privenex.Util.Validation.isValidEmail(i)) {
+                            if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                                 copy = new MailAddress(i);
                                 mail.CC.Add(copy);
                             }
@@ -2804,7 +2804,7 @@ namespace Privenex.BO.Seguimiento
                         foreach (string CC in tokens) {
                             string i = CC;
                             if (i.Trim().Length > 0) {
-                                if (Privenex.Util.Validation.isValidEmail(i)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                                     copy = new MailAddress(i);
                                     mail.CC.Add(copy);
                                 }
@@ -2814,7 +2814,7 @@ namespace Privenex.BO.Seguimiento
                         if (est != null) {
                             List<TalsaNia.Dao.Usuarios> usuarios = TalsaNia.Dao.UsuariosDA.SelectByGrupoid(est.GrupoId);
                             foreach (TalsaNia.Dao.Usuarios usuario in usuarios) {
-                                if (Privenex.Util.Validation.isValidEmail(usuario.Email)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(usuario.Email)) {
                                     copy = new MailAddress(usuario.Email, usuario.UsuarioNombre);
                                     mail.CC.Add(copy);
                                 }
@@ -2836,7 +2836,7 @@ namespace Privenex.BO.Seguimiento
                     if (cliDatosAdic != null) {
                         if (DAO.Seguimiento.ParametrosDA.Parametro.UsarTareaSvcVencimiento == 1 && cliDatosAdic.EnviaMailVencimientoTareas == 1) {
                             if (est1SEV.eMail.Trim().Length > 0) {
-                                if (Privenex.Util.Validation.isValidEmail(est1SEV.eMail)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(est1SEV.eMail)) {
                                     copy = new MailAddress(est1SEV.eMail, est1SEV.Cliente);
                                     mail.CC.Add(copy);
                                 }
@@ -2974,7 +2974,7 @@ namespace Privenex.BO.Seguimiento
                             
                             MailAddress copy;
                             if (i.Trim().Length > 0) {
-                                if (Privenex.Util.Validation.isValidEmail(i)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                                     MyLog.getLog().Debug("to =" + i);
                                     copy = new MailAddress(i);
                                     mail.To.Add(copy);
@@ -3095,7 +3095,7 @@ namespace Privenex.BO.Seguimiento
                             MailAddress copy;
 
                             if (i.Trim().Length > 0) {
-                                if (Privenex.Util.Validation.isValidEmail(i)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                                     copy = new MailAddress(i);
                                     mail.To.Add(copy);
                                 }
@@ -3216,7 +3216,7 @@ namespace Privenex.BO.Seguimiento
 
                         MailAddress copy;
                         if (i.Trim().Length > 0) {
-                            if (Privenex.Util.Validation.isValidEmail(i)) {
+                            if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                                 copy = new MailAddress(i);
                                 mail.CC.Add(copy);
                             }
@@ -3232,7 +3232,7 @@ namespace Privenex.BO.Seguimiento
 
                             MailAddress copy;
                             if (i.Trim().Length > 0) {
-                                if (Privenex.Util.Validation.isValidEmail(i)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
                                     copy = new MailAddress(i);
                                     mail.CC.Add(copy);
                                 }
@@ -3244,7 +3244,7 @@ namespace Privenex.BO.Seguimiento
                         DAO.Seguimiento.SeguimientoEstado1 est1 = DAO.Seguimiento.SeguimientoEstado1DA.SeguimientoEstado1SelectById(tareas.IdSeguimiento);
                         if (est1 != null) {
                             if (est1.eMail.Trim().Length > 0) {
-                                if (Privenex.Util.Validation.isValidEmail(est1.eMail)) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(est1.eMail)) {
                                     MailAddress copy = new MailAddress(est1.eMail, est1.Cliente);
                                     mail.CC.Add(copy);
 
@@ -3258,7 +3258,7 @@ namespace Privenex.BO.Seguimiento
                         List<TalsaNia.Dao.Usuarios> administrador = TalsaNia.Dao.UsuariosDA.SelectByGrupoid(0);
                         foreach (TalsaNia.Dao.Usuarios u in administrador) {
                             TalsaNia.Dao.Usuarios admin = u;
-                            if (Privenex.Util.Validation.isValidEmail(admin.Email)) {
+                            if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(admin.Email)) {
                                 MailAddress copy = new MailAddress(admin.Email, admin.UsuarioNombre);
                                 mail.CC.Add(copy);
 
@@ -3275,7 +3275,7 @@ namespace Privenex.BO.Seguimiento
                     List<TalsaNia.Dao.Usuarios> usuarios = TalsaNia.Dao.UsuariosDA.SelectByGrupoid(est.GrupoId);
                     foreach (TalsaNia.Dao.Usuarios usuario in usuarios) {
                         MailAddress copyUser;
-                        if (Privenex.Util.Validation.isValidEmail(usuario.Email)) {
+                        if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(usuario.Email)) {
                             copyUser = new MailAddress(usuario.Email, usuario.UsuarioNombre);
                             mail.CC.Add(copyUser);
                         }

@@ -4,7 +4,6 @@ using TalsaNia.Dao;
 using Privenex.Util.Crud;
 using Privenex.DAO.Seguimiento;
 using Privenex.DAO.Seguimiento.Entities;
-using Privenex.DAO.Seguimiento.Helper;
 using log4net;
 
 namespace Privenex.BO.Seguimiento

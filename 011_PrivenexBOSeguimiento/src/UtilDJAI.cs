@@ -85,7 +85,7 @@ namespace Privenex.BO.Seguimiento
                         dgv[i++, n].Value = item.DJAI;
 
                         ///EstadoDJAI
-                        dgv[i++, n].Value = Factory.SqlFactoryDA.getEstadosDjaiDA().selectById(item.EstadoDjai).ToString();
+                        dgv[i++, n].Value = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getEstadosDjaiDA().selectById(item.EstadoDjai).ToString();
 
                        
 
@@ -222,7 +222,7 @@ namespace Privenex.BO.Seguimiento
                         dgv[i++, n].Value = item.NroLicencia;
 
                         ///EstadoLNA
-                        dgv[i++, n].Value = Factory.SqlFactoryDA.getEstadosLnaDA().selectById(item.EstadoLna).ToString();
+                        dgv[i++, n].Value = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getEstadosLnaDA().selectById(item.EstadoLna).ToString();
 
                         ///FechaPresentacion
                         dgv[i++, n].Value = item.FechaPresentacion;
@@ -313,7 +313,7 @@ namespace Privenex.BO.Seguimiento
                             dgv[i++, n].Value = seg4.NumeroOficializacion;
 
                             ///Operación
-                            dgv[i++, n].Value = Factory.SqlFactoryDA.getOperacionesDA().selectById(item.IdOperacion).Nombre;                         
+                            dgv[i++, n].Value = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getOperacionesDA().selectById(item.IdOperacion).Nombre;                         
 
                             ///SubRegimen
                             dgv[i++, n].Value = item.IdSubRegimen;

@@ -22,8 +22,8 @@ namespace Privenex.Persistence.Connection
     }
 
     /// <summary>
-    /// Data source over a connection string: the one set, else the program's "connectionString"
-    /// setting; the timeout comes from the "TimeOutConn" setting.
+    /// Data source over a connection string: the one set, else the "connectionString" key of the
+    /// program's appSettings; the timeout comes from the "TimeOutConn" key.
     /// </summary>
     public class DataSource : IDataSource
     {
@@ -39,9 +39,7 @@ namespace Privenex.Persistence.Connection
 
         public string getConnectionString()
         {
-            if (_connectionString != null) return _connectionString;
-            ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings["connectionString"];
-            return setting != null ? setting.ConnectionString : ConfigurationManager.AppSettings["connectionString"];
+            return _connectionString ?? ConfigurationManager.AppSettings["connectionString"];
         }
 
         public SqlConnection getConnection()

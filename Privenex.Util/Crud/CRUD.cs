@@ -59,12 +59,9 @@ namespace Privenex.Util.Crud
         visualizar = SELECT,
         DETAIL = SELECT,
         QUERY = SELECT,
-        OPEN = SELECT,
-        open = SELECT,
         Browse = SELECT,
         LIST = 5,
         _LIST = LIST,
-        LISTAR = LIST,
         LISTARSIMPLE = LIST,
         ListForm = LIST,
         ABM = LIST,
@@ -90,5 +87,10 @@ namespace Privenex.Util.Crud
         EXCEPCION = 15,
         Router = 16,
         Enviar = 17,
+        // frmListDespadu tells OPEN (maintain, 006) from SELECT (pick)
+        OPEN = 18,
+        open = OPEN,
+        // frmListsubregimen (006) tells LISTAR (multi-pick) from LISTARSIMPLE (maintain)
+        LISTAR = 19,
     }
 }

@@ -70,11 +70,10 @@ namespace DevExpress.Utils
     public class Images
     {
         internal List<Image> List { get; } = new List<Image>();
-        internal Dictionary<int, string> Keys { get; } = new Dictionary<int, string>();
 
+        // Images are reached by index only, so their names are not kept.
         public void SetKeyName(int index, string name)
         {
-            Keys[index] = name;
         }
     }
 

@@ -199,7 +199,7 @@ namespace Privenex.Users.Frm
         {
             frmGrupos f = new frmGrupos();
 
-            f.setFormParent(this, CRUD.INSERT);
+            f.setFormParent(this, CRUD.View);
             f.ShowDialog();
 
             if (!getCancel())

@@ -5,7 +5,6 @@ using Privenex.Util.Log;
 using TalsaNia.Dao.Helper;
 using TalsaNia.Dao;
 using Privenex.Util.Crud;
-using Privenex.Util.Enumerate;
 using System.ComponentModel;
 using DevExpress.Utils;
 
@@ -17,7 +16,7 @@ namespace Privenex.Users.Frm
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private Generica.Dao.AccesosPerfiles _AccesosPerfiles = null;
+        private TalsaNia.Dao.AccesosPerfiles _AccesosPerfiles = null;
 
         /// <summary>
         /// Clean up any resources being used.

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Privenex.Util.Enumerate;
 using Privenex.Util.Log;
 using TalsaNia.Dao.Helper;
 using TalsaNia.Dao;

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Privenex.Util.Crud;
 using TalsaNia.Dao;
-using Privenex.Util.Methods;
-using Privenex.Util.Methods.Enums;
-using Privenex.Util.Globales;
 using Privenex.Util.Log;
 namespace Privenex.Users.Frm
 {

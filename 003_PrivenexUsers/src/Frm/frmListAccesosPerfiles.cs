@@ -1,5 +1,4 @@
 using System;
-using Util;
 using Privenex.Util.Crud;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -23,7 +23,7 @@ namespace Privenex.Users.Frm
             {
                 if (_NivelUsuario == null)
                 {
-                    _NivelUsuario = new Generica.Dao.NivelUsuario();
+                    _NivelUsuario = new TalsaNia.Dao.NivelUsuario();
                 }
 
                 _NivelUsuario.ID = _id;
@@ -61,7 +61,7 @@ namespace Privenex.Users.Frm
         {
             try
             {
-                TalsaNia.Dao.NivelUsuario _NivelUsuario = new Generica.Dao.NivelUsuario();
+                TalsaNia.Dao.NivelUsuario _NivelUsuario = new TalsaNia.Dao.NivelUsuario();
 
                 _NivelUsuario.ID = this._id;
                 _NivelUsuario.Nivel = this.txtNivel.Text;

@@ -809,6 +809,38 @@ namespace Privenex.DAO.Seguimiento.DA
             }
         }
         /// <summary>
+        /// The tracking operation that already holds this declaration number, or null when none
+        /// does (also on error). Used by the ProcesoRet import to skip a declaration that has a folder.
+        /// </summary>
+        public SeguimientoOperaciones getCarpetaByDespacho(string despacho)
+        {
+            SqlDataReader dr = null;
+            SqlCommand cmd = null;
+            try
+            {
+                cmd = getSqlCommandText("SELECT * FROM SeguimientoOperaciones WHERE Despacho = @Despacho ORDER BY Id");
+                cmd.Parameters.AddWithValue("@Despacho", despacho);
+                dr = cmd.ExecuteReader();
+                if (dr.Read())
+                {
+                    return loadSeguimientoOperaciones(dr);
+                }
+                return null;
+            }
+            catch (Exception e)
+            {
+                setError(e, _message);
+                return null;
+            }
+            finally
+            {
+                closeConnection();
+                closeCmd(cmd);
+                closeDataReader(dr);
+                checkOK();
+            }
+        }
+        /// <summary>
         /// Returns operations of the given SubRegimen that have no FechaOficializacion yet, mapped
         /// with the full loader.
         /// </summary>

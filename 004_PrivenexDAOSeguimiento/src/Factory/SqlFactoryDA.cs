@@ -77,6 +77,8 @@ namespace Privenex.DAO.Seguimiento.Factory
         private static Seguimiento.DA.CamposValoresDA _CamposValoresDA = null;
         private static Seguimiento.DA.SeguimientoEstampillasDatosDA _SeguimientoEstampillasDatosDA = null;
         private static Seguimiento.DA.SeguimientoEstampillasDA _SeguimientoEstampillasDA = null;
+        private static TemplateEngineDA _templateEngineDA = null;
+        private static V_DatosTransferenciaSolicitudDA _v_DatosTransferenciaSolicitudDA = null;
 
         /// <summary>
         /// Creates the data source the first time it is needed and does nothing afterwards. No
@@ -721,6 +723,26 @@ namespace Privenex.DAO.Seguimiento.Factory
                 _SeguimientoEstampillasDA.setConnection(getConnection());
             }
             return _SeguimientoEstampillasDA;
+        }
+        public static TemplateEngineDA getTemplateEngineDA()
+        {
+            loadDataSource();
+            if (_templateEngineDA == null)
+            {
+                _templateEngineDA = new TemplateEngineDA();
+                _templateEngineDA.setConnection(getConnection());
+            }
+            return _templateEngineDA;
+        }
+        public static V_DatosTransferenciaSolicitudDA getV_DatosTransferenciaSolicitudDA()
+        {
+            loadDataSource();
+            if (_v_DatosTransferenciaSolicitudDA == null)
+            {
+                _v_DatosTransferenciaSolicitudDA = new V_DatosTransferenciaSolicitudDA();
+                _v_DatosTransferenciaSolicitudDA.setConnection(getConnection());
+            }
+            return _v_DatosTransferenciaSolicitudDA;
         }
 
     }

@@ -1,12 +1,7 @@
 using System;
-using Privenex.AgentesRoles.DB;
-using Privenex.AgentesRoles.DAO;
-using Privenex.Util.DB;
 using Privenex.Util;
 using Privenex.Util.Crud;
 using System.Windows.Forms;
-using Privenex.Util.Consultas;
-using Privenex.Util.Forms;
 using Privenex.AgentesRoles.Frm;
 
 

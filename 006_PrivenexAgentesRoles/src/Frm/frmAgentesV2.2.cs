@@ -321,7 +321,7 @@ namespace Privenex.AgentesRoles.Frm
             // Null when the grid is empty or has no current cell; passed on unchanged.
             AgentesDocumentos _filtro = getTagFromSelectedRowDocumentos();
             setSelectedObject(_filtro);
-            formNuevo.setParent(this, CRUD.Update);
+            formNuevo.setParent(this, CRUD.LOAD);
             formNuevo.ShowDialog();
 
             if (!this.isCancel())

@@ -73,7 +73,7 @@ namespace Privenex.AgentesRoles.Frm
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label lblShort;
         private System.Windows.Forms.TabPage tabPage4;
-        private Privenex.Users.Frm.MyDataGridView dgv;
+        private MyDataGridView dgv;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private System.Windows.Forms.Button BtnCertificacionModificar;
@@ -154,7 +154,7 @@ namespace Privenex.AgentesRoles.Frm
             this.BtnCertificacionModificar = new System.Windows.Forms.Button();
             this.BtnCertificacionBorrar = new System.Windows.Forms.Button();
             this.BtnIntervencionNuevo = new System.Windows.Forms.Button();
-            this.dgv = new Privenex.Users.Frm.MyDataGridView();
+            this.dgv = new MyDataGridView();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.label4 = new System.Windows.Forms.Label();
             this.chkEnviaMailVencimientoTareas = new System.Windows.Forms.CheckBox();

@@ -7,7 +7,6 @@ using Privenex.Util;
 using Privenex.Util.Crud;
 using TalsaNia.Dao;
 using TalsaNia.Dao.Helper;
-using TalsaNia.Dao.Exceptions;
 
 namespace Privenex.AgentesRoles.Frm
 {

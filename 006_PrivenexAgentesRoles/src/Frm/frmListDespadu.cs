@@ -6,6 +6,7 @@ using TalsaNia.Dao;
 using DevExpress.XtraGrid;
 using Privenex.Util;
 using Privenex;
+using Crud = Privenex.Util.Crud;
 
 namespace Privenex.AgentesRoles.Frm
 {
@@ -265,7 +266,7 @@ namespace Privenex.AgentesRoles.Frm
                 if (_index > 0)
                 {
                     frmDespadu f = new frmDespadu();
-                    f.setFormParent(this, Crud.CRUD.UPDATE);
+                    f.setFormParent(this, Crud.CRUD.Select);
                     f.ShowDialog();
                     // The grid is reloaded whatever happened in the dialog, unlike insert, which
                     // checks the cancel flag.
@@ -292,7 +293,7 @@ namespace Privenex.AgentesRoles.Frm
                 if (_index > 0)
                 {
                     frmDespadu f = new frmDespadu();
-                    f.setFormParent(this, Crud.CRUD.DELETE);
+                    f.setFormParent(this, Crud.CRUD.Update);
                     f.ShowDialog();
                     _listDespadu = DespaduDA.SelectBy(_formParent);
                     llenarGrilla(_listDespadu);

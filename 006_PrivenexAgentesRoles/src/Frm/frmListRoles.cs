@@ -309,7 +309,7 @@ namespace Privenex.AgentesRoles.Frm
             if (_index > 0)
             {
                 frmRoles frm = new frmRoles();
-                frm.setFormParent(this, CRUD.MODIF);
+                frm.setFormParent(this, CRUD.open);
                 frm.ShowDialog();
 
                 _listRoles = RolesDA.SelectBy(_formParent);

@@ -383,7 +383,7 @@ namespace Privenex.AgentesRoles.Frm
             this.btnEliminar = new System.Windows.Forms.Button();
             this.btnModificar = new System.Windows.Forms.Button();
             this.btnAgregar = new System.Windows.Forms.Button();
-            this.dgv = new Privenex.Util.MyDataGridView();
+            this.dgv = new MyDataGridView();
             this.label25 = new System.Windows.Forms.Label();
             this.lblShort = new System.Windows.Forms.Label();
             this.lblDescripcion = new System.Windows.Forms.Label();

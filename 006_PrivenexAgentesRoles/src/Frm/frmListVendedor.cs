@@ -574,7 +574,7 @@ namespace Privenex.AgentesRoles.Frm
                 {
                     frm = new frmVendedor();
 
-                    frm.setFormParent(this, CRUD.MODIFY);
+                    frm.setFormParent(this, CRUD.UPDATE);
                     frm.ShowDialog();
 
                     // The reload runs even if the child was cancelled, so the grid matches the

@@ -35,7 +35,7 @@ namespace Privenex.AgentesRoles.Frm
             this.label25 = new System.Windows.Forms.Label();
             this.txtBuscar = new System.Windows.Forms.TextBox();
             this.btnSelectAll = new System.Windows.Forms.Button();
-            this.dgv = new Privenex.Users.Frm.MyDataGridView();
+            this.dgv = new MyDataGridView();
             this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.bbiAgregar = new DevExpress.XtraBars.BarButtonItem();
             this.bbiEditar = new DevExpress.XtraBars.BarButtonItem();
@@ -334,7 +334,7 @@ namespace Privenex.AgentesRoles.Frm
         }
 
         #endregion
-        private Privenex.Users.Frm.MyDataGridView dgv;
+        private MyDataGridView dgv;
         private System.Windows.Forms.Button btnEliminar;
         private System.Windows.Forms.Button btnModificar;
         private System.Windows.Forms.Button btnAgregar;

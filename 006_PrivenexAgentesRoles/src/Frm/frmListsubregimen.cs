@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TalsaNia.Dao;
-using Privenex.Users.Frm;
 using Privenex.Util;
 using Privenex.Util.Crud;
 

@@ -38,6 +38,8 @@ namespace Privenex.AgentesRoles.Frm
             
             
             a.ShowDialog(this);
+            // The role filter is for the agents list only; the other lists read -1 as "all".
+            _index = -1;
             // Checked only after ShowDialog returns, since the modal call blocks until the child
             // closes and has set the cancel flag and the return value.
             if(!getCancel()) {
@@ -135,7 +137,12 @@ namespace Privenex.AgentesRoles.Frm
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-
+            // The lists check the permissions of the logged-in user (Factory.getAccesosPerfilesPorModulo),
+            // so this launcher logs in as the Admin user.
+            if (TalsaNia.Dao.Factory.getLoginByAdmin() == null)
+            {
+                MessageBox.Show("Usuario o Clave Incorrecto", "Ingreso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
         
 
@@ -200,13 +207,13 @@ namespace Privenex.AgentesRoles.Frm
         }
 
         /// <summary>
-        /// Opens the same seller list in UPDATE mode, but then reads the result exactly as the
+        /// Opens the same seller list in ABM mode, but then reads the result exactly as the
         /// select flow does.
         /// </summary>
         private void btnVendedoresABM_Click(object sender, EventArgs e)
         {
             frmListVendedor f = new frmListVendedor();
-            f.setFormParent(this, CRUD.UPDATE);
+            f.setFormParent(this, CRUD.ABM);
             f.ShowDialog(this);
             if (!getCancel())
             {

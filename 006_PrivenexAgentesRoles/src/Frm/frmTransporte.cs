@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Privenex.Util.Crud;
-using Privenex.Util.FullDataGrid;
 using Privenex.Util.Gui;
-using Privenex.Util.Configuration;
 using Privenex.Util.Log;
-using Privenex.Util.WinPrint;
 using TalsaNia.Dao;
 namespace Privenex.AgentesRoles.Frm
 {

@@ -5,8 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using TalsaNia.Dao;
 using Privenex.Util.Log;
-using Privenex.Util.Session;
-using Privenex.Util.Configurate;
 using Privenex.Util.Gui;
 using Privenex.AgentesRoles;
 using Privenex.Util.Crud;

@@ -96,7 +96,7 @@ namespace Privenex.BO.Seguimiento.SetOficializacion
                         if (aux_idSeguimiento > 0)
                         {
                             /* Actualizo Carpeta */                        
-                            UpdateDespacho(despacho, _caratula.FechaOficializacion, aux_idSeguimiento, _caratula.Destinacion);
+                            UpdateDespacho(despacho, _caratula.FechaOficializacion, aux_idSeguimiento, _caratula.TIPO_IMPO_EXPO);
                             // The result of UpdateDespacho is not read here. So true means a free
                             // row was found, not that the write succeeded.
                             return true;

@@ -26,13 +26,13 @@ namespace Privenex.Seguimiento
             this.tabDocumentacion = new System.Windows.Forms.TabControl();
             this.tpSeti = new System.Windows.Forms.TabPage();
             this.button2 = new System.Windows.Forms.Button();
-            this.dgvAutoArchivo = new Privenex.Users.Frm.MyDataGridView();
+            this.dgvAutoArchivo = new Privenex.AgentesRoles.Frm.MyDataGridView();
             this.tpDocumentos = new System.Windows.Forms.TabPage();
             this.button1 = new System.Windows.Forms.Button();
             this.BtnCertificacionBorrar = new System.Windows.Forms.Button();
             this.BtnCertificacionModificar = new System.Windows.Forms.Button();
             this.BtnIntervencionNuevo = new System.Windows.Forms.Button();
-            this.dgvSeguimientoDocumentos = new Privenex.Users.Frm.MyDataGridView();
+            this.dgvSeguimientoDocumentos = new Privenex.AgentesRoles.Frm.MyDataGridView();
             this.lblOperacion = new System.Windows.Forms.Label();
             this.txtOperacion = new System.Windows.Forms.TextBox();
             this.tabDocumentacion.SuspendLayout();
@@ -273,10 +273,10 @@ namespace Privenex.Seguimiento
         private System.Windows.Forms.TextBox txtNumeroOficializacion;
         private System.Windows.Forms.TabControl tabDocumentacion;
         private System.Windows.Forms.TabPage tpSeti;
-        private Privenex.Users.Frm.MyDataGridView dgvAutoArchivo;
+        private Privenex.AgentesRoles.Frm.MyDataGridView dgvAutoArchivo;
         private System.Windows.Forms.TabPage tpDocumentos;
         private System.Windows.Forms.Button BtnIntervencionNuevo;
-        private Privenex.Users.Frm.MyDataGridView dgvSeguimientoDocumentos;
+        private Privenex.AgentesRoles.Frm.MyDataGridView dgvSeguimientoDocumentos;
         private System.Windows.Forms.Button BtnCertificacionModificar;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button BtnCertificacionBorrar;

@@ -8,7 +8,7 @@ using TalsaNia.Dao;
 using log4net;
 using Privenex.Util;
 using Privenex.Util.Crud;
-using Privenex.Users.Frm;
+using Privenex.AgentesRoles.Frm;
 using System.Diagnostics;
 
 
@@ -97,7 +97,7 @@ namespace Privenex.Seguimiento
         public void setPermisos()
         {
             // A null profile is handled the same as a denied authorization.
-            AccesosPerfiles ap = Factory.getAccesosPerfilesPorModulo(getIdModulo());
+            TalsaNia.Dao.AccesosPerfiles ap = Factory.getAccesosPerfilesPorModulo(getIdModulo());
             if (ap != null)
             {
                 if (ap.Autorizacion != "1")

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Privenex.Util.Crud;
 using TalsaNia.Dao;
 using System.Drawing;
-using SeguimientoDaoDll;
 
 namespace Privenex.Seguimiento.Test
 {

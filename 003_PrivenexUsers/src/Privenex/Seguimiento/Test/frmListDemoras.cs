@@ -5,7 +5,6 @@ namespace Privenex.Seguimiento.Test
     using DevExpress.XtraEditors;
     using System.Collections.Generic;
     using TalsaNia.Dao;
-    using Privenex.Seguimiento.Dao;
     using Privenex.Seguimiento;
     using Privenex.Util;
     using Privenex.Util.Crud;

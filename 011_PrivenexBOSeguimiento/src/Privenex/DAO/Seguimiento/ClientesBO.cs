@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Privenex.AgentesRoles.BO;
-using Privenex.AgentesRoles.DA;
 
 
 namespace Privenex.DAO.Seguimiento

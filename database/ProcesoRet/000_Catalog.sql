@@ -1,0 +1,4 @@
+-- Catalog ProcesoRet, loaded by the SQL Server stand-in (stubs/SqlServer) into ProcesoRet.db.
+-- The code reaches it through Parametros row 1 (ConnectionStringProcesoRet in PrivenexSeguimiento).
+-- Its tables and procedures come with the issue of the part that uses them, one file per table
+-- set, run in name order; batches are separated by GO lines.

@@ -1,0 +1,86 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Privenex.Tests
+{
+    /// <summary>
+    /// Starts the SQL Server stand-in once for the test run, on a free port with a fresh data
+    /// folder, and writes the port into the settings the project's code reads.
+    /// </summary>
+    public static class Db
+    {
+        public static readonly int Port;
+        public static readonly string Root;
+        private static readonly Process _server;
+
+        static Db()
+        {
+            Root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(Root, "database"))) Root = Path.GetDirectoryName(Root);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "privenex-tests-" + Guid.NewGuid().ToString("N"));
+            ProcessStartInfo start = new ProcessStartInfo("python3",
+                "stubs/SqlServer/server.py --port " + Port + " --data " + data + " --database database")
+            { WorkingDirectory = Root, UseShellExecute = false, RedirectStandardOutput = true };
+            _server = Process.Start(start);
+            string line;
+            while ((line = _server.StandardOutput.ReadLine()) != null && !line.StartsWith("listening")) { }
+            if (line == null) throw new InvalidOperationException("the database stand-in did not start");
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => { if (!_server.HasExited) _server.Kill(); };
+            string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.template");
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile,
+                File.ReadAllText(settings).Replace("{PORT}", Port.ToString()));
+            ConfigurationManager.RefreshSection("appSettings");
+        }
+
+        /// <summary>Makes sure the stand-in runs and the settings point at it.</summary>
+        public static void Ready() { }
+    }
+
+    /// <summary>
+    /// Closes the modal dialogs (MessageBox and the like) that a step opens, so a test never waits
+    /// on one; returns the text of each closed dialog.
+    /// </summary>
+    public sealed class DialogCloser : IDisposable
+    {
+        public readonly System.Collections.Generic.List<string> Closed = new System.Collections.Generic.List<string>();
+        private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 200 };
+
+        public DialogCloser()
+        {
+            _timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal) { Closed.Add(f.Text + ": " + string.Join(" ", ControlTexts(f))); f.Close(); return; }
+            };
+            _timer.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<string> ControlTexts(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child.Text;
+                foreach (string t in ControlTexts(child)) yield return t;
+            }
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            _timer.Dispose();
+        }
+    }
+}
