@@ -8,8 +8,11 @@ dotnet build Privenex.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=tests/Privenex.Tests/bin/Debug
 rm -f "$out/results.xml"
+# The tests' settings name a free port, on which their fixture starts the database stand-in.
+port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1",0)); print(s.getsockname()[1])')
+sed "s/{PORT}/$port/g" tests/Privenex.Tests/App.config > "$out/Privenex.Tests.dll.config"
 set +e
-MONO_IOMAP=all xvfb-run -a mono "$runner" "$out/Privenex.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
+PRIVENEX_DB_PORT=$port MONO_IOMAP=all xvfb-run -a mono "$runner" "$out/Privenex.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
 code=$?
 set -e
 python3 - "$out/results.xml" <<'PY'

@@ -128,6 +128,7 @@ namespace TalsaNia.Dao
         {
         
             if (form == null) { return SelectAll(); };
+            if (form.getID() == -1 && form.getID2() == -1) { return SelectAll(); }
             return SelectBy(form.getID(), form.getID2());
         }
 

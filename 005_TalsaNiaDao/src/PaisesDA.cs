@@ -136,6 +136,10 @@ namespace TalsaNia.Dao
             }
             else
             {
+                if (form.getID() == -1 && form.getID2() == -1)
+                {
+                    return SelectAll();
+                }
                 return SelectBy(form.getID(), form.getID2());
             }
 
@@ -149,7 +153,7 @@ namespace TalsaNia.Dao
         /// <returns>List of Privenex Object</returns>
         public static List<Paises> SelectBy(int id1, int id2)
         {
-                // Always returns null, so PaisesSelectBy(ICRUD) with a non-null form always yields
+                // Always returns null, so PaisesSelectBy(ICRUD) with ids other than -1/-1 yields
                 // null.
                 return null;
         }

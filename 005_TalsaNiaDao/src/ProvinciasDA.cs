@@ -110,8 +110,8 @@ namespace TalsaNia.Dao
 		}
 
 		/// <summary>
-		/// Unlike the salesperson version there is no check for both ids being -1, so a non-null
-		/// form always reaches the two-int overload.
+		/// A null form, or both ids -1, lists every row; any other pair reaches the two-int
+		/// overload.
 		/// </summary>
 		public static List<Provincias> SelectBy(ICRUD form)
 		{
@@ -121,6 +121,10 @@ namespace TalsaNia.Dao
 			}
 			else
 			{
+				if (form.getID() == -1 && form.getID2() == -1)
+				{
+					return SelectAll();
+				}
 				return SelectBy(form.getID(), form.getID2());
 			}
 		}

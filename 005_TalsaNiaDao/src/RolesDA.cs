@@ -118,11 +118,15 @@ namespace TalsaNia.Dao
             }
             else
             {
+                if (form.getID() == -1 && form.getID2() == -1)
+                {
+                    return SelectAll();
+                }
                 return SelectBy(form.getID(), form.getID2());
             }
         }
         /// <summary>
-        /// This overload always returns null, so SelectBy(ICRUD) gives null for any non-null form.
+        /// This overload always returns null, so SelectBy(ICRUD) gives null for ids other than -1/-1.
         /// </summary>
         public static List<Roles> SelectBy(int id1, int id2)
         {

@@ -128,8 +128,9 @@ namespace TalsaNia.Dao
             // A null form means no filter, and the whole table is loaded instead.
             if (form == null)
                 return SelectAll();
-            // Delegates to the two-id overload, which always returns null, so any non-null form
-            // yields null rather than a list.
+            if (form.getID() == -1 && form.getID2() == -1)
+                return SelectAll();
+            // Any other id pair goes to the two-id overload, which always returns null.
             return SelectBy(form.getID(), form.getID2());
         }
 

@@ -151,8 +151,11 @@ namespace TalsaNia.Dao
             }
             else
             { 
-                // This overload always returns null, so any non-null form yields null rather than
-                // a list.
+                if (form.getID() == -1 && form.getID2() == -1)
+                {
+                    return SelectAll();
+                }
+                // Any other id pair goes to the two-int overload, which returns null.
                 return SelectBy(form.getID(),form.getID2());
             }
         }

@@ -4,7 +4,6 @@ using Privenex.Util;
 using System;
 using System.Collections.Generic;
 using DGV = System.Windows.Forms.DataGridView;
-using clsAcciones = Privenex.Util.HelperDataGridViewAcciones;
 
 using Privenex.Util.Crud;
 using System.Windows.Forms;

@@ -4,14 +4,12 @@ using System.Windows.Forms;
 using DGV = System.Windows.Forms.DataGridView;
 
 using Privenex.Util;
+using Validation = TalsaNia.Dao.Helper.HelperValidation;
 using Privenex.Util.Crud;
 
 using Privenex.BO.Seguimiento;
 using Privenex.DAO.Seguimiento;
-using Privenex.BO.Agentes;
-using Privenex.DAO.Agentes;
 
-using clsAcciones = Privenex.Util.HelperDataGridViewAcciones;
 
 namespace Privenex.Seguimiento.Presupuesto
 {
@@ -190,8 +188,6 @@ namespace Privenex.Seguimiento.Presupuesto
                 case eToolBar.NEW:
                     this.frmEnter();
                     break;
-                case eToolBar.EXIT:
-                    break;
                 case eToolBar.DELETE:
                     this.frmEnter();
                     break;
@@ -207,8 +203,6 @@ namespace Privenex.Seguimiento.Presupuesto
                     break;
                 case eToolBar.OPTIONS:
                     break;
-                case eToolBar.UPDATE:
-                    break;
                 case eToolBar.SEARCH:
                     break;
                 case eToolBar.REPORT:
@@ -223,14 +217,10 @@ namespace Privenex.Seguimiento.Presupuesto
                     break;
                 case eToolBar.DEVOLVER:
                     break;
-                case eToolBar.CANCELAR:
-                    break;
                 case eToolBar.CERRAR:
                     frmClose();
                     break;
                 case eToolBar.PRESUPUESTO:
-                    break;
-                case eToolBar.INGRESAR:
                     break;
                 case eToolBar.ANULAR:
                     break;

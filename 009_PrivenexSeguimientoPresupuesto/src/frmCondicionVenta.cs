@@ -11,7 +11,6 @@ namespace Privenex.Seguimiento.Presupuesto
     using Privenex.DAO.Seguimiento;
     using Privenex.DAO.Seguimiento.Entities;
     using Privenex.DAO.Seguimiento.DA;
-    using Privenex.DAO.Seguimiento.Util;
     using Privenex.DAO.Seguimiento.Factory;
 
     public partial class frmCondicionVenta : Form, IParameters

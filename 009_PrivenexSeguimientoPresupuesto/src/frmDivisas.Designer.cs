@@ -724,7 +724,7 @@ InitializeComponent();
 
         private void txtCambio_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!Privenex.Util.Validation.isValidNumeric(txtCambio.Text))
+            if (!TalsaNia.Dao.Helper.HelperValidation.isValidNumeric(txtCambio.Text))
             {
                 errorProvider1.SetError(txtCambio, "Debe ser un valor númerico.");
             }

@@ -8,6 +8,7 @@ using Privenex.DAO.Seguimiento.Factory;
 using Privenex.DAO.Seguimiento.Entities;
 using Privenex.DAO.Seguimiento;
 using Privenex.Util;
+using Validation = TalsaNia.Dao.Helper.HelperValidation;
 using Privenex.BO.Seguimiento;
 
 namespace Privenex.Seguimiento.Presupuesto

@@ -10,7 +10,6 @@ using Privenex.DAO.Seguimiento.DA;
 using Privenex.DAO.Seguimiento.Factory;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraBars;
 
 
@@ -142,7 +141,7 @@ namespace Privenex.Seguimiento.Presupuesto
 
         private void frmListAduanas_Load(object sender, EventArgs e)
         {
-            formPresentacion presentacion = new formPresentacion();
+            Privenex.AgentesRoles.Frm.formPresentacion presentacion = new Privenex.AgentesRoles.Frm.formPresentacion();
             ribbonControl1.Images = presentacion.getLarge();
             ribbonControl1.LargeImages = presentacion.getLarge();
             ribbonControl1.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;

@@ -199,7 +199,7 @@ namespace Privenex.Seguimiento.Presupuesto
                     _index = liquid.Id;
 
                     frmLiquidacion frmLiquid = new frmLiquidacion();
-                    frmLiquid.setFormParent(this, CRUD.SELECT);
+                    frmLiquid.setFormParent(this, CRUD.UPDATE);
                     frmLiquid.ShowDialog();
 
                     _listLiquidacion = LiquidacionDA.SelectBy(_formParent);
@@ -252,9 +252,9 @@ namespace Privenex.Seguimiento.Presupuesto
             {
                 _index = liquid.Id;
                 frmLiquidacion frmLiquid = new frmLiquidacion();
-                // Editing opens the child in SELECT mode, the same as a double click. The child
+                // Editing opens the child in UPDATE mode, the same as a double click. The child
                 // finds the row through getID(), which is why _index is set first.
-                frmLiquid.setFormParent(this, CRUD.SELECT);
+                frmLiquid.setFormParent(this, CRUD.UPDATE);
                 frmLiquid.ShowDialog();
 
                 _listLiquidacion = LiquidacionDA.SelectBy(_formParent);

@@ -48,7 +48,7 @@ namespace Privenex.Seguimiento.Presupuesto
             this.strBtnSalir = new System.Windows.Forms.ToolStripButton();
             this.btnBuscar = new System.Windows.Forms.Button();
             this.txtBuscar = new System.Windows.Forms.TextBox();
-            this.dgv = new MyDataGridView();
+            this.dgv = new Privenex.AgentesRoles.Frm.MyDataGridView();
             this.toolStripMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
             this.SuspendLayout();
@@ -262,7 +262,7 @@ namespace Privenex.Seguimiento.Presupuesto
         private ToolStripButton strBtnOpen;
         private ToolStripButton strBtnSalir;
         private ToolStripButton strBtnSelect;
-        private MyDataGridView dgv;
+        private Privenex.AgentesRoles.Frm.MyDataGridView dgv;
         private Button btnBuscar;
         private TextBox txtBuscar;
 

@@ -24,7 +24,7 @@ namespace Privenex.Seguimiento.Presupuesto
             this.lblDescripcion = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
             this.lblShort = new System.Windows.Forms.Label();
-            this.dgv = new MyDataGridView();
+            this.dgv = new Privenex.AgentesRoles.Frm.MyDataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
             this.SuspendLayout();
             // 
@@ -135,7 +135,7 @@ namespace Privenex.Seguimiento.Presupuesto
         private System.Windows.Forms.Button btnAgregar;
         private System.Windows.Forms.Label lblDescripcion;
         private System.Windows.Forms.Button btnCancel;
-        private MyDataGridView dgv;
+        private Privenex.AgentesRoles.Frm.MyDataGridView dgv;
         private System.Windows.Forms.Label lblShort;
     }
 }

@@ -533,7 +533,8 @@ namespace Privenex.Seguimiento.Presupuesto
                 if (TalsaNia.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Baja == "1")
                 {
                     frmPresupuesto f = new frmPresupuesto();
-                    f.setFormParent(this, CRUD.Delete);
+                    // frmPresupuesto loads and deletes a quote in its UPDATE mode.
+                    f.setFormParent(this, CRUD.UPDATE);
 
                     if (_me == null)
                     {
@@ -626,7 +627,8 @@ namespace Privenex.Seguimiento.Presupuesto
                 if (TalsaNia.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
                 {
                     frmPresupuesto f = new frmPresupuesto();
-                    f.setFormParent(this, CRUD.Update);
+                    // frmPresupuesto edits in its LOAD mode; its UPDATE mode is the delete screen.
+                    f.setFormParent(this, CRUD.LOAD);
                     if (_me == null)
                     {
                         f.ShowDialog();
@@ -689,14 +691,6 @@ namespace Privenex.Seguimiento.Presupuesto
                     else
                     {
                         
-                    }
-                    break;
-                // Baja uses the same edit screen as Editar. There is no separate deactivate path
-                // here.
-                case eToolBar.Baja:
-                    if (frmUpdate() < 0)
-                    {
-
                     }
                     break;
                 case eToolBar.Guardar:

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Privenex.DAO.Seguimiento;
 using Privenex.DAO.Seguimiento.Factory;
 
-using Privenex.Util.MyExceptions;
 using Privenex.Util.Crud;
 using Privenex.Util.Log;
 

@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using Privenex.Util.Crud;
 using Privenex.Util;
+using Validation = TalsaNia.Dao.Helper.HelperValidation;
 using System.IO;
 #endregion
 #region NameSpaces Privenex
@@ -14,9 +15,6 @@ using Privenex.Util;
 using TalsaNia.Dao;
 using Privenex.AgentesRoles.BO;
 using Privenex.AgentesRoles;
-using Privenex.AgentesRoles.RolesId;
-using Privenex.AgentesRoles.SubTipos;
-using Privenex.AgentesRoles.SubClases;
 #endregion
 
 namespace Privenex.Seguimiento.Presupuesto
@@ -594,11 +592,15 @@ namespace Privenex.Seguimiento.Presupuesto
                             // The HTML builder and template depend on the configured client
                             // number. Numbers listed with no builder leave the HTML null, and the
                             // Replace below then throws into the catch at the end of this method.
+                            // Clients 1287, 3899 and 759 named a builder of their own
+                            // (getHtmlMailPeldevio) that part 011 does not hold; they take
+                            // getHtmlMailFenrinex, the builder of the other clients with a
+                            // template file of their own.
                             switch (ParametrosDA.Parametro.NroCliente)
                             {
                                 case 1287:
 
-                                    presupuestoXml = MailPresupuestoAdapter.getHtmlMailPeldevio(
+                                    presupuestoXml = MailPresupuestoAdapter.getHtmlMailFenrinex(
                                         _SeguimientoPresupuesto, _presupuestoconceptos,
                                         _presupuestoliquidacion, _presupuestoreferencias, _AppTemplateFile);
                                     break;
@@ -619,7 +621,7 @@ namespace Privenex.Seguimiento.Presupuesto
                                         _presupuestoliquidacion, _presupuestoreferencias, _AppTemplateFile);
                                     break;
                                 case 3899:
-                                    presupuestoXml = MailPresupuestoAdapter.getHtmlMailPeldevio(
+                                    presupuestoXml = MailPresupuestoAdapter.getHtmlMailFenrinex(
                                         _SeguimientoPresupuesto, _presupuestoconceptos,
                                         _presupuestoliquidacion, _presupuestoreferencias, _AppTemplateFile);
                                     break;
@@ -634,7 +636,7 @@ namespace Privenex.Seguimiento.Presupuesto
                                         _presupuestoliquidacion, _presupuestoreferencias, _AppTemplateFile);
                                     break;
                                 case 759:
-                                    presupuestoXml = MailPresupuestoAdapter.getHtmlMailPeldevio(
+                                    presupuestoXml = MailPresupuestoAdapter.getHtmlMailFenrinex(
                                         _SeguimientoPresupuesto, _presupuestoconceptos,
                                         _presupuestoliquidacion, _presupuestoreferencias, _AppTemplateFile);
                                     break;
@@ -649,7 +651,7 @@ namespace Privenex.Seguimiento.Presupuesto
                                     // with its own fixed file.
                                     _AppTemplateFile = Configuracion.getAppPath() +
                                         "\\Presupuesto\\TemplatePresupuesto_1186_2.htm";
-                                    presupuestoXml = MailPresupuestoAdapter.getHtmlMailBelbeNor1186(_SeguimientoPresupuesto,
+                                    presupuestoXml = MailPresupuestoAdapter.getHtmlMailProARMidavo1186(_SeguimientoPresupuesto,
                                         _presupuestoconceptos, _presupuestoliquidacion, _presupuestoreferencias, _AppTemplateFile);
                                     break;
 
@@ -1023,10 +1025,11 @@ namespace Privenex.Seguimiento.Presupuesto
                     PresupuestoClose();
                     break;
                 case Keys.Delete:
-                    // Delete is acted on only in delete mode. In that mode it deletes the quote
-                    // and then clears whichever client, broker or seller field has focus. In other
+                    // Delete is acted on only in delete mode, which is UPDATE in this form (see
+                    // setTitulo and PresupuestoDelete). In that mode it deletes the quote and
+                    // then clears whichever client, broker or seller field has focus. In other
                     // modes the key passes through to the control.
-                    if (_modo == CRUD.DELETE)
+                    if (_modo == CRUD.UPDATE)
                     {
                         e.Handled = true;
                         PresupuestoDelete();

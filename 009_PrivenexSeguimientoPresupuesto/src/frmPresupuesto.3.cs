@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using DevExpress.XtraBars;
 using Privenex.Util;
+using Validation = TalsaNia.Dao.Helper.HelperValidation;
 
 using Privenex.DAO.Seguimiento;
 using Privenex.Util.Crud;
@@ -21,7 +22,7 @@ using Privenex.Zaltano;
 
 namespace Privenex.Seguimiento.Presupuesto
 {
-    public partial class frmPresupuesto : TalsaNia.Vistas.MyForm, ICRUD, IParameters
+    public partial class frmPresupuesto : MyForm, ICRUD, IParameters
     {
         #region Validating Controls
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Privenex.Util;
+using Validation = TalsaNia.Dao.Helper.HelperValidation;
 using Privenex.DAO.Seguimiento;
 using Privenex.Util.Log;
 using TalsaNia.Dao;
@@ -32,7 +33,9 @@ namespace Privenex.Seguimiento.Presupuesto
             {
                 _index2 = getRet();
                 frmPresupuestoReferencias fre = new frmPresupuestoReferencias();
-                fre.setFormParent(this, CRUD.CREATE);
+                // Browse is the mode in which frmPresupuestoReferencias takes the picked
+                // reference (getID2) and inserts it for this quote.
+                fre.setFormParent(this, CRUD.Browse);
                 fre.ShowDialog();
                 // After the detail dialog closes the list is reloaded from the database whatever
                 // the dialog did, so the grid always shows stored rows.
@@ -85,7 +88,9 @@ namespace Privenex.Seguimiento.Presupuesto
                 {
                     _index2 = getRet();
                     frmPresupuestoConceptos fcr = new frmPresupuestoConceptos();
-                    fcr.setFormParent(this, CRUD.CREATE);
+                    // view is the mode in which frmPresupuestoConceptos takes the picked
+                    // concept (getID2) and inserts it for this quote.
+                    fcr.setFormParent(this, CRUD.view);
                     fcr.ShowDialog();
                     _presupuestoconceptos = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(_id);
                     UpdateUserId();

@@ -198,7 +198,7 @@ namespace Privenex.Seguimiento.Presupuesto
                     llenarGrilla(dgvPresupuestoReferencias, _presupuestoreferencias);
 
                     // This runs last, after all controls are filled, using the record's group.
-                    GruposDA.setGrupoToAdmin(reg.GrupoId);
+                    TalsaNia.Dao.GruposDA.setGrupoToAdmin(reg.GrupoId);
                     
                 }
                 else
@@ -408,7 +408,7 @@ namespace Privenex.Seguimiento.Presupuesto
                     llenarGrilla(dgvPresupuestoLiquidacion, _presupuestoliquidacion);
                     llenarGrilla(dgvPresupuestoReferencias, _presupuestoreferencias);
 
-                    GruposDA.setGrupoToAdmin(_SeguimientoPresupuesto.GrupoId);
+                    TalsaNia.Dao.GruposDA.setGrupoToAdmin(_SeguimientoPresupuesto.GrupoId);
                 }
                 else
                 {
@@ -451,7 +451,8 @@ namespace Privenex.Seguimiento.Presupuesto
                     if (ClientesBO.esValidoParaCrearCarpeta(_AgenteBO))
                     {
                         // 0 is passed when no establishment is selected, and servicio stays null
-                        // when no service is selected. getNroCarpeta receives both as they are.
+                        // when no service is selected. getNroCarpeta receives both as they are,
+                        // with the selected operation (null when none is selected).
                         int estId = 0;
                         if (cboEstablecimientos.SelectedItem != null)
                         {
@@ -464,7 +465,7 @@ namespace Privenex.Seguimiento.Presupuesto
                             servicio = (Servicios)cboServicios.SelectedItem;
                         }
 
-                        string Carpeta = Privenex.BO.Seguimiento.CarpetasBO.getNroCarpeta(estId, servicio);
+                        string Carpeta = Privenex.BO.Seguimiento.CarpetasBO.getNroCarpeta(estId, servicio, cboIdOperacion.SelectedItem as Operaciones);
 
                         // An empty number is the only failure signal checked here. Returning at
                         // this point leaves the quote's state unchanged, because the state update
@@ -493,7 +494,7 @@ namespace Privenex.Seguimiento.Presupuesto
 
                         // The new file is linked to this quote through _id and is owned by the
                         // current user and group. The returned id is used only for task setup.
-                        int id_seguimiento = SeguimientoDA.CreateCarpeta(Carpeta, _id, TalsaNia.Dao.Factory.getUsuarios().Usuarioid, TalsaNia.Dao.Factory.getUsuarios().Grupoid);
+                        int id_seguimiento = SeguimientoDA.CreateCarpeta(Carpeta, _id, TalsaNia.Dao.Factory.getUsuarios().Usuarioid, TalsaNia.Dao.Factory.getUsuarios().Grupoid, null, null);
                         // Tasks are generated only when the quote has a nonzero operation.
                         if (_SeguimientoPresupuesto.IdOperacion != 0)
                         {

@@ -2,22 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using Privenex.DAO.Seguimiento;
 using Privenex.Util;
+using Validation = TalsaNia.Dao.Helper.HelperValidation;
 using System.Windows;
 using Privenex.BO.Seguimiento;
 using Privenex.Util.Crud;
 using Privenex.DAO.Seguimiento.DA;
-using Privenex.Forms;
-using Privenex.Agentes.Contratos.AgentesRegistrados;
 using Privenex.DAO.Seguimiento.Entities;
 using Privenex.DAO.Seguimiento.Factory;
-using Privenex.Documentacion.BO;
 using Privenex.BO;
-using Privenex.AgentesRegistrados;
 using Privenex.AgentesRoles.BO;
-using Privenex.DAO.Seguimiento.Report;
 
 using System.Data.SqlClient;
 using System.Data.Sql;
@@ -640,6 +635,8 @@ namespace Privenex.Seguimiento.Presupuesto
 
         private object _selectedObject = null;
         private bool _cancel = false;
+        private bool _isCancel = false;
+        private CRUD _paramMode;
         private int _index = -1;
         private int _index2 = -1;
         private int _value = -1;

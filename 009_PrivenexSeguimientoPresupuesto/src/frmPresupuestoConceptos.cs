@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Privenex.Util;
+using Validation = TalsaNia.Dao.Helper.HelperValidation;
 using Privenex.Util.Crud;
 
 using log4net;
@@ -90,7 +91,7 @@ namespace Privenex.Seguimiento.Presupuesto
        
         private void frmPresupuestoConceptos_Load(object sender, EventArgs e)
         {
-            formPresentacion a = new formPresentacion();
+            Privenex.AgentesRoles.Frm.formPresentacion a = new Privenex.AgentesRoles.Frm.formPresentacion();
             ribbonControl1.Images = a.getLarge();
             ribbonControl1.LargeImages = a.getLarge();
             ribbonControl1.ToolbarLocation = RibbonQuickAccessToolbarLocation.Hidden;

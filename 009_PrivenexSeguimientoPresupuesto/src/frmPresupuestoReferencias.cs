@@ -4,6 +4,7 @@ using Privenex.DAO.Seguimiento;
 using Privenex.BO.Seguimiento;
 using Privenex.Util.Log;
 using Privenex.Util;
+using Validation = TalsaNia.Dao.Helper.HelperValidation;
 using Privenex.Util.Crud;
 
 namespace Privenex.Seguimiento.Presupuesto

@@ -8,7 +8,6 @@ using Privenex.Util;
 
 using TalsaNia.Dao;
 
-using Privenex.Seguimiento.Dao;
 
 namespace Privenex.Seguimiento.Presupuesto
 {

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using Privenex.Util.Crud;
 using Privenex.Util;
-using Privenex.Util.Dao;
 using Privenex.Util.Log;
 using Privenex.DAO.Seguimiento;
-using Privenex.DAO.Generica;
 
 namespace Privenex.Seguimiento.Presupuesto
 {
@@ -249,7 +247,7 @@ namespace Privenex.Seguimiento.Presupuesto
                // accepted.
                txtReferencia_Validating(null,  null);
 
-               if (Privenex.Util.Validation.isValidForm(this.Controls, this.errorProvider1))
+               if (TalsaNia.Dao.Helper.HelperValidation.isValidForm(this.Controls, this.errorProvider1))
                {
                    // The duplicate check runs before the insert, and an existing code returns -2
                    // without writing anything.
@@ -361,7 +359,7 @@ namespace Privenex.Seguimiento.Presupuesto
 			{
                this.txtReferencia_Validating(null, null);
 
-               if (Privenex.Util.Validation.isValidForm(this.Controls, this.errorProvider1))
+               if (TalsaNia.Dao.Helper.HelperValidation.isValidForm(this.Controls, this.errorProvider1))
                {
                     // An unchanged code skips the duplicate lookup. Otherwise the record's own
                     // current value would be found and rejected as already in use.

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Privenex.DAO.Seguimiento;
 using Privenex.Util.Crud;
-using Privenex.Util.MyDataGridView;
 using TalsaNia.Dao;
 using Privenex.Util.Log;
 
@@ -23,11 +22,11 @@ namespace Privenex.Seguimiento.Presupuesto
         private System.Windows.Forms.Button btnEliminar;
         private System.Windows.Forms.Button btnModificar;
         private System.Windows.Forms.Button btnAgregar;
-        private Privenex.Util.MyDataGridView.MyDataGridView dgv;
+        private Privenex.AgentesRoles.Frm.MyDataGridView dgv;
         private System.Windows.Forms.Label lblDescripcion;
         private System.Windows.Forms.Label lblMailPresupuesto;
         private System.Windows.Forms.Label lblSalir;
-        private Privenex.Util.MyDataGridView.MyDataGridView dgvMailPresupuesto;
+        private Privenex.AgentesRoles.Frm.MyDataGridView dgvMailPresupuesto;
         private System.Windows.Forms.Button btnMailsUpdate;
         private System.Windows.Forms.ToolStrip toolStripMenu;
         private System.Windows.Forms.ToolStripButton strBtnInsert;
@@ -86,8 +85,8 @@ namespace Privenex.Seguimiento.Presupuesto
             this.strBtnSalir = new System.Windows.Forms.ToolStripButton();
             this.lblDescCarpeta = new System.Windows.Forms.Label();
             this.lblCarpeta = new System.Windows.Forms.Label();
-            this.dgvMailPresupuesto = new Privenex.Util.MyDataGridView.MyDataGridView();
-            this.dgv = new Privenex.Util.MyDataGridView.MyDataGridView();
+            this.dgvMailPresupuesto = new Privenex.AgentesRoles.Frm.MyDataGridView();
+            this.dgv = new Privenex.AgentesRoles.Frm.MyDataGridView();
             this.toolStripMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvMailPresupuesto)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
@@ -407,7 +406,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 idpresupuesto = frmInsertPresupuestoDummy();
                 // From here on _id is the new folder's id, which is what the quote list below
                 // filters on.
-                _id = SeguimientoDA.CreateCarpeta(carpeta, idpresupuesto, Factory.getUsuarios().Usuarioid, Factory.getUsuarios().Grupoid, null);
+                _id = SeguimientoDA.CreateCarpeta(carpeta, idpresupuesto, Factory.getUsuarios().Usuarioid, Factory.getUsuarios().Grupoid, null, null);
             }
             frmLoad();
         }
@@ -432,7 +431,7 @@ namespace Privenex.Seguimiento.Presupuesto
         /// Rebuilds the columns and rows from scratch on every call, so calling it repeatedly never
         /// stacks duplicate columns. A null list leaves an empty grid with headers only.
         /// </summary>
-        private void llenarGrillaMails(MyDataGridView dgv, List<MailPresupuesto> _listMailPresupuesto)
+        private void llenarGrillaMails(Privenex.AgentesRoles.Frm.MyDataGridView dgv, List<MailPresupuesto> _listMailPresupuesto)
         {
             dgv.Rows.Clear();
             dgv.Columns.Clear();
@@ -620,7 +619,9 @@ namespace Privenex.Seguimiento.Presupuesto
                         _frmPresupuesto.setParameters(parameters);
                         _index = rel.Id;
                         _frmPresupuesto.IdSeguimiento = _id;
-                        _frmPresupuesto.setFormParent(this, CRUD.UPDATE);
+                        // frmPresupuesto edits a stored quote in its LOAD mode (load, save on
+                        // leaving); its UPDATE mode is the delete screen.
+                        _frmPresupuesto.setFormParent(this, CRUD.LOAD);
                         _frmPresupuesto.ShowDialog();
                         frmLoad();
                     }
@@ -658,7 +659,9 @@ namespace Privenex.Seguimiento.Presupuesto
                         frmPresupuesto _frmPresupuesto = new frmPresupuesto();
                         _index = rel.Id;
                         _frmPresupuesto.IdSeguimiento = _id;
-                        _frmPresupuesto.setFormParent(this, CRUD.BAJA);
+                        // frmPresupuesto loads and deletes a quote in its UPDATE mode ("Borrar
+                        // Presupuesto Seleccionado"); it loads nothing in DELETE.
+                        _frmPresupuesto.setFormParent(this, CRUD.UPDATE);
                         _frmPresupuesto.ShowDialog();
                         frmLoad();
                     }

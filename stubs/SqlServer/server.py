@@ -16,6 +16,7 @@ import traceback
 import uuid
 from decimal import Decimal
 
+sys.dont_write_bytecode = True                     # leave no __pycache__ in the work tree
 sys.path.insert(0, os.path.dirname(os.path.abspath(__file__)))
 from tsql import SqlError, base_type, type_args, to_int, to_decimal, to_datetime, to_str, to_bool, DT0  # noqa: E402
 from engine import Catalog, Session, build_catalog, init_db, DEFAULT  # noqa: E402

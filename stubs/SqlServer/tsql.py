@@ -271,7 +271,7 @@ def _classify(b):
         return ('sql', b)
     if u in ('WHILE', 'THROW', 'MERGE', 'BACKUP', 'RESTORE', 'GOTO', 'BREAK', 'CONTINUE'):
         raise unsupported(u + (' DATABASE' if u == 'BACKUP' else ''))
-    if b[0][0] in ('id', 'qid') and len(b) >= 1:
+    if b[0][0] in ('id', 'qid'):
         return ('exec', b)                            # "proc_x @a = 1" as a batch
     raise SqlError("Incorrect syntax near '%s'." % b[0][1])
 

@@ -1,9 +1,6 @@
 using System;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -13,8 +10,8 @@ using Xunit;
 namespace Privenex.Tests
 {
     /// <summary>
-    /// Starts the SQL Server stand-in once for the test run, on a free port with a fresh data
-    /// folder, and writes the port into the settings the project's code reads.
+    /// Starts the SQL Server stand-in once for the test run, with a fresh data folder, on the port
+    /// that the settings of the project's code name.
     /// </summary>
     public static class Db
     {
@@ -26,10 +23,8 @@ namespace Privenex.Tests
         {
             Root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(Root, "database"))) Root = Path.GetDirectoryName(Root);
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            // scripts/build-and-test.sh picks the port and writes it into this assembly's .config.
+            Port = int.Parse(Environment.GetEnvironmentVariable("PRIVENEX_DB_PORT"));
             string data = Path.Combine(Path.GetTempPath(), "privenex-tests-" + Guid.NewGuid().ToString("N"));
             ProcessStartInfo start = new ProcessStartInfo("python3",
                 "stubs/SqlServer/server.py --port " + Port + " --data " + data + " --database database")
@@ -39,10 +34,6 @@ namespace Privenex.Tests
             while ((line = _server.StandardOutput.ReadLine()) != null && !line.StartsWith("listening")) { }
             if (line == null) throw new InvalidOperationException("the database stand-in did not start");
             AppDomain.CurrentDomain.DomainUnload += (s, e) => { if (!_server.HasExited) _server.Kill(); };
-            string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.template");
-            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile,
-                File.ReadAllText(settings).Replace("{PORT}", Port.ToString()));
-            ConfigurationManager.RefreshSection("appSettings");
         }
 
         /// <summary>Makes sure the stand-in runs and the settings point at it.</summary>
@@ -81,6 +72,31 @@ namespace Privenex.Tests
         {
             _timer.Stop();
             _timer.Dispose();
+        }
+    }
+
+    public static class Screens
+    {
+        /// <summary>
+        /// Runs a program's Main on this thread; once a form of type T is open, inspect gets it and
+        /// the form is closed, which ends Main. Modal dialogs on the way are closed and returned.
+        /// </summary>
+        public static System.Collections.Generic.List<string> RunMain<T>(Type program, string[] args, Action<T> inspect) where T : Form
+        {
+            using (DialogCloser closer = new DialogCloser())
+            using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                watch.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is T && f.Visible && !f.Modal) { watch.Stop(); inspect((T)f); f.Close(); return; }
+                };
+                watch.Start();
+                System.Reflection.MethodInfo main = program.GetMethod("Main",
+                    System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { args });
+                return closer.Closed;
+            }
         }
     }
 }

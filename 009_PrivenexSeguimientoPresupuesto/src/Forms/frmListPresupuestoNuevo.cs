@@ -277,7 +277,7 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
         public void setPermisos()
         {
             //Le pasamos un modulo y nos trae el acceso de ese perfil -->y traemos solo el correspondiente a ese form x q asi hicimos la tabla.
-            AccesosPerfiles tacceso = Factory.getAccesosPerfilesPorModulo(this.getIdModulo());
+            TalsaNia.Dao.AccesosPerfiles tacceso = Factory.getAccesosPerfilesPorModulo(this.getIdModulo());
 
 
             if (tacceso != null)
@@ -580,7 +580,8 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
                 {
                     frmPresupuesto frmedit = new frmPresupuesto();
 
-                    frmedit.setFormParent(this, CRUD.UPDATE);
+                    // frmPresupuesto edits in its LOAD mode; its UPDATE mode is the delete screen.
+                    frmedit.setFormParent(this, CRUD.LOAD);
                     if (_me != null)
                     {
                         this.Hide();
@@ -616,7 +617,8 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
                 {
                     frmPresupuesto frmedit = new frmPresupuesto();
 
-                    frmedit.setFormParent(this, CRUD.DELETE);
+                    // frmPresupuesto loads and deletes a quote in its UPDATE mode.
+                    frmedit.setFormParent(this, CRUD.UPDATE);
                     if (_me != null)
                     {
                         this.Hide();
