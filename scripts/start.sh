@@ -4,8 +4,9 @@
 #   bash scripts/start.sh 010 CARPETA    budget list for a folder number (licence check first)
 #   bash scripts/start.sh 001            import batch
 #   bash scripts/start.sh example NNN    the short example of library part NNN
-# The stand-in runs on a free port of 127.0.0.1 with its data in .data/ (made from database/ on
-# first start); the program's .config gets that port. Without a display, Xvfb gives one.
+# The stand-in runs on 127.0.0.1, port $PRIVENEX_DB_PORT (14330 unless set), with its data in
+# .data/<port>/ (made from database/ on the first start); the program's .config gets that port.
+# Without a display, Xvfb gives one.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 what=${1:?"which program: 006, 010, 001 or example NNN"}; shift
@@ -18,10 +19,12 @@ case "$what" in
 esac
 bash scripts/setup.sh
 [ -f "$dir/bin/Debug/$exe" ] || dotnet build Privenex.sln -nologo -v q -clp:ErrorsOnly
-port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1",0)); print(s.getsockname()[1])')
-mkdir -p .data
+port=${PRIVENEX_DB_PORT:-14330}
+# a data folder made before the last change to database/ is made again
+[ -z "$(find database -name '*.sql' -newer .data/$port/.made 2>/dev/null)" ] || rm -rf .data/$port
+[ -f .data/$port/.made ] || { mkdir -p .data/$port; touch .data/$port/.made; }
 fifo=$(mktemp -u); mkfifo "$fifo"
-python3 stubs/SqlServer/server.py --port "$port" --data .data --database database > "$fifo" &
+python3 stubs/SqlServer/server.py --port "$port" --data .data/$port --database database > "$fifo" &
 server=$!
 trap 'kill $server 2>/dev/null; rm -f "$fifo"' EXIT
 exec 3<"$fifo"; read -r _ <&3

@@ -535,10 +535,10 @@ namespace Privenex.DAO.Contable
         }
         
         /// <summary>
-        /// Runs proc_Anticipos_CarpetaDelete with no parameters and returns the affected row count,
-        /// or -1 on error.
+        /// Deletes the rows of the folder through proc_Anticipos_CarpetaDelete. Returns the
+        /// affected row count, or -1 on error.
         /// </summary>
-        public static int Anticipos_CarpetaDeleteById()
+        public static int Anticipos_CarpetaDeleteById(string carpeta)
         {
             try 
 	        {	               
@@ -550,6 +550,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Anticipos_CarpetaDelete";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
                             
                         return cmd.ExecuteNonQuery();
@@ -565,11 +566,11 @@ namespace Privenex.DAO.Contable
 	        }
         }
         /// <summary>
-        /// Returns the first row from proc_Anticipos_CarpetaLoadByPrimaryKey, called with no
-        /// parameters, or null when there is no row or an error occurs; the two cases can't be told
-        /// apart by the result.
+        /// Returns the first row of the folder from proc_Anticipos_CarpetaLoadByPrimaryKey, or null
+        /// when there is no row or an error occurs; the two cases can't be told apart by the
+        /// result.
         /// </summary>
-        public static Anticipos_Carpeta Anticipos_CarpetaSelectById()
+        public static Anticipos_Carpeta Anticipos_CarpetaSelectById(string carpeta)
         {
             SqlDataReader rdr = null;
             try
@@ -582,6 +583,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Anticipos_CarpetaLoadByPrimaryKey";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
                         rdr = cmd.ExecuteReader();
                         if (rdr.Read())
@@ -652,7 +654,7 @@ namespace Privenex.DAO.Contable
         /// True when proc_Anticipos_CarpetaLoadByPrimaryKey returns at least one row; also true on
         /// error, as with ExistByCarpeta.
         /// </summary>
-        public static bool ExistById()
+        public static bool ExistById(string carpeta)
         {
             SqlDataReader rdr = null;
             try
@@ -665,6 +667,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Anticipos_CarpetaLoadByPrimaryKey";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
                         rdr = cmd.ExecuteReader();
                         if (rdr.Read())

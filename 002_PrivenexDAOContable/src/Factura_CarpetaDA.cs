@@ -728,10 +728,10 @@ namespace Privenex.DAO.Contable
         }
 
         /// <summary>
-        /// Runs the delete procedure with no parameters, so which rows it removes depends entirely
-        /// on the procedure. Returns the affected row count, or -1 on error.
+        /// Deletes the rows of the folder through proc_Factura_CarpetaDelete. Returns the affected
+        /// row count, or -1 on error.
         /// </summary>
-        public static int Factura_CarpetaDeleteById()
+        public static int Factura_CarpetaDeleteById(string carpeta)
         {
             try
             {
@@ -743,6 +743,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = cn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Factura_CarpetaDelete";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
 
                         return cmd.ExecuteNonQuery();
@@ -758,10 +759,11 @@ namespace Privenex.DAO.Contable
         }
 
         /// <summary>
-        /// Reads at most one row from the primary key procedure, sent without parameters. Returns
-        /// null both when no row comes back and after an error.
+        /// Returns the first row of the folder from proc_Factura_CarpetaLoadByPrimaryKey, or null
+        /// when there is no row or an error occurs; the two cases can't be told apart by the
+        /// result.
         /// </summary>
-        public static Factura_Carpeta Factura_CarpetaSelectById()
+        public static Factura_Carpeta Factura_CarpetaSelectById(string carpeta)
         {
             SqlDataReader sqlDataReader = null;
             try
@@ -774,6 +776,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = cn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Factura_CarpetaLoadByPrimaryKey";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
 
                         sqlDataReader = cmd.ExecuteReader();
@@ -863,9 +866,10 @@ namespace Privenex.DAO.Contable
         }
 
         /// <summary>
-        /// Answers whether the primary key procedure, run without parameters, returns any row.
+        /// True when proc_Factura_CarpetaLoadByPrimaryKey returns at least one row for the folder;
+        /// also true on error, as with ExistByCarpeta.
         /// </summary>
-        public static bool ExistById()
+        public static bool ExistById(string carpeta)
         {
             SqlDataReader sqlDataReader = null;
             try
@@ -878,6 +882,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = cn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Factura_CarpetaLoadByPrimaryKey";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
         
                         sqlDataReader = cmd.ExecuteReader();

@@ -614,11 +614,10 @@ namespace Privenex.DAO.Contable
         }
 
         /// <summary>
-        /// Calls proc_Facturacion_Gastos_GravadosDelete without any parameters, so which rows are
-        /// removed depends entirely on that procedure. Returns the affected-row count, or -1 on
-        /// exception.
+        /// Deletes the rows of the folder through proc_Facturacion_Gastos_GravadosDelete. Returns
+        /// the affected row count, or -1 on error.
         /// </summary>
-        public static int Facturacion_Gastos_GravadosDeleteById()
+        public static int Facturacion_Gastos_GravadosDeleteById(string carpeta)
         {
             try
             {
@@ -630,6 +629,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = cnn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Facturacion_Gastos_GravadosDelete";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
 
                 return cmd.ExecuteNonQuery();
@@ -644,11 +644,11 @@ namespace Privenex.DAO.Contable
             }
         }
         /// <summary>
-        /// Calls the load-by-primary-key procedure without any key parameter. Returns the first row
-        /// mapped to an entity, null when there is no row, and null on error, so a null result does
-        /// not tell "not found" apart from a failure.
+        /// Returns the first row of the folder from
+        /// proc_Facturacion_Gastos_GravadosLoadByPrimaryKey, or null when there is no row or an
+        /// error occurs; the two cases can't be told apart by the result.
         /// </summary>
-        public static Facturacion_Gastos_Gravados Facturacion_Gastos_GravadosSelectById()
+        public static Facturacion_Gastos_Gravados Facturacion_Gastos_GravadosSelectById(string carpeta)
         {
             SqlDataReader dataReader = null;
             try
@@ -662,6 +662,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = cnn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Facturacion_Gastos_GravadosLoadByPrimaryKey";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
 
                         dataReader = cmd.ExecuteReader();
@@ -735,10 +736,10 @@ namespace Privenex.DAO.Contable
         }
 
         /// <summary>
-        /// Calls the same key procedure with no parameters and reports whether it returns a row. As
-        /// with ExistByCarpeta, it returns true on error.
+        /// True when proc_Facturacion_Gastos_GravadosLoadByPrimaryKey returns at least one row for
+        /// the folder; also true on error, as with ExistByCarpeta.
         /// </summary>
-        public static Boolean ExistById()
+        public static Boolean ExistById(string carpeta)
         {
             SqlDataReader dataReader = null;
             try
@@ -752,6 +753,7 @@ namespace Privenex.DAO.Contable
                         cmd.Connection = cnn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_Facturacion_Gastos_GravadosLoadByPrimaryKey";
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
                         cmd.CommandTimeout = 90;
 
                         dataReader = cmd.ExecuteReader();

@@ -557,10 +557,10 @@ namespace Privenex.DAO.Contable
         }
 
         /// <summary>
-        /// Calls the delete procedure with no parameters, so which rows are affected is decided by
-        /// the procedure. Returns the affected-row count, or -1 on an exception.
+        /// Deletes the rows of the folder through proc_Facturacion_Gastos_TercerosDelete. Returns
+        /// the affected row count, or -1 on error.
         /// </summary>
-        public static int Facturacion_Gastos_TercerosDeleteById()
+        public static int Facturacion_Gastos_TercerosDeleteById(string carpeta)
         {
             try
             {
@@ -572,6 +572,7 @@ namespace Privenex.DAO.Contable
                     comando.Connection = conexion;
                     comando.CommandType = System.Data.CommandType.StoredProcedure;
                     comando.CommandText = "proc_Facturacion_Gastos_TercerosDelete";
+                    comando.Parameters.AddWithValue("@Carpeta", carpeta);
                     comando.CommandTimeout = 90;
                     return comando.ExecuteNonQuery();
 
@@ -586,10 +587,11 @@ namespace Privenex.DAO.Contable
         }
 
         /// <summary>
-        /// Calls the primary-key lookup procedure with no parameters and maps only the first row.
-        /// Returns null both when there are no rows and on an exception.
+        /// Returns the first row of the folder from
+        /// proc_Facturacion_Gastos_TercerosLoadByPrimaryKey, or null when there is no row or an
+        /// error occurs; the two cases can't be told apart by the result.
         /// </summary>
-        public static Facturacion_Gastos_Terceros Facturacion_Gastos_TercerosSelectById()
+        public static Facturacion_Gastos_Terceros Facturacion_Gastos_TercerosSelectById(string carpeta)
         {
             System.Data.SqlClient.SqlDataReader dr = null;
             try
@@ -603,6 +605,7 @@ namespace Privenex.DAO.Contable
                     comando.Connection = conexion;
                     comando.CommandType = System.Data.CommandType.StoredProcedure;
                     comando.CommandText = "proc_Facturacion_Gastos_TercerosLoadByPrimaryKey";
+                    comando.Parameters.AddWithValue("@Carpeta", carpeta);
                     comando.CommandTimeout = 90;
                     dr = comando.ExecuteReader();
                     // Any rows after the first are never read; closing the reader in the finally
@@ -669,10 +672,10 @@ namespace Privenex.DAO.Contable
         }
 
         /// <summary>
-        /// Runs the same parameterless primary-key lookup, reporting only whether a row came back.
-        /// Like ExistByCarpeta, it returns true on an exception.
+        /// True when proc_Facturacion_Gastos_TercerosLoadByPrimaryKey returns at least one row for
+        /// the folder; also true on error, as with ExistByCarpeta.
         /// </summary>
-        public static bool ExistById()
+        public static bool ExistById(string carpeta)
         {
             System.Data.SqlClient.SqlDataReader dr = null;
             try
@@ -686,6 +689,7 @@ namespace Privenex.DAO.Contable
                     comando.Connection = conexion;
                     comando.CommandType = System.Data.CommandType.StoredProcedure;
                     comando.CommandText = "proc_Facturacion_Gastos_TercerosLoadByPrimaryKey";
+                    comando.Parameters.AddWithValue("@Carpeta", carpeta);
                     comando.CommandTimeout = 90;
                     dr = comando.ExecuteReader();
                     if (dr.Read())

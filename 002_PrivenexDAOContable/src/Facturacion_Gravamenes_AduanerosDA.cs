@@ -593,7 +593,7 @@ namespace Privenex.DAO.Contable
         /// <summary>
         /// Elimina un registro por llave primaria.
         /// </summary>
-        public static int Facturacion_Gravamenes_AduanerosDeleteById()
+        public static int Facturacion_Gravamenes_AduanerosDeleteById(string carpeta)
         {
             // The delete procedure is called without parameters, so which rows it removes is
             // decided entirely inside the procedure. The return value is the rows-affected count,
@@ -608,6 +608,7 @@ namespace Privenex.DAO.Contable
                         command.Connection = _connection;
                         command.CommandType = CommandType.StoredProcedure;
                         command.CommandText = "proc_Facturacion_Gravamenes_AduanerosDelete";
+                        command.Parameters.AddWithValue("@Carpeta", carpeta);
                         command.CommandTimeout = 90;
 
                         return command.ExecuteNonQuery();
@@ -624,7 +625,7 @@ namespace Privenex.DAO.Contable
         /// <summary>
         /// Obtiene un registro segun su llave primaria.
         /// </summary>
-        public static Facturacion_Gravamenes_Aduaneros Facturacion_Gravamenes_AduanerosSelectById()
+        public static Facturacion_Gravamenes_Aduaneros Facturacion_Gravamenes_AduanerosSelectById(string carpeta)
         {
             // The procedure is called without parameters. Only the first row is mapped, and any
             // further rows are ignored.
@@ -639,6 +640,7 @@ namespace Privenex.DAO.Contable
                         command.Connection = _connection;
                         command.CommandType = CommandType.StoredProcedure;
                         command.CommandText = "proc_Facturacion_Gravamenes_AduanerosLoadByPrimaryKey";
+                        command.Parameters.AddWithValue("@Carpeta", carpeta);
                         command.CommandTimeout = 90;
                         reader = command.ExecuteReader();
 
@@ -712,7 +714,7 @@ namespace Privenex.DAO.Contable
         /// <summary>
         /// Verifica la existencia de un registro
         /// </summary>
-        public static bool ExistById()
+        public static bool ExistById(string carpeta)
         {
             // Uses the same procedure as the select above and is true when it returns any row.
             SqlDataReader reader = null;
@@ -727,6 +729,7 @@ namespace Privenex.DAO.Contable
                         command.Connection = _connection;
                         command.CommandType = CommandType.StoredProcedure;
                         command.CommandText = "proc_Facturacion_Gravamenes_AduanerosLoadByPrimaryKey";
+                        command.Parameters.AddWithValue("@Carpeta", carpeta);
                         command.CommandTimeout = 90;
      
 

@@ -587,7 +587,7 @@ namespace Privenex.DAO.Contable
 		}
 		//-------------------------------------------------------
 		
-		public static int Facturacion_Otros_GastosDeleteById()
+		public static int Facturacion_Otros_GastosDeleteById(string carpeta)
 		{
 			try
 			{
@@ -599,6 +599,7 @@ namespace Privenex.DAO.Contable
 						comm.Connection = conn;
 						comm.CommandType = CommandType.StoredProcedure;
 						comm.CommandText = "proc_Facturacion_Otros_GastosDelete";
+						comm.Parameters.AddWithValue("@Carpeta", carpeta);
 						comm.CommandTimeout = 90;												
 						// Returns the affected-row count, or -1 when an exception is caught.
 						return comm.ExecuteNonQuery();
@@ -614,7 +615,7 @@ namespace Privenex.DAO.Contable
 		}
 		//-------------------------------------------------------		
 		
-        public static Facturacion_Otros_Gastos Facturacion_Otros_GastosSelectById()
+        public static Facturacion_Otros_Gastos Facturacion_Otros_GastosSelectById(string carpeta)
         {
             SqlDataReader reader = null;
             try
@@ -627,6 +628,7 @@ namespace Privenex.DAO.Contable
                         comm.Connection = conn;
                         comm.CommandType = CommandType.StoredProcedure;
                         comm.CommandText = "proc_Facturacion_Otros_GastosLoadByPrimaryKey";
+                        comm.Parameters.AddWithValue("@Carpeta", carpeta);
                         comm.CommandTimeout = 90;
                         reader = comm.ExecuteReader();
 
@@ -705,7 +707,7 @@ namespace Privenex.DAO.Contable
 
 		//-------------------------------------------------------	
 		
-		public static bool ExistById()
+		public static bool ExistById(string carpeta)
 		{
 			SqlDataReader reader = null;
 			try
@@ -718,6 +720,7 @@ namespace Privenex.DAO.Contable
 						comm.Connection = conn;
 						comm.CommandType = CommandType.StoredProcedure;
 						comm.CommandText = "proc_Facturacion_Otros_GastosLoadByPrimaryKey";
+						comm.Parameters.AddWithValue("@Carpeta", carpeta);
 						comm.CommandTimeout = 90;												
 						reader = comm.ExecuteReader();  
 						

@@ -627,11 +627,9 @@ namespace Privenex.DAO.Contable
 				#region Delete
 
 				/// <summary>
-				/// The delete procedure is called without any parameters, so which rows it removes
-				/// depends entirely on the procedure. It returns the affected count, or -1 on
-				/// error.
+				/// Deletes the rows of the folder. It returns the affected count, or -1 on error.
 				/// </summary>
-				public static Int32 Rendicion_Gastos_TercerosDeleteById()
+				public static Int32 Rendicion_Gastos_TercerosDeleteById(string carpeta_numero)
 				{
 					try
 					{
@@ -642,6 +640,7 @@ namespace Privenex.DAO.Contable
 						cmd.Connection = conn;
 						cmd.CommandType = System.Data.CommandType.StoredProcedure;
 						cmd.CommandText = "proc_Rendicion_Gastos_TercerosDelete";
+						cmd.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
                         cmd.CommandTimeout = 90;
                         
             
@@ -664,7 +663,7 @@ namespace Privenex.DAO.Contable
 		/// Returns only the first row produced by the primary-key procedure, and null both when
 		/// there is no row and when an error occurs.
 		/// </summary>
-		public static Rendicion_Gastos_Terceros Rendicion_Gastos_TercerosSelectById()
+		public static Rendicion_Gastos_Terceros Rendicion_Gastos_TercerosSelectById(string carpeta_numero)
 		{
 			SqlDataReader reader = null;
 			try
@@ -676,6 +675,7 @@ namespace Privenex.DAO.Contable
 					command.Connection = connection;
 					command.CommandType = System.Data.CommandType.StoredProcedure;
 					command.CommandText = "proc_Rendicion_Gastos_TercerosLoadByPrimaryKey";
+					command.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
 					command.CommandTimeout = 90;
 					
 					reader = command.ExecuteReader();
@@ -739,10 +739,9 @@ namespace Privenex.DAO.Contable
 		
 		
 		/// <summary>
-		/// Answers true if the primary-key procedure returns at least one row. No key parameter is
-		/// sent, so the result depends only on the procedure's own defaults.
+		/// Answers true if the primary-key procedure returns at least one row for the folder.
 		/// </summary>
-		public static Boolean ExistById()
+		public static Boolean ExistById(string carpeta_numero)
 		{
 			SqlDataReader reader = null;
 			try
@@ -755,6 +754,7 @@ namespace Privenex.DAO.Contable
 					command.Connection = connection;
 					command.CommandType = System.Data.CommandType.StoredProcedure;
 					command.CommandText = "proc_Rendicion_Gastos_TercerosLoadByPrimaryKey";
+					command.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
 					command.CommandTimeout = 90;
 					
 					reader = command.ExecuteReader();

@@ -512,10 +512,9 @@ namespace Privenex.DAO.Contable
 		} // SelectAll
 		
 		/// <summary>
-		/// No key parameter is passed. Which rows are deleted depends entirely on the procedure.
-		/// Returns the affected row count, or -1 on error.
+		/// Deletes the rows of the folder. Returns the affected row count, or -1 on error.
 		/// </summary>
-		public static int Rendicion_Gravamenes_AduanerosDeleteById()
+		public static int Rendicion_Gravamenes_AduanerosDeleteById(string carpeta_numero)
 		{
 			try
 			{
@@ -527,6 +526,7 @@ namespace Privenex.DAO.Contable
 						cmd.Connection = cnn;
 						cmd.CommandType = CommandType.StoredProcedure;
 						cmd.CommandText = "proc_Rendicion_Gravamenes_AduanerosDelete";
+						cmd.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
 						cmd.CommandTimeout = 90;
 						return cmd.ExecuteNonQuery();
 					} // using cmd
@@ -544,7 +544,7 @@ namespace Privenex.DAO.Contable
 		/// Returns the first row from the key lookup, or null when there is none. Null is also
 		/// returned on error, so the two cases look the same to the caller.
 		/// </summary>
-		public static Rendicion_Gravamenes_Aduaneros Rendicion_Gravamenes_AduanerosSelectById()
+		public static Rendicion_Gravamenes_Aduaneros Rendicion_Gravamenes_AduanerosSelectById(string carpeta_numero)
 		{
 			SqlDataReader dr = null;
 			try
@@ -557,6 +557,7 @@ namespace Privenex.DAO.Contable
 						cmd.Connection = cnn;
 						cmd.CommandType = CommandType.StoredProcedure;
 						cmd.CommandText = "proc_Rendicion_Gravamenes_AduanerosLoadByPrimaryKey";
+						cmd.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
 						cmd.CommandTimeout = 90;
 						dr = cmd.ExecuteReader();
 						if (dr.Read())
@@ -618,7 +619,7 @@ namespace Privenex.DAO.Contable
 		/// <summary>
 		/// Like ExistByCarpeta_Numero, an error yields true.
 		/// </summary>
-		public static bool ExistById()
+		public static bool ExistById(string carpeta_numero)
 		{
 			SqlDataReader dr = null;
 			try
@@ -631,6 +632,7 @@ namespace Privenex.DAO.Contable
 						cmd.Connection = cnn;
 						cmd.CommandType = CommandType.StoredProcedure;
 						cmd.CommandText = "proc_Rendicion_Gravamenes_AduanerosLoadByPrimaryKey";
+						cmd.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
 						cmd.CommandTimeout = 90;
 						dr = cmd.ExecuteReader();
 						if (dr.Read())

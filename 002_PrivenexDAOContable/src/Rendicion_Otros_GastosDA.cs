@@ -540,11 +540,9 @@ namespace Privenex.DAO.Contable
         /// Elimina un(a) 'Rendicion_Otros_Gastos'
         /// </summary>
         /// <returns>Retorna el número de filas afectadas</returns>
-        public static int Rendicion_Otros_GastosDeleteById()
+        public static int Rendicion_Otros_GastosDeleteById(string carpeta_numero)
         {
 
-            // No key parameters are supplied, so the affected rows depend solely on the
-            // procedure's own defaults.
             try
             {
                 using (SqlConnection connection = Configuracion.Connection)
@@ -557,6 +555,7 @@ namespace Privenex.DAO.Contable
                         command.Connection = connection;
                         command.CommandType = System.Data.CommandType.StoredProcedure;
                         command.CommandText = "proc_Rendicion_Otros_GastosDelete";
+                        command.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
                         command.CommandTimeout = 90;
 
                         // Returns the row count reported by the server, or -1 if an exception
@@ -579,10 +578,9 @@ namespace Privenex.DAO.Contable
         /// Obtiene un(a) 'Rendicion_Otros_Gastos'
         /// </summary> 
         /// <returns>DTO de Rendicion_Otros_Gastos</returns>
-        public static Rendicion_Otros_Gastos Rendicion_Otros_GastosSelectById()
+        public static Rendicion_Otros_Gastos Rendicion_Otros_GastosSelectById(string carpeta_numero)
         {
-            // Takes no key, so the row read is whatever the procedure returns with its defaults;
-            // only the first row is mapped.
+            // Only the first row of the folder is mapped.
             SqlDataReader dataReader = null;
 
             try
@@ -597,6 +595,7 @@ namespace Privenex.DAO.Contable
                         command.Connection = connection;
                         command.CommandType = System.Data.CommandType.StoredProcedure;
                         command.CommandText = "proc_Rendicion_Otros_GastosLoadByPrimaryKey";
+                        command.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
                         command.CommandTimeout = 90;
         
                         dataReader = command.ExecuteReader();
@@ -653,7 +652,7 @@ namespace Privenex.DAO.Contable
         /// Indica si existe un(a) 'Rendicion_Otros_Gastos'
         /// </summary> 
         /// <returns>true si existe o si hubo un error</returns>
-        public static bool ExistById()
+        public static bool ExistById(string carpeta_numero)
         {
             // Same procedure as the select by id; true on the first row and also true on any
             // error.
@@ -671,6 +670,7 @@ namespace Privenex.DAO.Contable
                         command.Connection = connection;
                         command.CommandType = System.Data.CommandType.StoredProcedure;
                         command.CommandText = "proc_Rendicion_Otros_GastosLoadByPrimaryKey";
+                        command.Parameters.AddWithValue("@Carpeta_Numero", carpeta_numero);
                         command.CommandTimeout = 90;
         
                         dataReader = command.ExecuteReader();

@@ -143,7 +143,7 @@ public static class GestorOperaciones
                     using (SqlCommand cmd = new SqlCommand())
                     {
                         conn.Open();
-                        List<Grupos> lst = new List<Grupos>();
+                        List<TalsaNia.Dao.Grupos> lst = new List<TalsaNia.Dao.Grupos>();
                         cmd.Connection = conn;
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "bo_isblock";

@@ -80,9 +80,9 @@ namespace Privenex.DAO.Seguimiento
                         // A database name cannot be passed as a parameter, so it is bracket-quoted
                         // and every "]" is doubled. For example, a name ab]c becomes [ab]]c].
                         // Table names from that catalog are compared with ReportesTablas.tabla for
-                        // rows where id equals the system id.
+                        // the rows of this system.
                         cmd.CommandText = "select table_name FROM [" + DB.Replace("]", "]]") + "].Information_Schema.tables where table_type IN ('BASE TABLE', 'VIEW') and " +
-                            "table_name<>'sysdiagrams' and not exists (select tabla from ReportesTablas where tabla=table_name and id=@Id) ORDER BY table_name ";
+                            "table_name<>'sysdiagrams' and not exists (select tabla from ReportesTablas where tabla=table_name and IdSistemas=@Id) ORDER BY table_name ";
                         cmd.Parameters.AddWithValue("@Id", IdSistema);
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {

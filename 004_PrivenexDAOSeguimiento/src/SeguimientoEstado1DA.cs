@@ -196,9 +196,8 @@ namespace Privenex.DAO.Seguimiento
                         cmd.CommandType = CommandType.Text;
                        
 
-                        // Because the two conditions are joined with OR, any row with a non-NULL
-                        // VuestraReferencia qualifies, including blank ones.
-                        String selectCommand = "SELECT TOP (20) * FROM SeguimientoEstado1 WHERE (VuestraReferencia IS NOT NULL) OR (RTRIM(LTRIM(VuestraReferencia)) = '') ORDER BY Id DESC " ;
+                        // Only rows whose VuestraReferencia is filled in (not NULL, not blank).
+                        String selectCommand = "SELECT TOP (20) * FROM SeguimientoEstado1 WHERE (VuestraReferencia IS NOT NULL) AND (RTRIM(LTRIM(VuestraReferencia)) <> '') ORDER BY Id DESC " ;
                                               
                         cmd.CommandText = selectCommand;
                         cmd.CommandTimeout = 90;
@@ -245,7 +244,7 @@ namespace Privenex.DAO.Seguimiento
 
                         // The missing space before ORDER BY is harmless: SQL Server accepts the
                         // closing parenthesis directly followed by ORDER.
-                        String selectCommand = "SELECT TOP (20) * FROM SeguimientoEstado1 WHERE ((VuestraReferencia IS NOT NULL) OR (RTRIM(LTRIM(VuestraReferencia)) = '')) AND (IdCliente = @IdCliente)"+
+                        String selectCommand = "SELECT TOP (20) * FROM SeguimientoEstado1 WHERE ((VuestraReferencia IS NOT NULL) AND (RTRIM(LTRIM(VuestraReferencia)) <> '')) AND (IdCliente = @IdCliente)"+
                          "ORDER BY Id DESC             ";
 
                         cmd.CommandText = selectCommand;

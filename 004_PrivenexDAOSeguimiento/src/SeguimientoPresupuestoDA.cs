@@ -2671,7 +2671,7 @@ namespace Privenex.DAO.Seguimiento
                     // fill and closes it again because it found it closed.
                     sqlCommand.Connection = sqlConnection;
                     sqlCommand.CommandType = CommandType.StoredProcedure;
-                    sqlCommand.CommandText = "proc_SeguimientoPresuLoadByPrimaryKey";
+                    sqlCommand.CommandText = "proc_SeguimientoPresupuestoLoadByPrimaryKey";
                     sqlCommand.CommandTimeout = 90;
 
                     sqlCommand.Parameters.AddWithValue("@Id", IdPresupuesto);

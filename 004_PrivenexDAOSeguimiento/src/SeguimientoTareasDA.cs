@@ -2175,12 +2175,23 @@ namespace Privenex.DAO.Seguimiento
         }
 
 		 /// <summary>
+		 /// SelectBySearch limited to the tasks of one service (the agenda, 011 AgendaAdapter); a null
+		 /// idServicio does not filter.
+		 /// </summary>
+		 public static List<ITareas> TareasSelectBySearch(int idseguimiento,int idestado,int idTipoTarea,
+            string carpeta,DateTime fechaIni, string vista,int periodo,
+            string busqueda,int? finalizado,int? idSeguimientoTareas,int? idServicio)
+        {
+            return SelectBySearch(idseguimiento, idestado, idTipoTarea, carpeta, fechaIni, vista, periodo, busqueda, finalizado, idSeguimientoTareas, idServicio);
+        }
+
+		 /// <summary>
 		 /// Free search through BO_SeguimientoTareasSearch. -1 on the int filters and null on the
 		 /// strings mean "no filter" and are sent as NULL.
 		 /// </summary>
 		 public static List<ITareas> SelectBySearch(int idseguimiento,int idestado,int idTipoTarea,
             string carpeta,DateTime fechaIni, string vista,int periodo,
-            string busqueda,int? finalizado,int? idSeguimientoTareas)
+            string busqueda,int? finalizado,int? idSeguimientoTareas,int? idServicio = null)
         {
             SqlDataReader dr = null;
             try
@@ -2232,8 +2243,7 @@ namespace Privenex.DAO.Seguimiento
                         command.Parameters.AddWithValue("@Carpeta", carpeta);
                     }
 
-                    // The range parameters are sent only when a view is given. @Periodo is sent as
-                    // NULL in both branches, so the periodo argument is never passed on.
+                    // The range parameters are sent only when a view is given.
                     if (string.IsNullOrEmpty(vista))
                     {
                         command.Parameters.AddWithValue("@Vista", DBNull.Value);
@@ -2244,7 +2254,7 @@ namespace Privenex.DAO.Seguimiento
                     {
                         command.Parameters.AddWithValue("@Vista", vista);
                         command.Parameters.AddWithValue("@FechaIniRango", fechaIni);
-                        command.Parameters.AddWithValue("@Periodo", DBNull.Value);
+                        command.Parameters.AddWithValue("@Periodo", periodo);
                     }
 
                     // The same search text is matched against both name and description.
@@ -2276,6 +2286,7 @@ namespace Privenex.DAO.Seguimiento
                     command.Parameters.AddWithValue("@Descartar", DBNull.Value);
                     // Sent as given, with no -1 or null mapping like the other filters use.
                     command.Parameters.AddWithValue("@IdSeguimientoTareas", idSeguimientoTareas);
+                    command.Parameters.AddWithValue("@IdServicio", idServicio);
                     
 
                     dr = command.ExecuteReader();

@@ -45,7 +45,7 @@ namespace Privenex.BO.Seguimiento
                _tareaTipo = search.TipoTarea.Id;
            }
 
-           List<ITareas> listTareas = SeguimientoTareasDA.SelectBySearch(search.IdSeguimiento, search.IdEstado, _tareaTipo, search.Carpeta, search.Fecha, _datePart, _periodo, search.Busqueda, search.Finalizado, search.IdSeguimientoTareas);
+           List<ITareas> listTareas = SeguimientoTareasDA.TareasSelectBySearch(search.IdSeguimiento, search.IdEstado, _tareaTipo, search.Carpeta, search.Fecha, _datePart, _periodo, search.Busqueda, search.Finalizado, search.IdSeguimientoTareas, search.IdServicio);
 
            if (listTareas != null)
            {

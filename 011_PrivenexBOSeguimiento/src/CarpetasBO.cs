@@ -198,7 +198,7 @@ namespace Privenex.BO.Seguimiento
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                 case 99999:
-                    nroCarpeta = CarpetaDA2.getNroCarpeta99999(codigoEstablecimiento, null);
+                    nroCarpeta = CarpetaDA.getNroCarpetaSinCeros(codigoEstablecimiento, null);
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                 case 8633:
@@ -389,7 +389,7 @@ namespace Privenex.BO.Seguimiento
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                 case 99999:
-                    nroCarpeta = CarpetaDA2.getNroCarpeta99999(codigoEstablecimiento, null);
+                    nroCarpeta = CarpetaDA.getNroCarpetaSinCeros(codigoEstablecimiento, null);
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;                
                 default:

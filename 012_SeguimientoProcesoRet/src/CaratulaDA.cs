@@ -340,7 +340,7 @@ namespace SeguimientoProcesoRet
                                    ITEMS_ARTICULOS AS IA ON CC.DESPACHO = IA.IDN_DESPACHO WHERE (IA.DECLARACION_A_CANCELAR IN 
                                    (
                                        SELECT DECLARACION_A_CANCELAR FROM CARATULA_CARATULA INNER JOIN ITEMS_ARTICULOS ON CARATULA_CARATULA.DESPACHO = ITEMS_ARTICULOS.IDN_DESPACHO
-                                       WHERE (CC.IDENTIFICADOR_PROPIO = @IDENTIFICADOR_PROPIO) 
+                                       WHERE (CARATULA_CARATULA.IDENTIFICADOR_PROPIO = @IDENTIFICADOR_PROPIO) 
                                    ) )
                                    AND (CC.DESPACHO NOT IN 
                                        (Select so.Despacho 
@@ -443,7 +443,7 @@ namespace SeguimientoProcesoRet
                        + @"        CC.PAIS_DESTINO,
                                    MAX(IA.PAIS_PROCEDENCIA) AS PAIS_PROCEDENCIA, MAX(IA.MONTO_FOB_DIV) AS MONTO_FOB_DIV,
                                    MAX(IA.AJUSTE_A_INCLUIR) AS AJUSTE_A_INCLUIR, MAX(IA.MONTO_FOB_DOL) AS MONTO_FOB_DOL ,
-                                   cast(CC.FECHA_OFICIALIZACION as datetime) as FechaOficializacion FROM CARATULA_CARATULA AS CC INNER JOIN
+                                   cast(CC.FECHA_OFICIALIZACION as datetime) as FechaOficializacion, CC.ADUANA_DESTINO FROM CARATULA_CARATULA AS CC INNER JOIN
                                    ITEMS_ARTICULOS AS IA ON CC.DESPACHO = IA.IDN_DESPACHO WHERE IA.DECLARACION_A_CANCELAR = @DECLARACION_A_CANCELAR GROUP BY CC.DESPACHO, CC.DESTINACION, CC.DECLARACION_SUMARIA, CC.DOC_TRANSPORTE, CC.COD_ADUANA, CC.CUIT_DESPACHANTE,  
 		                                   CC.ESTADO_DECLARACION, CC.TIPO_IMPO_EXPO, CC.PUERTO_COMPANIA_AEREA, CC.NRO_GUIA, 
 		                                   CC.NRO_REG_MANIFIESTO, CC.COMPRADOR_VENDEDOR,
@@ -457,7 +457,7 @@ namespace SeguimientoProcesoRet
                                                CC.INSCRIPTO_EN_IVA, CC.COTIZACION_PAGOS,       
                                                CC.PESO_GUIA, CC.IDENTIFICADOR_PROPIO,   
                                                CC.PAIS_DESTINO,
-                                                cast(CC.FECHA_OFICIALIZACION as datetime) ORDER BY FechaOficializacion ASC ";
+                                                cast(CC.FECHA_OFICIALIZACION as datetime), CC.ADUANA_DESTINO ORDER BY FechaOficializacion ASC ";
                         cmd.CommandTimeout = 90;
                         cmd.Parameters.AddWithValue("@DECLARACION_A_CANCELAR", DeclaracionACancelar);
 
@@ -750,7 +750,7 @@ namespace SeguimientoProcesoRet
                        + @"        CC.PAIS_DESTINO,
                                    MAX(IA.PAIS_PROCEDENCIA) AS PAIS_PROCEDENCIA, MAX(IA.MONTO_FOB_DIV) AS MONTO_FOB_DIV,
                                    MAX(IA.AJUSTE_A_INCLUIR) AS AJUSTE_A_INCLUIR, MAX(IA.MONTO_FOB_DOL) AS MONTO_FOB_DOL ,
-                                   cast(CC.FECHA_OFICIALIZACION as datetime) as FechaOficializacion FROM CARATULA_CARATULA AS CC INNER JOIN
+                                   cast(CC.FECHA_OFICIALIZACION as datetime) as FechaOficializacion, CC.ADUANA_DESTINO FROM CARATULA_CARATULA AS CC INNER JOIN
                                    ITEMS_ARTICULOS AS IA ON CC.DESPACHO = IA.IDN_DESPACHO WHERE (CC.DEP_ALMACENAMIENTO = @DEP_ALMACENAMIENTO) GROUP BY CC.DESPACHO, CC.DESTINACION, CC.DECLARACION_SUMARIA, CC.DOC_TRANSPORTE, CC.COD_ADUANA, CC.CUIT_DESPACHANTE,  
 		                                   CC.ESTADO_DECLARACION, CC.TIPO_IMPO_EXPO, CC.PUERTO_COMPANIA_AEREA, CC.NRO_GUIA, 
 		                                   CC.NRO_REG_MANIFIESTO, CC.COMPRADOR_VENDEDOR,
@@ -764,7 +764,7 @@ namespace SeguimientoProcesoRet
                                                CC.INSCRIPTO_EN_IVA, CC.COTIZACION_PAGOS,       
                                                CC.PESO_GUIA, CC.IDENTIFICADOR_PROPIO,   
                                                CC.PAIS_DESTINO,
-                                                cast(CC.FECHA_OFICIALIZACION as datetime) ORDER BY FechaOficializacion ASC ";
+                                                cast(CC.FECHA_OFICIALIZACION as datetime), CC.ADUANA_DESTINO ORDER BY FechaOficializacion ASC ";
                         cmd.CommandTimeout = 90;
                         cmd.Parameters.AddWithValue("@DEP_ALMACENAMIENTO", despacho_ida4);
 
@@ -1673,7 +1673,7 @@ namespace SeguimientoProcesoRet
                         CC.COTIZACION_PAGOS, CC.PESO_GUIA, CC.IDENTIFICADOR_PROPIO, " +
                                    @" CC.PAIS_DESTINO, 
                         IA.PAIS_PROCEDENCIA, '0' AS MONTO_FOB_DIV, '0' AS AJUSTE_A_INCLUIR, '0' AS MONTO_FOB_DOL, CAST(CC.FECHA_OFICIALIZACION AS datetime) 
-                        AS FechaOficializacion FROM CARATULA_CARATULA AS CC INNER JOIN
+                        AS FechaOficializacion, CC.ADUANA_DESTINO FROM CARATULA_CARATULA AS CC INNER JOIN
                         ITEMS_ARTICULOS AS IA ON CC.DESPACHO = IA.IDN_DESPACHO WHERE ";
                         string where = "";
                         // Whitespace-only input counts as empty. When a value is given, its
@@ -1718,7 +1718,7 @@ namespace SeguimientoProcesoRet
                         CC.CUIT_TRANSPORTISTA, CC.MEDIO_TRANSPORTE, CC.MARCA_BULTOS, CC.PAIS_MEDIO_TRANSPORTE, CC.MATRICULA_MEDIO_TRANSPORTE,
                         CC.CONDICION_VENTA, CC.CODIGO_DEPOSITO, CC.FECHA_OFICIALIZACION, CC.FECHA_LLEGADA_TRANSPORTE, CC.INSCRIPTO_EN_IVA,
                         CC.COTIZACION_PAGOS, CC.PESO_GUIA, CC.IDENTIFICADOR_PROPIO, CC.PAIS_DESTINO, " +
-                                  @"IA.PAIS_PROCEDENCIA, CAST(CC.FECHA_OFICIALIZACION AS datetime) ";
+                                  @"IA.PAIS_PROCEDENCIA, CAST(CC.FECHA_OFICIALIZACION AS datetime), CC.ADUANA_DESTINO ";
 
                         cmd.CommandText = query;
                         cmd.CommandTimeout = 90;

@@ -33,7 +33,6 @@ namespace Privenex.Util.Crud
         toolBarBtnInsert = Insert,
         NewToolBar = Insert,
         strBtnNew = Insert,
-        ALL_INSERT = Insert,
         Update = 1L << 1,
         BUTTON_UPDATE = Update,
         Modificacion = Update,
@@ -53,7 +52,6 @@ namespace Privenex.Util.Crud
         Modificar = Update,
         BtnUpdate = Update,
         toolBarBtnUpdate = Update,
-        ALL_UPDATE = Update,
         Delete = 1L << 2,
         BUTTON_DELETE = Delete,
         Baja = Delete,
@@ -71,7 +69,6 @@ namespace Privenex.Util.Crud
         ELIMINAR = Delete,
         BtnDelete = Delete,
         toolBarBtnDelete = Delete,
-        ALL_DELETE = Delete,
         Select = 1L << 3,
         Ayuda = Select,
         BUTTON_SELECT = Select,
@@ -88,7 +85,6 @@ namespace Privenex.Util.Crud
         sentir = Select,
         strBtnSelect = Select,
         toolBarSelect = Select,
-        ALL_SELECT = Select,
         Search = 1L << 4,
         BUTTON_SEARCH = Search,
         Buscar = Search,
@@ -282,5 +278,10 @@ namespace Privenex.Util.Crud
         apgAll = All,
         TODO = All,
         all = All,
+        // 006 frmAgentes removes these in each mode: every button but the mode's own and Salir
+        ALL_INSERT = All ^ Insert ^ Exit,
+        ALL_UPDATE = All ^ Update ^ Exit,
+        ALL_DELETE = All ^ Delete ^ Exit,
+        ALL_SELECT = All ^ Select ^ Exit,
     }
 }

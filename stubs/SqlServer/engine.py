@@ -311,12 +311,12 @@ class Session:
         self.db.execute('PRAGMA foreign_keys=ON')
         for name, (n, f) in FUNCS.items():
             self.db.create_function(name, n, f)
-        for other in server.catalogs.values():
+        for other in dict.fromkeys(server.catalogs.values()):
             if other is not cat and os.path.exists(other.path):
                 self.db.execute('ATTACH DATABASE ? AS "%s"' % other.name, (other.path,))
                 self.db.executescript(VIEWS.format(p=other.name + '.', s=other.name, cat=other.name))
         self.db.executescript(VIEWS.format(p='', s='main', cat=cat.name))
-        self.rw = Rewriter({c.name.lower(): c.name for c in server.catalogs.values()}, cat.name)
+        self.rw = Rewriter({k: c.name for k, c in server.catalogs.items()}, cat.name)
         self.nocount, self.trancount, self.txid, self.rowcount = False, 0, 0, 0
         self.udf_error, self.fversion = None, -1
 

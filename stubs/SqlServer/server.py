@@ -461,7 +461,8 @@ class Connection(threading.Thread):
 
     def call(self, name, procid, params, resp):
         s = self.session
-        key = lambda pn: pn.lstrip('@').lower()
+        # SQL Server ignores trailing blanks in a parameter name ("@despacho " is @despacho)
+        key = lambda pn: pn.lstrip('@').rstrip().lower()
         if procid == SP_EXECUTESQL or (name or '').lower().split('.')[-1] in ('sp_executesql', '[sp_executesql]'):
             stmt = params[0][3] if params else ''
             decl = params[1][3] if len(params) > 1 else ''
@@ -492,11 +493,19 @@ class Server:
         os.makedirs(data, exist_ok=True)
         folders = sorted(f for f in os.listdir(database) if os.path.isdir(os.path.join(database, f)))
         self.catalogs = {f.lower(): Catalog(f, os.path.abspath(os.path.join(data, f + '.db'))) for f in folders}
+        # database/aliases.txt: "other = Catalog" lines give a catalog another name (e.g. an older
+        # name that the code's cross-catalog SQL still uses); both names reach the same database.
+        aliases = os.path.join(database, 'aliases.txt')
+        if os.path.exists(aliases):
+            for line in open(aliases, encoding='utf-8'):
+                if '=' in line and not line.lstrip().startswith('#'):
+                    other, real = (p.strip() for p in line.split('=', 1))
+                    self.catalogs.setdefault(other.lower(), self.catalogs[real.lower()])
         for f in folders:
             cat = self.catalogs[f.lower()]
             if not os.path.exists(cat.path):
                 build_catalog(self, cat, os.path.join(database, f))
-        for cat in self.catalogs.values():
+        for cat in dict.fromkeys(self.catalogs.values()):
             init_db(cat.path)
             db = sqlite3.connect(cat.path, detect_types=sqlite3.PARSE_DECLTYPES)
             cat.load(db)

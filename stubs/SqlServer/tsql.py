@@ -434,8 +434,8 @@ class Rewriter:
         cat = self.catalogs[t[1].lower()]
         if mid[0] != 'op' and mid[1].lower() == 'information_schema':
             name = 'INFORMATION_SCHEMA.' + toks[j][1].upper()
-            return [('qid', name if t[1].lower() == self.current else cat + '.' + name)], j + 1
-        if t[1].lower() == self.current:
+            return [('qid', name if cat.lower() == self.current else cat + '.' + name)], j + 1
+        if cat.lower() == self.current:
             return [toks[j]], j + 1
         return [('qid', cat), ('op', '.'), toks[j]], j + 1
 

@@ -1,7 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Privenex.AgentesRoles;
+using Privenex.AgentesRoles.BO;
 using Privenex.AgentesRoles.Frm;
+using Privenex.Util.Crud;
+using TalsaNia.Dao;
 using Xunit;
 
 namespace Privenex.Tests
@@ -23,6 +29,550 @@ namespace Privenex.Tests
             Assert.Contains("Roles", buttons);
             Assert.Contains("Seleccionar Cliente", buttons);
             Assert.Contains("Paises", buttons);
+        }
+
+        // ---- jobs from frmMain ----
+
+        [Fact]
+        public void Seleccionar_Cliente_picks_a_client_and_shows_its_name()
+        {
+            Db.Ready();
+            using (frmMain main = Main())
+            {
+                new Driver()
+                    .Then<frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                    .Run(() => Btn(main, "cmdAgentes").PerformClick());
+                Assert.Equal("Cliente de Ejemplo SA", Field<Label>(main, "lblCliente").Text);
+            }
+        }
+
+        [Fact]
+        public void Agentes_add_edit_delete_through_frmAgentes_with_history_role_and_mail_flags()
+        {
+            Db.Ready();
+            string name = "Agente " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (frmMain main = Main())
+            {
+                Driver d = new Driver()
+                    .Then<frmListAgentes>(l => Press(l, "strBtnInsert"))
+                    .Then<frmAgentes>(f =>
+                    {
+                        Field<TextBox>(f, "txtNombre").Text = name;
+                        Field<CheckBox>(f, "chkEnviaMailFinTareas").Checked = true;
+                        Field<CheckBox>(f, "chkEnviaMailPresupuestoAdministradores").Checked = true;
+                        Press(f, "strBtnInsert");
+                    })
+                    .Then<frmListAgentes>(l => { PickRow(l, name); Press(l, "strBtnOpen"); })
+                    .Then<frmAgentes>(f =>
+                    {
+                        Assert.Equal(name, Field<TextBox>(f, "txtNombre").Text);
+                        Assert.True(Field<CheckBox>(f, "chkEnviaMailPresupuestoAdministradores").Checked);
+                        Field<TextBox>(f, "txtNombre").Text = name + " editado";
+                        Press(f, "strBtnUpdate");
+                    })
+                    .Then<frmListAgentes>(l => { PickRow(l, name + " editado"); Press(l, "strBtnDelete"); })
+                    .Then<frmAgentes>(f => Press(f, "strBtnDelete"))
+                    .Then<frmListAgentes>(l => { Assert.Null(FindRow(l, name + " editado")); Press(l, "strBtnSalir"); });
+
+                decimal id = -1;
+                d.OnStep = (i, f) =>
+                {
+                    // after the insert: the new agent is stored with its history, role and flags
+                    if (i == 2)
+                    {
+                        Agentes a = AgentesDA.SelectBy(2m).Single(x => x.Nombre == name);
+                        id = a.Generadorid;
+                        Assert.Contains(AgentesHistoryDA.SelectAll(), h => h.Generadorid == id && h.ABM == "A");
+                        Assert.Contains(Roles_AutorizadosDA.SelectAll(), r => r.Id_Agente == id && r.Id_Rol == 2);
+                        AgenteDatosAdicionales extra = AgenteDatosAdicionalesDA.SelectByAgentes(id);
+                        Assert.Equal(1, extra.EnviaMailFinTareas);
+                        Assert.Equal(1, extra.EnviaMailPresupuestoAdministradores);
+                        Assert.Equal(0, extra.EnviarMailFinTareasAdministradores);
+                    }
+                    if (i == 4)
+                    {
+                        Assert.Equal(name + " editado", AgentesDA.AgentesSelectById(id).Nombre);
+                        Assert.Contains(AgentesHistoryDA.SelectAll(), h => h.Generadorid == id && h.ABM == "M");
+                    }
+                };
+                List<string> messages = d.Run(() => Btn(main, "cmdAgentes").PerformClick());
+                Assert.Empty(messages);
+                Assert.Null(AgentesDA.AgentesSelectById(id));
+                Assert.Contains(AgentesHistoryDA.SelectAll(), h => h.Generadorid == id && h.ABM == "B");
+                Assert.False(AgenteDatosAdicionalesDA.ExistByIdAgentes(id));
+            }
+        }
+
+        [Fact]
+        public void Paises_list_adds_edits_and_deletes_a_country()
+        {
+            Db.Ready();
+            string name = "Pais " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TableJob<frmListPaises, frmPaises>("btnPaises",
+                f => Field<TextBox>(f, "txtPais").Text = name,
+                f => Field<TextBox>(f, "txtPais").Text = name + " bis",
+                name, () => PaisesDA.SelectAll().Select(x => x.Pais));
+        }
+
+        [Fact]
+        public void Provincias_list_adds_edits_and_deletes_a_province()
+        {
+            Db.Ready();
+            string name = "Provincia " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TableJob<frmListProvincias, frmProvincias>("btnProviancias",
+                f => Field<TextBox>(f, "txtProvincia").Text = name,
+                f => Field<TextBox>(f, "txtProvincia").Text = name + " bis",
+                name, () => ProvinciasDA.SelectAll().Select(x => x.Provincia));
+        }
+
+        [Fact]
+        public void Tipos_documentos_list_adds_edits_and_deletes_a_document_type()
+        {
+            Db.Ready();
+            string name = "Doc " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TableJob<frmListTiposDocumentosdeIdentidad, frmTiposDocumentosdeIdentidad>("btnTipoDocumentos",
+                f =>
+                {
+                    Field<TextBox>(f, "txtDocumentoid").Text = "99";
+                    Field<TextBox>(f, "txtDocumentoNombre").Text = name;
+                    Field<TextBox>(f, "txtCodigoAfip").Text = "99";
+                    Field<TextBox>(f, "txtCodigoFE").Text = "99";
+                },
+                f => Field<TextBox>(f, "txtDocumentoNombre").Text = name + " bis",
+                name, () => TiposDocumentosdeIdentidadDA.SelectAll().Select(x => x.DocumentoNombre));
+        }
+
+        [Fact]
+        public void Condicion_Iva_list_adds_edits_and_deletes_a_condition()
+        {
+            Db.Ready();
+            string name = "IVA " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TableJob<frmListIVACondiciones, frmIVACondiciones>("btnCondicionIva",
+                f =>
+                {
+                    Field<TextBox>(f, "txtCodigoId").Text = "9";
+                    Field<TextBox>(f, "txtCondicion").Text = name;
+                    Field<TextBox>(f, "txtCodigoAfip").Text = "9";
+                },
+                f => Field<TextBox>(f, "txtCondicion").Text = name + " bis",
+                name, () => IVACondicionesDA.SelectAll().Select(x => x.Condicion));
+        }
+
+        [Fact]
+        public void Roles_list_adds_edits_and_deletes_a_role()
+        {
+            Db.Ready();
+            string name = "Rol " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TableJob<frmListRoles, frmRoles>("btnRoles",
+                f => Field<TextBox>(f, "txtRol").Text = name,
+                f => Field<TextBox>(f, "txtRol").Text = name + " bis",
+                name, () => RolesDA.SelectAll().Select(x => x.Rol));
+        }
+
+        [Fact]
+        public void Vendedores_picks_a_seller_and_shows_its_name()
+        {
+            Db.Ready();
+            using (frmMain main = Main())
+            {
+                new Driver()
+                    .Then<frmListVendedor>(l => { PickRow(l, "Vendedor de Ejemplo"); Press(l, "strBtnSelect"); })
+                    .Run(() => Btn(main, "btnVendedor").PerformClick());
+                Assert.Equal("Vendedor de Ejemplo", Field<Label>(main, "lblVendedor").Text);
+            }
+        }
+
+        [Fact]
+        public void ABM_Vendedores_adds_edits_and_deletes_a_seller()
+        {
+            Db.Ready();
+            string name = "Vendedor " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TableJob<frmListVendedor, frmVendedor>("btnVendedoresABM",
+                f =>
+                {
+                    Field<TextBox>(f, "txtCodigo").Text = "77";
+                    Field<TextBox>(f, "txtNombre").Text = name;
+                    Field<TextBox>(f, "txtNombreCorto").Text = "V77";
+                },
+                f => Field<TextBox>(f, "txtNombre").Text = name + " bis",
+                name, () => VendedorDA.SelectAll().Select(x => x.Nombre));
+        }
+
+        [Fact]
+        public void Despachantes_picks_a_broker_and_shows_its_name()
+        {
+            Db.Ready();
+            using (frmMain main = Main())
+            {
+                new Driver()
+                    .Then<frmListDespadu>(l => { PickRow(l, "Despachante de Ejemplo"); Press(l, "strBtnSelect"); })
+                    .Run(() => Btn(main, "btnDespachantes").PerformClick());
+                Assert.Equal("Despachante de Ejemplo", Field<Label>(main, "lblDespachante").Text);
+            }
+        }
+
+        [Fact]
+        public void Despachantes_list_adds_edits_and_deletes_a_broker()
+        {
+            Db.Ready();
+            string name = "Despachante " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TableJob<frmListDespadu, frmDespadu>("btnDespachantes",
+                f => { Field<TextBox>(f, "txtCuit").Text = "20999999995"; Field<TextBox>(f, "txtNombre").Text = name; },
+                f => Field<TextBox>(f, "txtNombre").Text = name + " bis",
+                name, () => DespaduDA.SelectAll().Select(x => x.Nombre));
+        }
+
+        // ---- entry points other parts call ----
+
+        [Fact]
+        public void CRUD_entry_points_pick_an_agent_a_broker_and_a_seller()
+        {
+            Db.Ready();
+            TalsaNia.Dao.Factory.getLoginByAdmin();
+            AgenteBO agente = null;
+            DespachanteBO despachante = null;
+            VendedorBO vendedor = null;
+            new Driver()
+                .Then<frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                .Run(() => agente = new CRUDAgentes().seleccionarAgentes());
+            new Driver()
+                .Then<frmListDespadu>(l => { PickRow(l, "Despachante de Ejemplo"); Press(l, "strBtnSelect"); })
+                .Run(() => despachante = new CRUDDespachantes().seleccionarDespachante());
+            new Driver()
+                .Then<frmListVendedor>(l => { PickRow(l, "Vendedor de Ejemplo"); Press(l, "strBtnSelect"); })
+                .Run(() => vendedor = new CRUDVendedores().vendedorSeleccionar());
+            Assert.Equal("Cliente de Ejemplo SA", agente.Nombre);
+            Assert.Equal("Despachante de Ejemplo", despachante.Nombre);
+            Assert.Equal("Vendedor de Ejemplo", vendedor.Nombre);
+            Assert.Equal("Cliente de Ejemplo SA", new CRUDAgentes().selectById(agente.Generadorid).Nombre);
+            Assert.Equal("Despachante de Ejemplo", new CRUDDespachantes().selectById(despachante.Id).Nombre);
+            Assert.Equal("Vendedor de Ejemplo", new CRUDVendedores().selectById(vendedor.Id).Nombre);
+        }
+
+        // ---- rules the jobs rest on ----
+
+        [Fact]
+        public void Non_admin_user_gets_the_insert_delete_and_open_buttons_disabled()
+        {
+            Db.Ready();
+            try
+            {
+                Assert.NotNull(TalsaNia.Dao.Factory.getLogin("operador", "operador"));
+                foreach (Form l in new Form[] { new frmListAgentes(), new frmListVendedor(), new frmListDespadu() })
+                    using (l)
+                    {
+                        ((ICRUD)l).setFormParent(new CRUDVendedores(), CRUD.SELECT);
+                        l.Show();
+                        Application.DoEvents();
+                        Assert.False(Tool(l, "strBtnInsert").Enabled, l.Name);
+                        Assert.False(Tool(l, "strBtnDelete").Enabled, l.Name);
+                        Assert.False(Tool(l, "strBtnOpen").Enabled, l.Name);
+                        Assert.True(Tool(l, "strBtnSelect").Enabled, l.Name);
+                        l.Close();
+                    }
+            }
+            finally
+            {
+                TalsaNia.Dao.Factory.getLoginByAdmin();
+            }
+        }
+
+        [Fact]
+        public void Each_list_opens_its_detail_form_in_the_mode_that_form_handles()
+        {
+            Db.Ready();
+            // detail form -> the title its Load shows for insert / edit / delete
+            ModeJob<frmListPaises, frmPaises>("btnPaises", "Argentina", "lblTitulo");
+            ModeJob<frmListRoles, frmRoles>("btnRoles", "Clientes", "lblTitulo");
+            ModeJob<frmListVendedor, frmVendedor>("btnVendedoresABM", "Vendedor de Ejemplo", "lblTitulo");
+            ModeJob<frmListDespadu, frmDespadu>("btnDespachantes", "Despachante de Ejemplo", "lblTitulo");
+            ModeJob<frmListAgentes, frmAgentes>("cmdAgentes", "Cliente de Ejemplo SA", "lblTitulo");
+            ModeJob<frmListProvincias, frmProvincias>("btnProviancias", "Cordoba", "lblTitulo");
+            ModeJob<frmListTiposDocumentosdeIdentidad, frmTiposDocumentosdeIdentidad>("btnTipoDocumentos", TiposDocumentosdeIdentidadDA.SelectAll()[0].DocumentoNombre, "lblTitulo");
+            ModeJob<frmListIVACondiciones, frmIVACondiciones>("btnCondicionIva", IVACondicionesDA.SelectAll()[0].Condicion, "lblTitulo");
+        }
+
+        [Fact]
+        public void After_a_client_pick_the_seller_list_still_lists_every_seller()
+        {
+            Db.Ready();
+            using (frmMain main = Main())
+            {
+                int rows = -1;
+                new Driver()
+                    .Then<frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                    .Run(() => Btn(main, "cmdAgentes").PerformClick());
+                new Driver()
+                    .Then<frmListVendedor>(l => { rows = Grid(l).Rows.Count; Press(l, "strBtnSalir"); })
+                    .Run(() => Btn(main, "btnVendedor").PerformClick());
+                Assert.Equal(VendedorDA.SelectAll().Count, rows);
+            }
+        }
+
+        [Fact]
+        public void Subregimen_list_adds_edits_and_deletes_through_frmsubregimen()
+        {
+            Db.Ready();
+            TalsaNia.Dao.Factory.getLoginByAdmin();
+            string id = "T" + Guid.NewGuid().ToString("N").Substring(0, 3).ToUpper();
+            string loaded = null;
+            new Driver()
+                .Then<frmListsubregimen>(l => Field<DevExpress.XtraBars.BarButtonItem>(l, "bbiAgregar").PerformClick())
+                .Then<frmsubregimen>(f => { Field<TextBox>(f, "txtid").Text = id; Field<TextBox>(f, "txtdescripcion").Text = "Prueba " + id; Confirm(f, "strBtnInsert"); })
+                .Then<frmListsubregimen>(l => { PickRow(l, id); Field<DevExpress.XtraBars.BarButtonItem>(l, "bbiEditar").PerformClick(); })
+                .Then<frmsubregimen>(f => { loaded = Field<TextBox>(f, "txtdescripcion").Text; Field<TextBox>(f, "txtdescripcion").Text = "Editado " + id; Confirm(f, "strBtnUpdate"); })
+                .Then<frmListsubregimen>(l =>
+                {
+                    Assert.Equal("Editado " + id, subregimenDA.subregimenSelectById(id).descripcion);
+                    PickRow(l, id);
+                    Field<DevExpress.XtraBars.BarButtonItem>(l, "bbiEliminar").PerformClick();
+                })
+                .Then<frmsubregimen>(f => Confirm(f, "strBtnDelete"))
+                .Then<frmListsubregimen>(l => { Assert.Null(FindRow(l, id)); l.Close(); })
+                .Run(() => new CRUDsubregimenes().listSubRegimen());
+            Assert.Equal("Prueba " + id, loaded);
+            Assert.Null(subregimenDA.subregimenSelectById(id));
+        }
+
+        [Fact]
+        public void Agent_document_without_a_file_is_stored_as_a_record_only()
+        {
+            Db.Ready();
+            TalsaNia.Dao.Factory.getLoginByAdmin();
+            string referencia = "Ref " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            CRUDAgentes parent = new CRUDAgentes();
+            parent.setSelectedObject(AgentesDA.AgentesSelectById(1));
+            using (DialogCloser closer = new DialogCloser())
+            using (frmAgentesDocumentos f = new frmAgentesDocumentos())
+            {
+                f.setParent(parent, CRUD.Insert);
+                f.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, "txtReferencia").Text = referencia;
+                Field<DevExpress.XtraBars.BarButtonItem>(f, "btiGuardar").PerformClick();
+                Assert.Empty(closer.Closed);
+                Assert.True(f.IsDisposed || !f.Visible);
+            }
+            Assert.Contains(TalsaNia.Dao.SqlGenericaFactoryDA.getAgentesDocumentosDA().selectByIdAgente(1), d => d.Referencia == referencia);
+        }
+
+        [Fact]
+        public void Agent_detail_toolbar_keeps_only_the_action_of_its_mode()
+        {
+            Db.Ready();
+            TalsaNia.Dao.Factory.getLoginByAdmin();
+            var shown = new Dictionary<CRUD, string[]>();
+            foreach (CRUD mode in new[] { CRUD.INSERT, CRUD.UPDATE, CRUD.DELETE })
+                using (frmAgentes f = new frmAgentes())
+                {
+                    CRUDAgentes parent = new CRUDAgentes();
+                    parent.setIndex(1);
+                    f.setFormParent(parent, mode);
+                    f.Show();
+                    Application.DoEvents();
+                    shown[mode] = Field<ToolStrip>(f, "toolStripMenu").Items.Cast<ToolStripItem>().Select(i => i.Name).ToArray();
+                    f.Close();
+                }
+            Assert.Equal(new[] { "strBtnInsert", "strBtnSalir" }, shown[CRUD.INSERT]);
+            Assert.Equal(new[] { "strBtnUpdate", "strBtnSalir" }, shown[CRUD.UPDATE]);
+            Assert.Equal(new[] { "strBtnDelete", "strBtnSalir" }, shown[CRUD.DELETE]);
+        }
+
+        // ---- helpers ----
+
+        /// <summary>Insert, edit and delete one row through a list form that a frmMain button opens.</summary>
+        private static void TableJob<TList, TDetail>(string button, Action<TDetail> fill, Action<TDetail> edit,
+            string name, Func<IEnumerable<string>> stored) where TList : Form where TDetail : Form
+        {
+            using (frmMain main = Main())
+            {
+                bool added = false, edited = false, deleted = false;
+                Driver d = new Driver()
+                    .Then<TList>(l => Press(l, "strBtnInsert"))
+                    .Then<TDetail>(f => { fill(f); Confirm(f, "strBtnInsert"); })
+                    .Then<TList>(l =>
+                    {
+                        added = stored().Contains(name) && FindRow(l, name) != null;
+                        PickRow(l, name);
+                        Press(l, "strBtnOpen");
+                    })
+                    .Then<TDetail>(f => { edit(f); Confirm(f, "strBtnUpdate"); if (!f.IsDisposed && f.Visible) Leave(f); })
+                    .Then<TList>(l =>
+                    {
+                        edited = stored().Contains(name + " bis") && FindRow(l, name + " bis") != null;
+                        PickRow(l, name + " bis");
+                        Press(l, "strBtnDelete");
+                    })
+                    .Then<TDetail>(f => Confirm(f, "strBtnDelete"))
+                    .Then<TList>(l =>
+                    {
+                        deleted = !stored().Contains(name + " bis") && FindRow(l, name + " bis") == null;
+                        Press(l, "strBtnSalir");
+                    });
+                List<string> messages = d.Run(() => Btn(main, button).PerformClick());
+                Assert.True(added, "added; " + string.Join(" | ", messages));
+                Assert.True(edited, "edited; " + string.Join(" | ", messages));
+                Assert.True(deleted, "deleted; " + string.Join(" | ", messages));
+            }
+        }
+
+        /// <summary>Opens the detail of a row in each mode from its list and returns the title each shows.</summary>
+        private static void ModeJob<TList, TDetail>(string button, string row, string title) where TList : Form where TDetail : Form
+        {
+            using (frmMain main = Main())
+            {
+                var titles = new List<string>();
+                Driver d = new Driver();
+                foreach (string tool in new[] { "strBtnInsert", "strBtnOpen", "strBtnDelete" })
+                {
+                    string t = tool;
+                    d.Then<TList>(l => { PickRow(l, row); Press(l, t); })
+                     .Then<TDetail>(f => { titles.Add(Field<Label>(f, title).Text); Leave(f); });
+                }
+                d.Then<TList>(l => Press(l, "strBtnSalir"));
+                d.Run(() => Btn(main, button).PerformClick());
+                Assert.Equal(3, titles.Count);
+                Assert.StartsWith("Agregando", titles[0]);
+                Assert.StartsWith("Modificando", titles[1]);
+                Assert.StartsWith("Borrando", titles[2]);
+            }
+        }
+
+        private static frmMain Main()
+        {
+            frmMain main = new frmMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static T Field<T>(object o, string name) where T : class
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new ArgumentException(o.GetType().Name + " has no field " + name);
+        }
+
+        private static Button Btn(Form f, string name) { return Field<Button>(f, name); }
+
+        private static ToolStripButton Tool(Form f, string name) { return Field<ToolStripButton>(f, name); }
+
+        /// <summary>Clicks a toolbar button as the user can: it must be on the strip and enabled.</summary>
+        private static void Press(Form f, string name)
+        {
+            ToolStripButton b = Tool(f, name);
+            if (b.Owner == null || !b.Enabled) throw new InvalidOperationException(f.Name + ": " + name + (b.Owner == null ? " is not on the toolbar" : " is disabled"));
+            b.PerformClick();
+        }
+
+        /// <summary>
+        /// The detail form's action for its mode: its toolbar button where the mode leaves it on the
+        /// strip, else F11, the key each detail form shows as "[F11] ... y Salir".
+        /// </summary>
+        private static void Confirm(Form f, string tool)
+        {
+            ToolStripButton b = Tool(f, tool);
+            if (b.Owner != null && b.Enabled) b.PerformClick(); else Key(f, Keys.F11);
+        }
+
+        /// <summary>Leaves a detail form: Salir where the strip has it, else Escape.</summary>
+        private static void Leave(Form f)
+        {
+            ToolStripButton b = Tool(f, "strBtnSalir");
+            if (b.Owner != null) b.PerformClick(); else Key(f, Keys.Escape);
+        }
+
+        /// <summary>A key as the form's KeyDown handler (KeyPreview) receives it.</summary>
+        private static void Key(Form f, Keys key)
+        {
+            MethodInfo m = f.GetType().GetMethod(f.GetType().Name + "_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            m.Invoke(f, new object[] { f, new KeyEventArgs(key) });
+        }
+
+        private static DataGridView Grid(Form f) { return Field<DataGridView>(f, "dgv"); }
+
+        private static DataGridViewRow FindRow(Form list, string text)
+        {
+            foreach (DataGridViewRow r in Grid(list).Rows)
+                foreach (DataGridViewCell c in r.Cells)
+                    if (c.Value != null && c.Value.ToString() == text) return r;
+            return null;
+        }
+
+        private static void PickRow(Form list, string text)
+        {
+            DataGridViewRow r = FindRow(list, text);
+            if (r == null) throw new InvalidOperationException(list.Name + " does not list " + text);
+            DataGridView g = Grid(list);
+            g.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        /// <summary>
+        /// Drives nested modal forms: each step waits until a form of its type is the newest open
+        /// form, then acts on it; MessageBoxes on the way are closed and their texts returned.
+        /// </summary>
+        private sealed class Driver
+        {
+            public readonly List<KeyValuePair<Type, Action<Form>>> Steps = new List<KeyValuePair<Type, Action<Form>>>();
+            public Action<int, Form> OnStep;
+            private int _next;
+            private Exception _error;
+            private readonly List<string> _messages = new List<string>();
+
+            public Driver Then<T>(Action<T> act) where T : Form
+            {
+                Steps.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
+                return this;
+            }
+
+            public List<string> Run(Action start)
+            {
+                DateTime until = DateTime.Now.AddSeconds(60);
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                        Form box = open.FirstOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly);
+                        if (box != null) { _messages.Add(Text(box)); box.Close(); return; }
+                        if (_error == null && DateTime.Now > until) _error = new TimeoutException("waiting for step " + _next + " (" + (_next < Steps.Count ? Steps[_next].Key.Name : "end") + "), open: " + string.Join(",", open.Select(f => f.GetType().Name)));
+                        if (_error != null) { foreach (Form f in open) if (f.Modal) f.Close(); return; }
+                        if (_next >= Steps.Count || open.Count == 0) return;
+                        Form top = open[open.Count - 1];
+                        if (top.GetType() != Steps[_next].Key) return;
+                        int i = _next++;
+                        // Run the step outside this Tick: the timer does not tick again while its
+                        // handler runs, and a step may open a nested modal form.
+                        top.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                if (OnStep != null) OnStep(i, top);
+                                Steps[i].Value(top);
+                            }
+                            catch (Exception ex) { if (_error == null) _error = ex; }
+                        }));
+                    };
+                    timer.Start();
+                    start();
+                    timer.Stop();
+                }
+                if (_error != null) throw new Exception("step failed; messages: " + string.Join(" | ", _messages), _error);
+                Assert.True(_next == Steps.Count, "steps run " + _next + " of " + Steps.Count + "; messages: " + string.Join(" | ", _messages));
+                return _messages;
+            }
+
+            private static string Text(Form box)
+            {
+                var parts = new List<string> { box.Text };
+                for (Type t = box.GetType(); t != typeof(Form); t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (f.FieldType == typeof(string) && f.GetValue(box) != null) parts.Add((string)f.GetValue(box));
+                return string.Join(" ", parts);
+            }
         }
     }
 }

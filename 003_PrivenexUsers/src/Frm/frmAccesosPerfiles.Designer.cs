@@ -396,7 +396,7 @@ namespace Privenex.Users.Frm
      * 
                      * Modulo.
                      */
-                    if (cboModuloID.SelectedItem != null) { _AccesosPerfiles.ModuloID = ((Modulos)cboModuloID.SelectedItem).Generadorid; }
+                    if (cboModuloID.SelectedItem != null) { _AccesosPerfiles.ModuloID = ((Modulos)cboModuloID.SelectedItem).Id_Modulo; }
                     _AccesosPerfiles.ModuloAcceso = Convert.ToString(chkModuloAcceso.Checked ? 1 : 0);
                     _AccesosPerfiles.Alta = Convert.ToString(chkAlta.Checked ? 1 : 0);
                     _AccesosPerfiles.Modificacion = Convert.ToString(chkModificacion.Checked ? 1 : 0);
@@ -461,7 +461,7 @@ namespace Privenex.Users.Frm
                  * es siempre a partir
                  * de la llave primaria
                  */
-                if (cboModuloID.SelectedItem != null) {_AccesosPerfiles.ModuloID = ((Modulos)cboModuloID.SelectedItem).Generadorid; }else{_AccesosPerfiles.ModuloID = -1; }
+                if (cboModuloID.SelectedItem != null) {_AccesosPerfiles.ModuloID = ((Modulos)cboModuloID.SelectedItem).Id_Modulo; }else{_AccesosPerfiles.ModuloID = -1; }
                 _AccesosPerfiles.ModuloAcceso = Convert.ToString(chkModuloAcceso.Checked ? 1 : 0);
                 _AccesosPerfiles.Alta = Convert.ToString(chkAlta.Checked ? 1 : 0);
                 _AccesosPerfiles.Modificacion = Convert.ToString(chkModificacion.Checked ? 1 : 0);
@@ -547,7 +547,7 @@ namespace Privenex.Users.Frm
                      * 
                      * Metodo Select en el DAO para seleccionar un registro en especifico.
                      */
-                    _AccesosPerfiles = AccesosPerfilesDA.AccesosPerfilesSelectById(_AccesosPerfiles.Generadorid);
+                    _AccesosPerfiles = AccesosPerfilesDA.AccesosPerfilesSelectById(_AccesosPerfiles.Generadorid) ?? _AccesosPerfiles;
 
 
                     /**

@@ -274,8 +274,7 @@ namespace Privenex.Users.Frm
 
     private void frmListAccesosPerfiles_Load(object sender, EventArgs e)
     {
-        // _listAccesosPerfiles is null here unless it was assigned elsewhere; llenarGrilla then
-        // builds the columns with no rows.
+        _listAccesosPerfiles = AccesosPerfilesDA.SelectBy(this._formParent);
         llenarGrilla(_listAccesosPerfiles);
         doResize();
 
@@ -307,9 +306,9 @@ namespace Privenex.Users.Frm
         frm.setParent(this, CRUD.INSERT);
         frm.ShowDialog();
 
-        // Reloads only when the child cleared the cancel flag; an unchanged flag from an earlier
-        // action also counts.
-        if (!getCancel())
+        // Reloads only when the child cleared the cancel flag (cancel/isCancel); an unchanged flag
+        // from an earlier action also counts.
+        if (!isCancel())
         {
             // The list is fetched for the parent form, not for this screen's own selection.
             this._listAccesosPerfiles = AccesosPerfilesDA.SelectBy(this._formParent);
@@ -329,6 +328,7 @@ namespace Privenex.Users.Frm
         // Requires a positive Generadorid; a tag of 0 or less is treated as nothing selected.
         if (_index > 0)
         {   
+            _selectedObject = _listAccesosPerfiles.Find(a => a.Generadorid == _index);
             frmAccesosPerfiles frm = new frmAccesosPerfiles();
             frm.setParent(this, CRUD.UPDATE);
             frm.ShowDialog();
@@ -350,6 +350,7 @@ namespace Privenex.Users.Frm
         _index = getTagFromSelectedRow();
         if (_index > 0)
         {   
+            _selectedObject = _listAccesosPerfiles.Find(a => a.Generadorid == _index);
             frmAccesosPerfiles frm = new frmAccesosPerfiles();
             frm.setParent(this, CRUD.DELETE);
             frm.ShowDialog();

@@ -208,6 +208,7 @@ namespace Privenex.Users.Frm
         private void frmListModulos_Load(object sender, EventArgs e)
         { 
 		
+			_listModulos = ModulosDA.SelectAll();
 			llenarGrilla( _listModulos );
             // This runs after filling so the layout applies before the first show; Resize keeps it
             // in step later.
@@ -259,6 +260,7 @@ namespace Privenex.Users.Frm
             // that never calls cancel() counts as accepted.
             if (!isCancel())
             {
+                _listModulos = ModulosDA.SelectAll();
                 llenarGrilla(_listModulos);
             }
             return 0;
@@ -288,6 +290,7 @@ namespace Privenex.Users.Frm
                 lForm.setParent(this, CRUD.UPDATE);
                 lForm.ShowDialog();
 
+                _listModulos = ModulosDA.SelectAll();
                 llenarGrilla(_listModulos);
             }
             return 0;
@@ -308,8 +311,7 @@ namespace Privenex.Users.Frm
                 lForm.setParent(this, CRUD.DELETE);
                 lForm.ShowDialog();
                 // The list is reloaded from ModulosDA before refilling, so a deleted module drops
-                // out of the grid. Insert and update refill from the in-memory _listModulos
-                // instead.
+                // out of the grid.
                 _listModulos = ModulosDA.SelectAll();
                 llenarGrilla(_listModulos);
             }

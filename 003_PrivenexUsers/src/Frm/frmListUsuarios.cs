@@ -155,9 +155,9 @@ namespace Privenex.Users.Frm
                 frm.setParent(this, Privenex.Util.Crud.CRUD.COPY);
 
                 frm.ShowDialog();
-                // The grid is reloaded only if the dialog left _cancel false. That flag is reached
-                // through this form's setCancel/getCancel pair.
-                if (!getCancel())
+                // The grid is reloaded only if the dialog did not cancel. frmUsuarios reports that
+                // through this form's cancel/isCancel pair.
+                if (!isCancel())
                 {
                     _listUsuarios = UsuariosDA.SelectByEx(_formParent);
                     llenarGrilla(_listUsuarios);
@@ -173,7 +173,7 @@ namespace Privenex.Users.Frm
                 frm.setParent(this, Privenex.Util.Crud.CRUD.INSERT);
 
                 frm.ShowDialog();
-                if (!getCancel())
+                if (!isCancel())
                 {
                     _listUsuarios = UsuariosDA.SelectByEx(_formParent);
                     llenarGrilla(_listUsuarios);

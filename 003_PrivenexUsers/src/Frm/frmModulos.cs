@@ -216,7 +216,7 @@ namespace Privenex.Users.Frm
 		{
 			try
 			{
-
+				ModulosDA.ModulosDeleteById(_Modulos.Id_Modulo);
 			}
 			catch (Exception ex)
 			{
@@ -236,7 +236,7 @@ namespace Privenex.Users.Frm
         {
             try
             {
-                _Modulos = null;
+                _Modulos = _parent.getSelectedObject() as Modulos;
                 if (_Modulos != null)
                 {
                     txtCreadopor.Text = _Modulos.Creadopor.ToString();

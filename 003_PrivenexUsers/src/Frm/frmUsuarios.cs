@@ -433,6 +433,7 @@ namespace Privenex.Users.Frm
         {
             switch (_paramMode)
             {
+                case CRUD.duplicar:
                 case CRUD.insertar:
                     {
                         if (frmInsert() >= 0)
@@ -518,9 +519,10 @@ namespace Privenex.Users.Frm
                     frmAccesosPerfiles myFrmAccesosPerfiles = new frmAccesosPerfiles();
                     Parameters myParamterAccesosPerfiles = new Parameters();
                     myParamterAccesosPerfiles.addParam("Usuario", _Usuarios);
+                    myFrmAccesosPerfiles.setParameters(myParamterAccesosPerfiles);
                     myFrmAccesosPerfiles.setParent(this, CRUD.actualizar);
                     myFrmAccesosPerfiles.ShowDialog();
-                    if (myFrmAccesosPerfiles.isCancel() == false)
+                    if (isCancel() == false)
                     {
                         AccesosPerfiles myAccesosPerfiles = (AccesosPerfiles)myFrmAccesosPerfiles.getSelectedObject();
                         if (_dicAccesosPerfiles.ContainsKey(myAccesosPerfiles.ModuloID))
@@ -693,10 +695,12 @@ namespace Privenex.Users.Frm
                 correo.From = new System.Net.Mail.MailAddress(emailOrigen);
                 correo.To.Add(emailDestino);
                 correo.Subject = subject;
+                // The test mail has no text; Mono's SmtpClient needs an empty body rather than none.
+                correo.Body = "";
 
                 System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient(smtpServer);
                 smtp.EnableSsl = useSll == true ? true : false;
-                if (smtp.EnableSsl == true)
+                if (portSll > 0)
                 {
                     smtp.Port = portSll;
                 }

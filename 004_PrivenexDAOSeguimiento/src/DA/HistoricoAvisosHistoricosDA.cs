@@ -48,10 +48,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				cmd.Parameters.AddWithValue ("@Intervenida",historicoavisoshistoricos.Intervenida);
 				cmd.Parameters.AddWithValue ("@Comentario",historicoavisoshistoricos.Comentario);
 				cmd.Parameters.AddWithValue ("@factura_nro",historicoavisoshistoricos.Factura_nro);
-				// This parameter name ends with a space, unlike the same parameter in update. It
-				// is sent to the stored procedure exactly as written, so any change to this name
-				// has to be checked against the procedure's signature.
-				cmd.Parameters.AddWithValue ("@EnvioCatalogo ",historicoavisoshistoricos.EnvioCatalogo);
+				cmd.Parameters.AddWithValue ("@EnvioCatalogo",historicoavisoshistoricos.EnvioCatalogo);
 				cmd.Parameters.AddWithValue ("@ReciboCatalogo",historicoavisoshistoricos.ReciboCatalogo);
 				cmd.Parameters.AddWithValue ("@Estado",historicoavisoshistoricos.Estado);
 

@@ -860,11 +860,11 @@ namespace Privenex.DAO.Seguimiento.DA
                 }
                 if (idServicio != null)
                 {
-                    cmd.Parameters.AddWithValue("@IdServicio ", (int)idServicio);
+                    cmd.Parameters.AddWithValue("@IdServicio", (int)idServicio);
                 }
                 else
                 {
-                    cmd.Parameters.AddWithValue("@IdServicio ", System.DBNull.Value);
+                    cmd.Parameters.AddWithValue("@IdServicio", System.DBNull.Value);
                 }
                 if (fechaDesde != null)
                 {

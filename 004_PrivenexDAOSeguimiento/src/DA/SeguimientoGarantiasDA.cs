@@ -987,7 +987,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 {
                     cmd.Parameters.AddWithValue("@Cliente", System.DBNull.Value);
                 }
-                else cmd.Parameters.AddWithValue("@Cliente ", texto);
+                else cmd.Parameters.AddWithValue("@Cliente", texto);
                 if (texto == "")
                 {
                     cmd.Parameters.AddWithValue("@VuestraReferencia", System.DBNull.Value);
@@ -1063,7 +1063,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 {
                     cmd.Parameters.AddWithValue("@Cliente", System.DBNull.Value);
                 }
-                else cmd.Parameters.AddWithValue("@Cliente ", texto);
+                else cmd.Parameters.AddWithValue("@Cliente", texto);
                 if (texto == "")
                 {
                     cmd.Parameters.AddWithValue("@VuestraReferencia", System.DBNull.Value);

@@ -168,8 +168,9 @@ namespace TalsaNia.Dao.Helper
 		public static bool isValidForm(Control.ControlCollection controls, ErrorProvider errorProvider)
 		{
 			// Only direct children are checked; errors set on controls nested inside panels or
-			// group boxes are not seen.
-			foreach (Control c in controls)			
+			// group boxes are not seen. The loop runs over a copy: under Mono, GetError on a control
+			// not seen before adds the provider's icon window to the same collection, right after it.
+			foreach (Control c in new System.Collections.ArrayList(controls))			
 				if (errorProvider.GetError(c) != "")				
 					return false;
 		

@@ -48,10 +48,7 @@ namespace Privenex.AgentesRoles.Frm
                 _AgenteDatosAdicionales.EnvairMailPresupuestoDefinidos = chkEnvairMailPresupuestoDefinidos.Checked ? 1 : 0;
                 _AgenteDatosAdicionales.ListaMailPresupuestoDefinidos = txtListaMailPresupuestoDefinidos.Text;
 
-                // This writes EnviarMailFinTareasAdministradores a second time, so the budget
-                // administrators checkbox decides the stored value and the earlier assignment is
-                // overwritten.
-                _AgenteDatosAdicionales.EnviarMailFinTareasAdministradores = chkEnviaMailPresupuestoAdministradores.Checked ? 1 : 0;
+                _AgenteDatosAdicionales.EnviaMailPresupuestoAdministradores = chkEnviaMailPresupuestoAdministradores.Checked ? 1 : 0;
 
                 _AgenteDatosAdicionales.EnviaMailVencimientoTareas = chkEnviaMailVencimientoTareas.Checked ? 1 : 0;
 
@@ -174,9 +171,7 @@ namespace Privenex.AgentesRoles.Frm
                 _AgenteDatosAdicionales.EnvairMailPresupuestoDefinidos = chkEnvairMailPresupuestoDefinidos.Checked ? 1 : 0;
                 _AgenteDatosAdicionales.ListaMailPresupuestoDefinidos = txtListaMailPresupuestoDefinidos.Text;
 
-                // As in the update path, the budget administrators checkbox overwrites the task
-                // administrators flag.
-                _AgenteDatosAdicionales.EnviarMailFinTareasAdministradores = chkEnviaMailPresupuestoAdministradores.Checked ? 1 : 0;
+                _AgenteDatosAdicionales.EnviaMailPresupuestoAdministradores = chkEnviaMailPresupuestoAdministradores.Checked ? 1 : 0;
 
                 _AgenteDatosAdicionales.EnviaMailVencimientoTareas = chkEnviaMailVencimientoTareas.Checked ? 1 : 0;
 

@@ -47,9 +47,9 @@ namespace Privenex.AgentesRoles.Frm
                 // read, so a "B" row exists even when the delete is then refused.
                 InsertHistory(_id, "B");
                 
-                // A result above zero is treated as refusal because the agent has accounting
-                // movements.
-                if (AgentesDA.DeleteByGeneradorId(_id) > 0)
+                // @Cuantos is the number of agents removed; none means the delete was refused
+                // (accounting movements), as frmAgentesV2 reads it.
+                if (AgentesDA.DeleteByGeneradorId(_id) <= 0)
                 {
                     MessageBox.Show("No se puede borrar el cliente seleccionado porque tiene movimientos en el sistema contable. \nBorre los movimientos y luego pruebe borrarlo nuevamente.", "Borrando Agente", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
@@ -132,9 +132,7 @@ namespace Privenex.AgentesRoles.Frm
                     chkEnvairMailPresupuestoDefinidos.Checked = (_AgenteDatosAdicionales.EnvairMailPresupuestoDefinidos == 1) ? true : false;
                     txtListaMailPresupuestoDefinidos.Text = _AgenteDatosAdicionales.ListaMailPresupuestoDefinidos;
 
-                    // Reads back the task administrators flag, matching the save path that stores
-                    // the budget checkbox in that field.
-                    chkEnviaMailPresupuestoAdministradores.Checked = (_AgenteDatosAdicionales.EnviarMailFinTareasAdministradores == 1) ? true : false;
+                    chkEnviaMailPresupuestoAdministradores.Checked = (_AgenteDatosAdicionales.EnviaMailPresupuestoAdministradores == 1) ? true : false;
 
                     chkEnviaMailVencimientoTareas.Checked = (_AgenteDatosAdicionales.EnviaMailVencimientoTareas == 1) ? true : false;
                     

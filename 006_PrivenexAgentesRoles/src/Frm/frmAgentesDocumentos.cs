@@ -50,7 +50,7 @@ namespace Privenex.AgentesRoles.Frm
 
         private System.ComponentModel.IContainer components = null;
         private TalsaNia.Dao.Agentes _Agente = null;
-        private string _FilePath = null;
+        private string _FilePath = "";
 
         private string _NroCarpeta = null;
         public string NroCarpeta
@@ -382,7 +382,7 @@ namespace Privenex.AgentesRoles.Frm
             {
                 decimal retval = -1;
 
-                if (tienePermisos(_FilePath))
+                if (_FilePath.Trim().Length == 0 || tienePermisos(_FilePath))
                 {
                     TalsaNia.Dao.DTO.AgentesDocumentos dto = new TalsaNia.Dao.DTO.AgentesDocumentos();
 

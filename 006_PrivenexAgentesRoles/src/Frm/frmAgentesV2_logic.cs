@@ -533,7 +533,7 @@ namespace Privenex.AgentesRoles.Frm
                     chkEnviarMailPresupuestoGrupoUsuarios.Checked = _AgenteDatosAdicionales.EnviarMailPresupuestoGrupoUsuarios == 1 ? true : false;
                     chkEnvairMailPresupuestoDefinidos.Checked = _AgenteDatosAdicionales.EnvairMailPresupuestoDefinidos == 1 ? true : false;
                     txtListaMailPresupuestoDefinidos.Text = _AgenteDatosAdicionales.ListaMailPresupuestoDefinidos;
-                    chkEnviaMailPresupuestoAdministradores.Checked = _AgenteDatosAdicionales.EnviarMailFinTareasAdministradores == 1 ? true : false;
+                    chkEnviaMailPresupuestoAdministradores.Checked = _AgenteDatosAdicionales.EnviaMailPresupuestoAdministradores == 1 ? true : false;
                     chkEnviaMailVencimientoTareas.Checked = _AgenteDatosAdicionales.EnviaMailVencimientoTareas == 1 ? true : false;
                     
                 }

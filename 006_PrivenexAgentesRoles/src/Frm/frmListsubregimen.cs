@@ -248,6 +248,7 @@ namespace Privenex.AgentesRoles.Frm
 
             if (_ItemSelected != null)
             {
+                setSelectedObject(_ItemSelected);
                 frmsubregimen frmupdate = new frmsubregimen();
                 frmupdate.setFormParent(this, CRUD.UPDATE);
                 frmupdate.ShowDialog();
@@ -272,6 +273,7 @@ namespace Privenex.AgentesRoles.Frm
 
             if (_ItemSelected != null)
             {
+                setSelectedObject(_ItemSelected);
                 frmsubregimen frmdelete = new frmsubregimen();
 
                 frmdelete.setFormParent(this, CRUD.DELETE);

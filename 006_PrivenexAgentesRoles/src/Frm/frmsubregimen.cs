@@ -260,6 +260,15 @@ namespace Privenex.AgentesRoles.Frm
 
         public void frmDelete()
         {
+            try
+            {
+                subregimenDA.subregimenDeleteById(_id);
+            }
+            catch (Exception ex)
+            {
+                MyLog.getLog().Error("frmsubregimen->frmDelete() error:" + ex.Message);
+                MessageBox.Show(ex.Message, "frmsubregimen->frmDelete()");
+            }
         }
 
     #region Agrege esto para cargar los datos
@@ -333,6 +342,8 @@ namespace Privenex.AgentesRoles.Frm
         {
             _formParent = f;
             _modo = modo;
+            if (f is IParameters && ((IParameters)f).getSelectedObject() is subregimen)
+                _id = ((subregimen)((IParameters)f).getSelectedObject()).id;
         }
 
         public bool getCancel()

@@ -179,9 +179,9 @@ namespace Privenex.Zaltano.Forms
                     int col = 0;
                     dgv[col++, row].Value = item.idsubreg;
                     dgv[col++, row].Value = item.idaduana;
+                    dgv[col++, row].Value = item.idcondiciondeventa;
                     dgv[col++, row].Value = item.factura3;
                     dgv[col++, row].Value = item.factura7;
-                    dgv[col++, row].Value = item.interno;
                     dgv[col++, row].Value = item.fechaalta;
                     row++;
                     }

@@ -141,9 +141,9 @@ namespace Privenex.Zaltano.DAL.DA
                 if (sql.Length > 0) { 
 
                     // Drops the leading space and the trailing comma. Example: " [Estado] =
-                    // @Estado, " (20 chars) becomes "[Estado] = @Estado" once Substring(1, 18)
+                    // @Estado, " (21 chars) becomes "[Estado] = @Estado" once Substring(1, 18)
                     // removes the first char and the last two.
-                    SQLpar = sql.Substring(1, sql.Length - 2);
+                    SQLpar = sql.Substring(1, sql.Length - 3);
 
                     // Rows with a null Estado count as not CONFORME through isnull, so they are
                     // updated too; rows already CONFORME are never changed by this bulk update.

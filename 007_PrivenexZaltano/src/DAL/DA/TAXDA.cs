@@ -32,7 +32,7 @@ namespace Privenex.Zaltano.DAL.DA
                         cmd.Connection = conn;
                         cmd.CommandType = System.Data.CommandType.Text;
 
-                        // CTAXTIPCTO and BTAXBOC are selected but not mapped by loadconpresu.
+                        // BTAXBOC is selected but not mapped by loadconpresu.
                         String sql = @"SELECT CTAX, LTAXABR, CTAXTIPCTO, BTAXBOC, CTAXPOG FROM TAX ";
 
                         cmd.CommandText = sql;
@@ -70,9 +70,9 @@ namespace Privenex.Zaltano.DAL.DA
             {
                 tax.LTAXABR = dr["LTAXABR"].ToString();
             }
-            if (!Convert.IsDBNull(dr["LTAXABR"]))
+            if (!Convert.IsDBNull(dr["CTAXTIPCTO"]))
             {
-                tax.LTAXABR = dr["LTAXABR"].ToString();
+                tax.CTAXTIPCTO = dr["CTAXTIPCTO"].ToString();
             }
             if (!Convert.IsDBNull(dr["CTAXPOG"]))
             {

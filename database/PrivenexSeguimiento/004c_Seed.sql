@@ -1,0 +1,23 @@
+-- Part 004 (DA/ A-M): seed rows of the catalogs that budgets and folders look up: the establishment that
+-- numbers folders (Codigo 1), currencies, customs offices and sale conditions.
+
+INSERT INTO Establecimientos (Creadopor, Creadoel, Modificadopor, Modificadoel, Codigo, Razon_Social, Prefijo, Cuit)
+VALUES (1, '2020-01-01', 1, '2020-01-01', 1, 'Privenex S.A.', 'P', '30-70000000-1')
+GO
+
+INSERT INTO Divisas (ID, Descripcion, Cambio, SimboloMoneda, ReferenciaCultural, ISOMoneda) VALUES ('PES', 'Pesos', 1, '$', 'es-AR', 'ARS')
+GO
+INSERT INTO Divisas (ID, Descripcion, Cambio, SimboloMoneda, ReferenciaCultural, ISOMoneda) VALUES ('DOL', 'Dolares', 1000, 'U$S', 'en-US', 'USD')
+GO
+INSERT INTO Divisas (ID, Descripcion, Cambio, SimboloMoneda, ReferenciaCultural, ISOMoneda) VALUES ('EUR', 'Euros', 1100, 'EUR', 'es-ES', 'EUR')
+GO
+
+INSERT INTO Aduanas (ID, Descripcion) VALUES ('001', 'Buenos Aires')
+GO
+INSERT INTO Aduanas (ID, Descripcion) VALUES ('073', 'Ezeiza')
+GO
+
+INSERT INTO CondicionVenta (Codigo, Descripcion) VALUES ('FOB', 'Free on board')
+GO
+INSERT INTO CondicionVenta (Codigo, Descripcion) VALUES ('CIF', 'Cost, insurance and freight')
+GO
