@@ -20,9 +20,9 @@ AS
 BEGIN
     SET NOCOUNT ON
     UPDATE CARATULA_CARATULA SET ESTADO_DECLARACION =
-        (SELECT m.EstadoDjai_Raw FROM MovimientoEstadosDJAI m
-         WHERE m.Id = (SELECT MAX(m2.Id) FROM MovimientoEstadosDJAI m2
-                       WHERE m2.NroOficializacion = CARATULA_CARATULA.DESPACHO AND m2.Procesado = 0))
+        (SELECT TOP 1 m.EstadoDjai_Raw FROM MovimientoEstadosDJAI m
+         WHERE m.NroOficializacion = CARATULA_CARATULA.DESPACHO AND m.Procesado = 0
+         ORDER BY m.Id DESC)
     WHERE DESPACHO IN (SELECT NroOficializacion FROM MovimientoEstadosDJAI WHERE Procesado = 0)
     UPDATE MovimientoEstadosDJAI SET Procesado = 1, FechaProceso = GETDATE() WHERE Procesado = 0
 END

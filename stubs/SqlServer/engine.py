@@ -188,6 +188,7 @@ FUNCS = {
     'tsql_month': (1, _null_safe(lambda d: to_datetime(d).month)),
     'tsql_day': (1, _null_safe(lambda d: to_datetime(d).day)),
     'tsql_newid': (0, lambda: str(uuid.uuid4()).upper()),
+    'tsql_tonum': (2, lambda typ, v: bind(coerce(v, typ)) if isinstance(v, str) else v),
 }
 
 # ---------------------------------------------------------------- INFORMATION_SCHEMA and sys.objects
@@ -310,13 +311,13 @@ class Session:
                                   detect_types=sqlite3.PARSE_DECLTYPES)
         self.db.execute('PRAGMA foreign_keys=ON')
         for name, (n, f) in FUNCS.items():
-            self.db.create_function(name, n, f)
+            self.db.create_function(name, n, self._keep_error(f))
         for other in dict.fromkeys(server.catalogs.values()):
             if other is not cat and os.path.exists(other.path):
                 self.db.execute('ATTACH DATABASE ? AS "%s"' % other.name, (other.path,))
                 self.db.executescript(VIEWS.format(p=other.name + '.', s=other.name, cat=other.name))
         self.db.executescript(VIEWS.format(p='', s='main', cat=cat.name))
-        self.rw = Rewriter({k: c.name for k, c in server.catalogs.items()}, cat.name)
+        self.rw = Rewriter({k: c.name for k, c in server.catalogs.items()}, cat.name, self._fn_type)
         self.nocount, self.trancount, self.txid, self.rowcount = False, 0, 0, 0
         self.udf_error, self.fversion = None, -1
 
@@ -599,6 +600,20 @@ class Session:
         if ret:
             self._declared(ctx, ret)
             ctx.vars[ret] = status
+
+    def _fn_type(self, name):
+        r = self.cat.routines.get(name.lower())
+        return r.returns if r and r.kind == 'FN' else None
+
+    def _keep_error(self, f):
+        """The error text of a function reaches the client (SQLite only says the function failed)."""
+        def fn(*args):
+            try:
+                return f(*args)
+            except Exception as e:
+                self.udf_error = e
+                raise
+        return fn
 
     def _udf(self, r):
         def fn(*args):

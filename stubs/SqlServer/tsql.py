@@ -150,7 +150,7 @@ def _stmt_end(toks, i, first):
                     eff = u
                 elif u == 'SET' and eff == 'UPDATE' and not seen_set:
                     seen_set = True
-                elif u in ('UPDATE', 'DELETE') and prev == 'ON':
+                elif u in ('UPDATE', 'DELETE') and prev == 'ON' and first != 'SET':   # ON DELETE, not SET ... ON
                     pass
                 else:
                     return j
@@ -390,6 +390,11 @@ DELIM = {'SELECT', 'FROM', 'WHERE', 'AND', 'OR', 'NOT', 'AS', 'ON', 'WHEN', 'THE
          'HAVING', 'SET', 'VALUES', 'INTO', 'UNION', 'ALL', 'DISTINCT', 'LIMIT', 'ASC', 'DESC', 'EXISTS',
          'ESCAPE', 'COLLATE', 'RETURN', 'IF', 'CASE', 'UPDATE', 'DELETE', 'INSERT', 'WITH', 'EXCEPT',
          'INTERSECT', 'OFFSET', 'DEFAULT', 'PRIMARY', 'KEY', 'REFERENCES', 'CHECK', 'CONSTRAINT', 'UNIQUE'}
+NUM_FUNCS = {'DATEDIFF', 'DATEPART', 'YEAR', 'MONTH', 'DAY', 'LEN', 'CHARINDEX', 'COUNT'}
+NUM_TYPES = {'int', 'bigint', 'smallint', 'tinyint', 'decimal', 'numeric', 'money', 'smallmoney', 'float', 'real'}
+COMPARE = {'=', '<', '>', '<=', '>=', '<>', '!=', '!<', '!>'}
+ARITH = {'+', '-', '*', '/', '%'}
+CONDITION = {'WHERE', 'AND', 'OR', 'NOT', 'WHEN', 'ON', 'HAVING'}
 DELIM_OPS = {',', ';', '=', '<', '>', '<=', '>=', '<>', '!=', '!<', '!>', '+', '-', '||'}
 
 
@@ -412,8 +417,8 @@ def check_unsupported(toks):
 class Rewriter:
     """T-SQL tokens -> SQLite text. catalogs: lower name -> real name; current: the session's catalog."""
 
-    def __init__(self, catalogs, current):
-        self.catalogs, self.current = catalogs, current.lower()
+    def __init__(self, catalogs, current, fn_type=lambda name: None):
+        self.catalogs, self.current, self.fn_type = catalogs, current.lower(), fn_type
 
     def _catalog_ref(self, toks, i):
         """At i: Catalog.dbo.X / Catalog..X / Catalog.INFORMATION_SCHEMA.X -> (tokens, next) or None."""
@@ -442,7 +447,7 @@ class Rewriter:
     def rewrite(self, toks):
         """Returns (sqlite_sql, set of lower-case variable names used)."""
         check_unsupported(toks)
-        toks = self._casts(list(toks))
+        toks = self._casts(update_form(list(toks)))
         out, names, i = [], set(), 0
         while i < len(toks):
             t = toks[i]
@@ -495,7 +500,9 @@ class Rewriter:
                 continue
             if t[0] == 'id' and t[1].startswith('@'):
                 names.add(t[1][1:].lower())
-                out.append(('id', t[1].lower()))
+                typ = self._compared_number(toks, i)
+                out += [('id', 'tsql_tonum'), ('op', '('), ('str', "'%s'" % typ), ('op', ','), ('id', t[1].lower()),
+                        ('op', ')')] if typ else [('id', t[1].lower())]
                 i += 1
                 continue
             if u in DATEFUNCS and nx == ('op', '(') and i + 2 < len(toks) and toks[i + 2][0] in ('id', 'qid'):
@@ -522,6 +529,33 @@ class Rewriter:
             i += 1
         out = plus_to_function(out)
         return emit(out), names
+
+    def _fn_number(self, tok):
+        """Numeric type a function returns (built-ins and the catalog's scalar functions), else None."""
+        if tok[0] not in ('id', 'qid'):
+            return None
+        if tok[1].upper() in NUM_FUNCS:
+            return 'int'
+        typ = self.fn_type(tok[1])
+        return typ if base_type(typ) in NUM_TYPES else None
+
+    def _compared_number(self, toks, i):
+        """'fn(...) <= @v' or '@v <= fn(...)' with fn returning a number: its type (SQL Server converts
+        the variable's text to it; SQLite would compare a number with a text), else None."""
+        op = lambda k: toks[k][1] if 0 <= k < len(toks) and toks[k][0] == 'op' else None
+        if op(i - 1) in COMPARE and op(i + 1) not in ARITH and op(i - 2) == ')':
+            d, j = 0, i - 2
+            while j >= 0:
+                d += {')': 1, '(': -1}.get(op(j), 0)
+                if d == 0:
+                    break
+                j -= 1
+            return self._fn_number(toks[j - 1]) if j >= 1 else None
+        if op(i + 1) in COMPARE and (i == 0 or op(i - 1) == '(' or K(toks[i - 1]) in CONDITION):
+            j = i + 4 if K(toks[i + 2] if i + 2 < len(toks) else None) == 'DBO' and op(i + 3) == '.' else i + 2
+            if op(j + 1) == '(' and op(match_paren(toks, j + 1) + 1) not in ARITH:
+                return self._fn_number(toks[j])
+        return None
 
     def _casts(self, toks):
         """CAST(x AS type) -> tsql_convert('type', x)."""
@@ -577,6 +611,83 @@ class Rewriter:
         lim = [] if percent else [('id', 'LIMIT')] + n
         toks[j:] = rest[:end] + lim + rest[end:]
         return j
+
+
+JOINS = {'INNER', 'LEFT', 'RIGHT', 'FULL', 'OUTER', 'CROSS', 'JOIN'}
+
+
+def update_form(toks):
+    """T-SQL UPDATE -> SQLite's: SET columns lose their table/alias prefix; in UPDATE t SET ... FROM ...
+    the target leaves the FROM list (SQLite joins it by itself, as t or 'T AS a'), and the ON conditions
+    of inner joins move to WHERE (SQLite's ON may not name the target)."""
+    if not toks or K(toks[0]) != 'UPDATE':
+        return toks
+    d, si, fi, wi = 0, None, None, len(toks)
+    for i, t in enumerate(toks):
+        d += {'(': 1, ')': -1}.get(t[1], 0) if t[0] == 'op' else 0
+        if d == 0 and K(t) == 'SET' and si is None:
+            si = i
+        elif d == 0 and si is not None and K(t) == 'FROM' and fi is None:
+            fi = i
+        elif d == 0 and si is not None and K(t) == 'WHERE':
+            wi = i
+            break
+    if si is None:
+        return toks
+    sets = []
+    for it in split_top(toks[si + 1:fi or wi]):
+        eq = it.index(('op', '=')) if ('op', '=') in it else 1
+        sets += ([('op', ',')] if sets else []) + it[eq - 1:]
+    if fi is None and len(sets) == wi - si - 1:
+        return toks
+    target, conds = toks[1:si], []
+    if toks[wi:]:
+        conds.append(toks[wi + 1:])
+    items = []
+    if fi is not None:
+        cur, part, d = {'join': [], 'src': [], 'on': []}, 'src', 0
+        for t in toks[fi + 1:wi]:
+            if d == 0 and (K(t) in JOINS or t == ('op', ',')):
+                if part != 'join':
+                    items.append(cur)
+                    cur, part = {'join': [], 'src': [], 'on': []}, 'join'
+                cur['join'].append(t)
+                continue
+            if d == 0 and K(t) == 'ON':
+                part = 'on'
+                continue
+            part = 'src' if part == 'join' else part
+            d += {'(': 1, ')': -1}.get(t[1], 0) if t[0] == 'op' else 0
+            cur[part].append(t)
+        items.append(cur)
+        name = read_name(target, 0)[0][-1].lower()
+        for n, it in enumerate(items):
+            if it['src'][0] == ('op', '('):
+                continue
+            parts, j = read_name(it['src'], 0)
+            rest = [t for t in it['src'][j:] if K(t) != 'AS']
+            alias = rest[0][1] if rest and rest[0][0] in ('id', 'qid') and K(rest[0]) != 'WITH' else None
+            if name in (parts[-1].lower(), (alias or '').lower()):
+                target = it['src'][:j] + ([('id', 'AS'), ('qid', alias)] if alias else [])
+                del items[n]
+                break
+        else:
+            items = None
+    if items is not None:
+        for it in items:
+            if it['on'] and not {K(t) for t in it['join']} & {'LEFT', 'RIGHT', 'FULL'}:
+                conds.insert(0, it['on'])
+                it['join'], it['on'] = [('op', ',')], []
+    out = [toks[0]] + target + [toks[si]] + sets
+    if items is None:
+        out += toks[fi:wi]
+    elif items:
+        out.append(('id', 'FROM'))
+        for n, it in enumerate(items):
+            out += (it['join'] if n else []) + it['src'] + ([('id', 'ON')] + it['on'] if it['on'] else [])
+    for n, c in enumerate(conds):
+        out += [('id', 'AND' if n else 'WHERE')] + ([('op', '(')] + c + [('op', ')')] if len(conds) > 1 else c)
+    return out
 
 
 def plus_to_function(toks):

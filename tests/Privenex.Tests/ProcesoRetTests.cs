@@ -248,7 +248,7 @@ namespace Privenex.Tests
             string despacho = NewDespacho();
             Assert.Equal(0, CARATULA_CARATULADA.CARATULA_CARATULAInsert(Header(despacho, "PX-" + despacho)));
             Assert.Null(CaratulaDA.GetCaratula(despacho));          // INNER JOIN on the items
-            AddItem(despacho, "99,5");
+            AddItem(despacho, "99.5");
             Caratula c = CaratulaDA.GetCaratula(despacho);
             Assert.Equal(99.5m, c.Costos);
             Assert.Null(c.AduanaDestino);                          // NULL stays null

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Privenex.DAO.Seguimiento;
+using Privenex.Seguimiento.Presupuesto;
+using Privenex.Util.Crud;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Privenex.Tests
+{
+    public class PresupuestoTests
+    {
+        private static readonly Type Program010 = Assembly.Load("Privenex.Seguimiento.Presupuesto.Ap").GetType("Privenex.Seguimiento.Presupuesto.Apps.Program");
+
+        // ---- 010: start ----
+
+        [Fact]
+        public void Start_with_a_folder_number_stops_at_the_licence_check()
+        {
+            Db.Ready();
+            List<string> closed = Screens.RunMain<frmSeguimientoListPresupuesto>(Program010, new[] { "1" }, f => { });
+            Assert.Contains(closed, t => t.Contains("Error en licencia"));
+        }
+
+        [Fact]
+        public void Start_rules_no_argument_and_a_second_copy()
+        {
+            Db.Ready();
+            // No argument: the licence check runs first and refuses here.
+            List<string> closed = Screens.RunMain<frmSeguimientoListPresupuesto>(Program010, new string[0], f => { });
+            Assert.Contains(closed, t => t.Contains("Error en licencia"));
+            // A second copy while one holds the mutex: its own message, no licence check.
+            bool created;
+            using (Mutex held = new Mutex(true, "SeguiZaltano", out created))
+            {
+                Assert.True(created);
+                closed = Screens.RunMain<frmSeguimientoListPresupuesto>(Program010, new[] { "1" }, f => { });
+                held.ReleaseMutex();
+            }
+            Assert.Contains(closed, t => t.Contains("El presupuesto se encuentra abierto"));
+            Assert.DoesNotContain(closed, t => t.Contains("Error en licencia"));
+        }
+
+        // ---- 009: the folder's budget list ----
+
+        [Fact]
+        public void List_creates_the_folder_and_adds_a_budget()
+        {
+            Db.Ready();
+            string carpeta = NewCarpeta();
+            using (frmSeguimientoListPresupuesto list = new frmSeguimientoListPresupuesto(carpeta))
+            {
+                list.Show();
+                Application.DoEvents();
+                Assert.Equal(1, SeguimientoEstado1DA.SelectByCarpeta(carpeta, 0, 1).Count);
+                Assert.Equal(0, Grid(list, "dgv").RowCount);
+                new Driver()
+                    .Then<frmPresupuesto>(f =>
+                    {
+                        FillHeader(f, "Cliente " + carpeta);
+                        Press(f, "strBtnUpdate");
+                    })
+                    .Run(() => Press(list, "strBtnInsert"));
+                Assert.Equal(1, Grid(list, "dgv").RowCount);
+                Assert.Equal("Cliente " + carpeta, Grid(list, "dgv")[1, 0].Value);
+            }
+        }
+
+        // ---- helpers ----
+
+        private static string NewCarpeta() { return "P" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        private static void FillHeader(frmPresupuesto f, string cliente)
+        {
+            Field<TextBox>(f, "txtCliente").Text = cliente;
+            Field<TextBox>(f, "txteMail").Text = "cliente@localhost";
+            Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
+        }
+
+        private static T Field<T>(object o, string name) where T : class
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new ArgumentException(o.GetType().Name + " has no field " + name);
+        }
+
+        private static DataGridView Grid(Form f, string name) { return Field<DataGridView>(f, name); }
+
+        /// <summary>Clicks a toolbar button as the user can: it must be on a strip and enabled.</summary>
+        private static void Press(Form f, string name)
+        {
+            ToolStripButton b = Field<ToolStripButton>(f, name);
+            if (b.Owner == null || !b.Enabled) throw new InvalidOperationException(f.Name + ": " + name + (b.Owner == null ? " is not on the toolbar" : " is disabled"));
+            b.PerformClick();
+        }
+
+        private static void Key(Form f, Keys k)
+        {
+            MethodInfo m = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            m.Invoke(f, new object[] { new KeyEventArgs(k) });
+        }
+
+        /// <summary>
+        /// Drives nested modal forms: each step waits until a form of its type is the newest open
+        /// form, then acts on it; MessageBoxes on the way are answered from Answers (a button
+        /// text, e.g. "Yes") or closed, and their texts returned.
+        /// </summary>
+        private sealed class Driver
+        {
+            public readonly List<KeyValuePair<Type, Action<Form>>> Steps = new List<KeyValuePair<Type, Action<Form>>>();
+            public readonly Queue<string> Answers = new Queue<string>();
+            private int _next;
+            private Exception _error;
+            private readonly List<string> _messages = new List<string>();
+
+            public Driver Then<T>(Action<T> act) where T : Form
+            {
+                Steps.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
+                return this;
+            }
+
+            public Driver Answer(params string[] buttons)
+            {
+                foreach (string b in buttons) Answers.Enqueue(b);
+                return this;
+            }
+
+            public List<string> Run(Action start)
+            {
+                DateTime until = DateTime.Now.AddSeconds(60);
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                        Form box = open.FirstOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly);
+                        if (box != null)
+                        {
+                            _messages.Add(Text(box));
+                            Button yes = Answers.Count == 0 ? null : Buttons(box).FirstOrDefault(b => b.Text.Replace("&", "") == Answers.Peek());
+                            if (yes != null) { Answers.Dequeue(); yes.PerformClick(); } else box.Close();
+                            return;
+                        }
+                        if (_error == null && DateTime.Now > until) _error = new TimeoutException("waiting for step " + _next + " (" + (_next < Steps.Count ? Steps[_next].Key.Name : "end") + "), open: " + string.Join(",", open.Select(f => f.GetType().Name)));
+                        if (_error != null) { foreach (Form f in open) if (f.Modal) f.Close(); return; }
+                        if (_next >= Steps.Count || open.Count == 0) return;
+                        Form top = open[open.Count - 1];
+                        if (top.GetType() != Steps[_next].Key) return;
+                        int i = _next++;
+                        top.BeginInvoke((Action)(() =>
+                        {
+                            try { Steps[i].Value(top); }
+                            catch (Exception ex) { if (_error == null) _error = ex; }
+                        }));
+                    };
+                    timer.Start();
+                    start();
+                    timer.Stop();
+                }
+                if (_error != null) throw new Exception("step failed; messages: " + string.Join(" | ", _messages), _error);
+                Assert.True(_next == Steps.Count, "steps run " + _next + " of " + Steps.Count + "; messages: " + string.Join(" | ", _messages));
+                return _messages;
+            }
+
+            private static IEnumerable<Button> Buttons(Control c)
+            {
+                foreach (Control child in c.Controls)
+                {
+                    if (child is Button) yield return (Button)child;
+                    foreach (Button b in Buttons(child)) yield return b;
+                }
+            }
+
+            private static string Text(Form box)
+            {
+                var parts = new List<string> { box.Text };
+                for (Type t = box.GetType(); t != typeof(Form); t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (f.FieldType == typeof(string) && f.GetValue(box) != null) parts.Add((string)f.GetValue(box));
+                return string.Join(" ", parts);
+            }
+        }
+    }
+}
