@@ -690,6 +690,8 @@ InitializeComponent();
         }
 
 
+        // The CRUD methods tell the parent the action was not cancelled; closing with Close()
+        // (not frmClose, the cancel path) keeps that, as the Enviar branch does.
         public void frmEnter()
         {
             switch (_paramMode)
@@ -697,18 +699,18 @@ InitializeComponent();
                 case Privenex.Util.Crud.CRUD.INSERT:
                     if (frmInsert() >= 0)
                     {
-                        this.frmClose();
+                        this.Close();
                     }
                     break;
                 case Privenex.Util.Crud.CRUD.UPDATE:
                     if (frmUpdate() >= 0)
                     {
-                        this.frmClose();
+                        this.Close();
                     }
                     break;
                 case Privenex.Util.Crud.CRUD.DELETE:
                     frmDelete();
-                    this.frmClose();
+                    this.Close();
                     break;
                 case Privenex.Util.Crud.CRUD.Enviar:
                     if (frmInsert() >= 0)

@@ -37,7 +37,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // prompt and base.OnClosing is not called.
             if (!salir)
             {
-                // Create and update modes each ask whether to save. Every other mode closes
+                // Create and edit (LOAD) modes each ask whether to save. Every other mode closes
                 // straight away.
                 if (_modo == CRUD.CREATE)
                 {
@@ -57,7 +57,7 @@ namespace Privenex.Seguimiento.Presupuesto
                         }
                     }
                 }
-                if (_modo == CRUD.UPDATE)
+                if (_modo == CRUD.LOAD)
                 {
                     DialogResult resultado;
 

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
 using Privenex.Util;
 using Privenex.Util.Crud;
@@ -187,11 +187,11 @@ namespace Privenex.Seguimiento.Presupuesto
 
                     txtDatosTransporte.Text = reg.DatosTransporte;
 
-                    // The grids are loaded by the record's Id, not by idseg, and the lists are
+                    // The grids are loaded from the folder's quote (IdPresupuesto), and the lists are
                     // kept in fields so later saves work on the same objects the grids show.
-                    _presupuestoconceptos = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(reg.Id);
-                    _presupuestoliquidacion = SeguimientoPresuLiquidacionDA.SelectByIdPresupuesto(reg.Id);
-                    _presupuestoreferencias = SeguimientoPresuReferenciasDA.SelectByIdPresupuesto(reg.Id);
+                    _presupuestoconceptos = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(reg.IdPresupuesto);
+                    _presupuestoliquidacion = SeguimientoPresuLiquidacionDA.SelectByIdPresupuesto(reg.IdPresupuesto);
+                    _presupuestoreferencias = SeguimientoPresuReferenciasDA.SelectByIdPresupuesto(reg.IdPresupuesto);
 
                     llenarGrilla(dgvPresupuestoConceptos, _presupuestoconceptos);
                     llenarGrilla(dgvPresupuestoLiquidacion, _presupuestoliquidacion);
@@ -432,11 +432,11 @@ namespace Privenex.Seguimiento.Presupuesto
         /// <summary>
         /// Turns the current quote into a numbered file. The steps run in this order: save the
         /// form, check the client, get a new file number, mark the quote, create the file, then
-        /// optionally register it in Zaltano. Nothing runs in delete mode.
+        /// optionally register it in Zaltano. Nothing runs in delete mode (UPDATE in this form).
         /// </summary>
         private void frmOpenFolder()
         {
-            if (_modo != CRUD.DELETE)
+            if (_modo != CRUD.UPDATE)
             {
                 // This is set before saving, so the save and close paths behave as an exit.
                 this.salir = true;

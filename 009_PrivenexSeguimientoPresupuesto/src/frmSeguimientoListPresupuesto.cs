@@ -564,7 +564,7 @@ namespace Privenex.Seguimiento.Presupuesto
                     dgv[i++, e].Value = _SeguimientoPresupuesto.eMail;
                     dgv[i++, e].Value = _SeguimientoPresupuesto.VendedorComprador;
                     dgv[i++, e].Value = _SeguimientoPresupuesto.OrigenDestino;
-                    dgv[i++, e].Value = "";
+                    dgv[i++, e].Value = _SeguimientoPresupuesto.Aduana;
                     dgv[i++, e].Value = _SeguimientoPresupuesto.Contacto;
                     e++;
                 }

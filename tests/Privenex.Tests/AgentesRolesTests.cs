@@ -357,25 +357,28 @@ namespace Privenex.Tests
         }
 
         [Fact]
-        public void Agent_detail_toolbar_keeps_only_the_action_of_its_mode()
+        public void Agent_and_seller_detail_toolbars_keep_only_the_action_of_their_mode()
         {
             Db.Ready();
             TalsaNia.Dao.Factory.getLoginByAdmin();
-            var shown = new Dictionary<CRUD, string[]>();
-            foreach (CRUD mode in new[] { CRUD.INSERT, CRUD.UPDATE, CRUD.DELETE })
-                using (frmAgentes f = new frmAgentes())
-                {
-                    CRUDAgentes parent = new CRUDAgentes();
-                    parent.setIndex(1);
-                    f.setFormParent(parent, mode);
-                    f.Show();
-                    Application.DoEvents();
-                    shown[mode] = Field<ToolStrip>(f, "toolStripMenu").Items.Cast<ToolStripItem>().Select(i => i.Name).ToArray();
-                    f.Close();
-                }
-            Assert.Equal(new[] { "strBtnInsert", "strBtnSalir" }, shown[CRUD.INSERT]);
-            Assert.Equal(new[] { "strBtnUpdate", "strBtnSalir" }, shown[CRUD.UPDATE]);
-            Assert.Equal(new[] { "strBtnDelete", "strBtnSalir" }, shown[CRUD.DELETE]);
+            foreach (Func<Form> make in new Func<Form>[] { () => new frmAgentes(), () => new frmVendedor() })
+            {
+                var shown = new Dictionary<CRUD, string[]>();
+                foreach (CRUD mode in new[] { CRUD.INSERT, CRUD.UPDATE, CRUD.DELETE })
+                    using (Form f = make())
+                    {
+                        CRUDAgentes parent = new CRUDAgentes();
+                        parent.setIndex(1);
+                        ((ICRUD)f).setFormParent(parent, mode);
+                        f.Show();
+                        Application.DoEvents();
+                        shown[mode] = Field<ToolStrip>(f, "toolStripMenu").Items.Cast<ToolStripItem>().Select(i => i.Name).ToArray();
+                        f.Close();
+                    }
+                Assert.Equal(new[] { "strBtnInsert", "strBtnSalir" }, shown[CRUD.INSERT]);
+                Assert.Equal(new[] { "strBtnUpdate", "strBtnSalir" }, shown[CRUD.UPDATE]);
+                Assert.Equal(new[] { "strBtnDelete", "strBtnSalir" }, shown[CRUD.DELETE]);
+            }
         }
 
         // ---- helpers ----

@@ -66,7 +66,14 @@ namespace Privenex.Tests
 
             public SmtpHost()
             {
-                _p = Process.Start(new ProcessStartInfo("python3",
+                // Debian's python3-aiosmtpd lives under /usr/bin/python3; another python3 may come first on PATH.
+                string python = "python3";
+                using (Process check = Process.Start(new ProcessStartInfo("python3", "-c \"import aiosmtpd\"") { UseShellExecute = false }))
+                {
+                    check.WaitForExit();
+                    if (check.ExitCode != 0) python = "/usr/bin/python3";
+                }
+                _p = Process.Start(new ProcessStartInfo(python,
                     "-m aiosmtpd -n -l 127.0.0.1:25 -c aiosmtpd.handlers.Mailbox " + Dir) { UseShellExecute = false });
                 for (int i = 0; i < 50; i++)
                 {

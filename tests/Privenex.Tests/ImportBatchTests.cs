@@ -37,6 +37,14 @@ namespace Privenex.Tests
                 NOMBRE_IMPO_EXPO = "Importador", CUIT_DESPACHANTE = cuitDespachante, TIPO_IMPO_EXPO = destinacion.Substring(0, 1),
                 FECHA_OFICIALIZACION = "2026-11-02 00:00:00", COD_ADUANA = "001"
             }));
+            // The header queries join the declaration's item lines (another system writes them).
+            using (SqlConnection cn = ConfiguracionProcesoRet.Connection)
+            using (SqlCommand cmd = new SqlCommand("INSERT INTO ITEMS_ARTICULOS (IDN_DESPACHO, NRO_ITEM, PAIS_PROCEDENCIA, MONTO_FOB_DIV, MONTO_FOB_DOL, AJUSTE_A_INCLUIR, AJUSTE_A_DEDUCIR) VALUES (@d, '1', '203', '100.00', '100.00', '0', '0')", cn))
+            {
+                cn.Open();
+                cmd.Parameters.AddWithValue("@d", despacho);
+                cmd.ExecuteNonQuery();
+            }
         }
 
         private static int Flag(string despacho)

@@ -559,6 +559,8 @@ namespace Privenex.Tests
             int ticks = 0;
             timer.Tick += (s, e) =>
             {
+                // A message box over the dialog goes first (Boxes closes it), then the dialog.
+                if (Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) return;
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null)
                 {
@@ -633,6 +635,12 @@ namespace Privenex.Tests
                             string message = text != null ? (string)text.GetValue(f) : f.Text;
                             Texts.Add(message);
                             Captioned.Add(f.Text + ": " + message);
+                            f.Close();
+                        }
+                        else if (f is System.Windows.Forms.ThreadExceptionDialog && f.Visible)
+                        {
+                            // An exception the code let through to the message loop: fail, don't hang.
+                            Fail(new Exception(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))));
                             f.Close();
                         }
                 };

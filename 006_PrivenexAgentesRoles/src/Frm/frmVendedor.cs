@@ -124,23 +124,23 @@ namespace Privenex.AgentesRoles.Frm
         }
 
         /// <summary>
-        /// Each mode passes one flag set that selects which toolbar items are removed.
+        /// Each mode removes every toolbar item but its own action and Salir.
         /// </summary>
         protected void enableToolbar(ToolStrip toolStripBar)
         {
             switch (_modo)
             {
                 case CRUD.SELECT:
-                    RemoveItemToolBar(eToolBar.Seleccionar);
+                    RemoveItemToolBar(eToolBar.All & ~(eToolBar.Seleccionar | eToolBar.Close));
                     break;
                 case CRUD.INSERT:
-                    RemoveItemToolBar(eToolBar.Insertar);
+                    RemoveItemToolBar(eToolBar.All & ~(eToolBar.Insertar | eToolBar.Close));
                     break;
                 case CRUD.UPDATE:
-                    RemoveItemToolBar(eToolBar.Actualizar);
+                    RemoveItemToolBar(eToolBar.All & ~(eToolBar.Actualizar | eToolBar.Close));
                     break;
                 case CRUD.DELETE:
-                    RemoveItemToolBar(eToolBar.Borrar);
+                    RemoveItemToolBar(eToolBar.All & ~(eToolBar.Borrar | eToolBar.Close));
                     break;
             }
         }
