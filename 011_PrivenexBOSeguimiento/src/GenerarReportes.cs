@@ -470,10 +470,9 @@ whereString = whereString + "(PrivenexSeguimiento.dbo.SeguimientoOperaciones.Fec
             }
             if (isWhere)
             {
-                // The cached SQL may already contain a WHERE clause, and then the filters are
-                // appended with AND. The test is a plain case-insensitive substring search over
-                // the whole statement, including any text in the aliases.
-                if (sql.ToUpper().Contains("WHERE"))
+                // The cached SQL may already contain a WHERE clause after its main FROM, and then
+                // the filters are appended with AND (the column subqueries before it hold their own).
+                if (sql.Substring(sql.ToUpper().LastIndexOf(" FROM ")).ToUpper().Contains("WHERE"))
                     return (sql + " AND " + whereString);
                 else
                     return (sql + " WHERE " + whereString);

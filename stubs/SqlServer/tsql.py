@@ -662,7 +662,7 @@ def update_form(toks):
         items.append(cur)
         name = read_name(target, 0)[0][-1].lower()
         for n, it in enumerate(items):
-            if it['src'][0] == ('op', '('):
+            if not it['src'] or it['src'][0] == ('op', '('):
                 continue
             parts, j = read_name(it['src'], 0)
             rest = [t for t in it['src'][j:] if K(t) != 'AS']

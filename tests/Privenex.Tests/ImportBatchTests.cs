@@ -19,23 +19,23 @@ namespace Privenex.Tests
     {
         private static readonly Random Rnd = new Random();
 
-        private static string Cuit() { lock (Rnd) return "30-" + Rnd.Next(10000000, 99999999) + "-" + Rnd.Next(0, 9); }
+        internal static string Cuit() { lock (Rnd) return "30-" + Rnd.Next(10000000, 99999999) + "-" + Rnd.Next(0, 9); }
 
         private static string Unique(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
 
-        private static void Agente(string nombre, string cuit)
+        internal static void Agente(string nombre, string cuit)
         {
             Assert.Equal(0, TalsaNia.Dao.AgentesDA.AgentesInsert(new TalsaNia.Dao.Agentes
             { Nombre = nombre, Tipo = "C", Mails = "cliente@example.com", Documento_Numero = cuit, Creadoel = DateTime.Now, Modificadoel = DateTime.Now }));
         }
 
-        private static void Declaracion(string despacho, string destinacion, string carpeta, string cuitCliente, string cuitDespachante)
+        internal static void Declaracion(string despacho, string destinacion, string carpeta, string cuitCliente, string cuitDespachante)
         {
             Assert.Equal(0, CARATULA_CARATULADA.CARATULA_CARATULAInsert(new CARATULA_CARATULA
             {
                 DESPACHO = despacho, DESTINACION = destinacion, IDENTIFICADOR_PROPIO = carpeta, CUIT_IMPO_EXPO = cuitCliente,
                 NOMBRE_IMPO_EXPO = "Importador", CUIT_DESPACHANTE = cuitDespachante, TIPO_IMPO_EXPO = destinacion.Substring(0, 1),
-                FECHA_OFICIALIZACION = "2026-11-02 00:00:00", COD_ADUANA = "001"
+                FECHA_OFICIALIZACION = "2026-11-02 00:00:00", COD_ADUANA = "001", DIVISA_FOB = "DOL", MONTO_FOB = "500.00"
             }));
             // The header queries join the declaration's item lines (another system writes them).
             using (SqlConnection cn = ConfiguracionProcesoRet.Connection)
@@ -68,7 +68,36 @@ namespace Privenex.Tests
             }
         }
 
-        private static void RunBatch()
+        // Runs 001's Main. Declarations that were pending before and are not this test's own get
+        // their flag back afterwards, so other tests still find the catalog's seed rows pending.
+        private static void RunBatch(params string[] propios)
+        {
+            List<string> ajenos = CaratulaDA.getListaCaratulaOficializadas().Select(c => c.Despacho).Except(propios).ToList();
+            try
+            {
+                Main();
+            }
+            finally
+            {
+                Pendientes(ajenos);
+            }
+        }
+
+        private static void Pendientes(List<string> despachos)
+        {
+            using (SqlConnection cn = ConfiguracionProcesoRet.Connection)
+            {
+                cn.Open();
+                foreach (string d in despachos)
+                    using (SqlCommand cmd = new SqlCommand("UPDATE CARATULA_CARATULA SET FlagSeguimiento = 0, FechaFlagSeguimiento = NULL WHERE DESPACHO = @d", cn))
+                    {
+                        cmd.Parameters.AddWithValue("@d", d);
+                        cmd.ExecuteNonQuery();
+                    }
+            }
+        }
+
+        private static void Main()
         {
             using (new DialogCloser())
             {
@@ -92,7 +121,7 @@ namespace Privenex.Tests
             Declaracion(impo, "IC04", carpetaImpo, cliente, despachante);
             Declaracion(expo, "EC01", carpetaExpo, cliente, despachante);
 
-            RunBatch();
+            RunBatch(impo, expo);
 
             SeguimientoOperaciones a = SqlFactoryDA.getSeguimientoOperacionesDA().getCarpetaByDespacho(impo);
             Assert.NotNull(a);
@@ -107,12 +136,47 @@ namespace Privenex.Tests
             Assert.Equal(1, Flag(expo));
 
             int antes = Carpetas();
-            RunBatch();
+            RunBatch(impo, expo);
             Assert.Equal(antes, Carpetas());
             Assert.Equal(a.Id, SqlFactoryDA.getSeguimientoOperacionesDA().getCarpetaByDespacho(impo).Id);
         }
 
         // ---- rules ----
+
+        [Fact]
+        public void A_declaration_for_an_open_folder_of_its_subregime_is_written_into_that_folder()
+        {
+            Db.Ready();
+            string carpeta = Unique("AT");
+            int id = SeguimientoEstado1DA.SeguimientoEstado1Insert(new SeguimientoEstado1
+            { Carpeta = carpeta, IdSubRegimen = "IC04", Cliente = "Cliente", GrupoId = 1, FechaCreacion = DateTime.Now, FechaModificacion = DateTime.Now, Estado = 1 });
+            SeguimientoEstado4DA.SeguimientoEstado4Insert(new SeguimientoEstado4 { Id = id, Carpeta = carpeta, EstadoOficializacion = 0 });
+            // An open folder has no officialisation date (SeguimientoOperaciones.Oficializado = 'no');
+            // the 004 entity fills the date with DateTime.Now on insert, so it is cleared here.
+            using (SqlConnection cn = Configuracion.Connection)
+            using (SqlCommand cmd = new SqlCommand("UPDATE SeguimientoEstado4 SET FechaOficializacion = NULL WHERE Id = @id", cn))
+            {
+                cn.Open();
+                cmd.Parameters.AddWithValue("@id", id);
+                cmd.ExecuteNonQuery();
+            }
+            string despacho = Unique("26001IC04");
+            Declaracion(despacho, "IC04", carpeta, Cuit(), Cuit());
+
+            List<Privenex.BO.Seguimiento.SetOficializacion.OficializacionesPendientes> pendientes = Privenex.BO.Seguimiento.SetOficializacion.OficializacionesProcesoRetBO.GetDespachosOficializadosPendientesAsociar();
+            Privenex.BO.Seguimiento.SetOficializacion.OficializacionesPendientes p = Assert.Single(pendientes, x => x.NumeroDespacho == despacho);
+            Assert.Equal(id, p.IdSeguimiento);
+            Assert.Equal(new DateTime(2026, 11, 2), p.FechaOficializacion);
+
+            int antes = Carpetas();
+            RunBatch(despacho);
+            Assert.Equal(antes, Carpetas());
+            SeguimientoEstado4 e4 = SeguimientoEstado4DA.SeguimientoEstado4SelectById(id);
+            Assert.Equal(despacho, e4.NumeroOficializacion);
+            Assert.Equal(1, e4.EstadoOficializacion);
+            Assert.Equal(1, Flag(despacho));
+            Assert.DoesNotContain(Privenex.BO.Seguimiento.SetOficializacion.OficializacionesProcesoRetBO.GetDespachosOficializadosPendientesAsociar(), x => x.NumeroDespacho == despacho);
+        }
 
         [Fact]
         public void A_declaration_that_already_has_a_folder_is_skipped()
@@ -138,13 +202,22 @@ namespace Privenex.Tests
             string despacho = Unique("26001IC04");
             Declaracion(despacho, "IC04", Unique("CI"), Cuit(), Cuit());
             int antes = Carpetas();
-            RunBatch();
+            RunBatch(despacho);
             Assert.Equal(antes, Carpetas());
             Assert.Null(SqlFactoryDA.getSeguimientoOperacionesDA().getCarpetaByDespacho(despacho));
             Assert.Equal(1, Flag(despacho));
-            Assert.Empty(CaratulaDA.getListaCaratulaOficializadas());
-            RunBatch();
-            Assert.Equal(antes, Carpetas());
+            Assert.DoesNotContain(CaratulaDA.getListaCaratulaOficializadas(), c => c.Despacho == despacho);
+
+            // with nothing pending the batch opens nothing and ends without an error
+            List<string> pendientes = CaratulaDA.getListaCaratulaOficializadas().Select(c => c.Despacho).ToList();
+            foreach (string d in pendientes) CaratulaDA.setFlagSeguimientoProcesada(d);
+            try
+            {
+                Assert.Empty(CaratulaDA.getListaCaratulaOficializadas());
+                Main();
+                Assert.Equal(antes, Carpetas());
+            }
+            finally { Pendientes(pendientes); }
         }
     }
 }

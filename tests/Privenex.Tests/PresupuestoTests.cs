@@ -22,7 +22,7 @@ namespace Privenex.Tests
         public void Start_with_a_folder_number_stops_at_the_licence_check()
         {
             Db.Ready();
-            List<string> closed = Screens.RunMain<frmSeguimientoListPresupuesto>(Program010, new[] { "1" }, f => { });
+            List<string> closed = Start("1");
             Assert.Contains(closed, t => t.Contains("Error en licencia"));
         }
 
@@ -31,14 +31,14 @@ namespace Privenex.Tests
         {
             Db.Ready();
             // No argument: the licence check runs first and refuses here.
-            List<string> closed = Screens.RunMain<frmSeguimientoListPresupuesto>(Program010, new string[0], f => { });
+            List<string> closed = Start();
             Assert.Contains(closed, t => t.Contains("Error en licencia"));
             // A second copy while one holds the mutex: its own message, no licence check.
             bool created;
             using (Mutex held = new Mutex(true, "SeguiZaltano", out created))
             {
                 Assert.True(created);
-                closed = Screens.RunMain<frmSeguimientoListPresupuesto>(Program010, new[] { "1" }, f => { });
+                closed = Start("1");
                 held.ReleaseMutex();
             }
             Assert.Contains(closed, t => t.Contains("El presupuesto se encuentra abierto"));
@@ -52,10 +52,8 @@ namespace Privenex.Tests
         {
             Db.Ready();
             string carpeta = NewCarpeta();
-            using (frmSeguimientoListPresupuesto list = new frmSeguimientoListPresupuesto(carpeta))
+            using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
             {
-                list.Show();
-                Application.DoEvents();
                 Assert.Equal(1, SeguimientoEstado1DA.SelectByCarpeta(carpeta, 0, 1).Count);
                 Assert.Equal(0, Grid(list, "dgv").RowCount);
                 new Driver()
@@ -71,6 +69,31 @@ namespace Privenex.Tests
         }
 
         // ---- helpers ----
+
+        /// <summary>
+        /// Runs 010's Main in-process and returns the texts of the message boxes it shows. Earlier
+        /// runs' mutex objects are collected first, as a process that ended would drop them.
+        /// </summary>
+        private static List<string> Start(params string[] args)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            MethodInfo main = Program010.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            List<string> shown = new Driver().Run(() => main.Invoke(null, new object[] { args }));
+            // The licence path calls Application.Exit, which posts a quit to this thread; take it
+            // off the queue so that it does not end the next modal dialog of a later test.
+            Application.DoEvents();
+            return shown;
+        }
+
+        /// <summary>Opens the folder's budget list as 010 does, after its licence check.</summary>
+        private static frmSeguimientoListPresupuesto OpenList(string carpeta)
+        {
+            frmSeguimientoListPresupuesto list = new frmSeguimientoListPresupuesto(carpeta);
+            List<string> messages = new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+            Assert.Empty(messages);
+            return list;
+        }
 
         private static string NewCarpeta() { return "P" + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
