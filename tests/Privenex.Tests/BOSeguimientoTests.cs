@@ -211,7 +211,8 @@ namespace Privenex.Tests
                 par.MailsNotificaciones = copias;
                 if (idLogo > 0) ImagenesDA.ImagenesDeleteById(idLogo);
             }
-            int idMail = MailPresupuestoAdapter.MailPresupuestoInsert(idPresupuesto, html, 1);
+            int idMail;
+            using (new DialogCloser()) idMail = MailPresupuestoAdapter.MailPresupuestoInsert(idPresupuesto, html, 1);
             Assert.True(idMail > 0);
             Assert.Equal(html, MailPresupuestoDA.MailPresupuestoSelectById(idMail).HtmlSend);
         }
@@ -517,7 +518,8 @@ namespace Privenex.Tests
             ImportBatchTests.Agente(Unique("Despachante "), despachante);
             string despacho = Unique("26001IC04");
             ImportBatchTests.Declaracion(despacho, "IC04", Unique("DJ"), cliente, despachante);
-            SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(Unique("DJ"), despacho, 1, 1, 1);
+            using (new DialogCloser())
+                SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(Unique("DJ"), despacho, 1, 1, 1);
             SeguimientoEstado1 carpeta = SeguimientoEstado1DA.SeguimientoEstado1SelectById(
                 SqlFactoryDA.getSeguimientoOperacionesDA().getCarpetaByDespacho(despacho).Id);
 
@@ -609,8 +611,10 @@ namespace Privenex.Tests
             Assert.NotNull(TalsaNia.Dao.Factory.getLogin("Admin", "Admin"));
             using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
             using (System.Windows.Forms.ToolStrip bar = new System.Windows.Forms.ToolStrip())
+            using (DialogCloser closer = new DialogCloser())
             {
                 Assert.True(HelperReportes.setPermisos(form, bar));
+                Assert.Empty(closer.Closed);
                 Assert.True(HelperReportes.Alta());
                 Assert.True(HelperReportes.Consulta());
                 Assert.True(HelperReportes.Autorizado());

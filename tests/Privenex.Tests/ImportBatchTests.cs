@@ -188,11 +188,14 @@ namespace Privenex.Tests
             string despacho = Unique("26001IC04");
             Declaracion(despacho, "IC04", Unique("CI"), cliente, despachante);
             int usuario = 1, grupo = 1;
-            SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(Unique("CI"), despacho, usuario, grupo, 1);
-            int antes = Carpetas();
-            Assert.NotNull(SqlFactoryDA.getSeguimientoOperacionesDA().getCarpetaByDespacho(despacho));
-            SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(Unique("CI"), despacho, usuario, grupo, 1);
-            Assert.Equal(antes, Carpetas());
+            using (new DialogCloser())
+            {
+                SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(Unique("CI"), despacho, usuario, grupo, 1);
+                int antes = Carpetas();
+                Assert.NotNull(SqlFactoryDA.getSeguimientoOperacionesDA().getCarpetaByDespacho(despacho));
+                SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(Unique("CI"), despacho, usuario, grupo, 1);
+                Assert.Equal(antes, Carpetas());
+            }
         }
 
         [Fact]

@@ -68,6 +68,31 @@ namespace Privenex.Tests
             }
         }
 
+        // ---- catalogs ----
+
+        [Fact]
+        public void Divisas_list_adds_a_currency_with_F11_and_lists_it()
+        {
+            Db.Ready();
+            string id = "D" + Guid.NewGuid().ToString("N").Substring(0, 2).ToUpper();
+            using (frmListDivisas list = new frmListDivisas())
+            {
+                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                new Driver()
+                    .Then<frmDivisas>(f =>
+                    {
+                        Field<TextBox>(f, "txtID").Text = id;
+                        Field<TextBox>(f, "txtDescripcion").Text = "Moneda " + id;
+                        Field<TextBox>(f, "txtCambio").Text = "2";
+                        Key(f, Keys.F11);
+                    })
+                    .Run(() => Press(list, "strBtnInsert"));
+                Assert.Equal("Moneda " + id, Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getDivisasDA().selectById(id).Descripcion);
+                // F11 on insert closes as done, not cancelled: the list reloads and shows it.
+                Assert.Contains(Grid(list, "dgv").Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => (c.Value ?? "").ToString() == id));
+            }
+        }
+
         // ---- helpers ----
 
         /// <summary>
