@@ -117,7 +117,6 @@ namespace Privenex.Users
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Privenex.Users.frmCambiarClave));
             this.lblUsuarioSmartID = new System.Windows.Forms.Label();
             this.txtUsuarioSmartID = new System.Windows.Forms.TextBox();

@@ -344,7 +344,7 @@ namespace SeguimientoProcesoRet
                                    ) )
                                    AND (CC.DESPACHO NOT IN 
                                        (Select so.Despacho 
-                                       from  PrivenexSeguimiento.dbo.SeguimientoOperaciones as so 
+                                       from  alphaseguimiento.dbo.SeguimientoOperaciones as so 
                                        where so.despacho is not null))  
                                    GROUP BY CC.DESPACHO, CC.DESTINACION, CC.DECLARACION_SUMARIA, CC.DOC_TRANSPORTE, CC.COD_ADUANA, CC.CUIT_DESPACHANTE,  
 		                                    CC.ESTADO_DECLARACION, CC.TIPO_IMPO_EXPO, CC.PUERTO_COMPANIA_AEREA, CC.NRO_GUIA, 
@@ -1557,7 +1557,7 @@ namespace SeguimientoProcesoRet
                         // The subquery drops nulls for the same reason as in
                         // getDepachosNOAsociados: a single NULL in a NOT IN list would make the
                         // filter exclude every row.
-                        query += @"  CC.DESPACHO NOT IN (Select so.Despacho from  PrivenexSeguimiento.dbo.SeguimientoOperaciones as so where so.despacho is not null) and ";
+                        query += @"  CC.DESPACHO NOT IN (Select so.Despacho from  alphaseguimiento.dbo.SeguimientoOperaciones as so where so.despacho is not null) and ";
                         string where = "";
                         // Each text filter is a substring match. The '%' wildcards are
                         // concatenated in SQL around the parameter, so the typed value stays

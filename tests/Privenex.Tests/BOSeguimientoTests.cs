@@ -68,8 +68,9 @@ namespace Privenex.Tests
             {
                 // Debian's python3-aiosmtpd lives under /usr/bin/python3; another python3 may come first on PATH.
                 string python = "python3";
-                using (Process check = Process.Start(new ProcessStartInfo("python3", "-c \"import aiosmtpd\"") { UseShellExecute = false }))
+                using (Process check = Process.Start(new ProcessStartInfo("python3", "-c \"import aiosmtpd\"") { UseShellExecute = false, RedirectStandardError = true }))
                 {
+                    check.StandardError.ReadToEnd();
                     check.WaitForExit();
                     if (check.ExitCode != 0) python = "/usr/bin/python3";
                 }

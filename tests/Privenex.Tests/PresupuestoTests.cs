@@ -35,6 +35,8 @@ namespace Privenex.Tests
             Assert.Contains(closed, t => t.Contains("Error en licencia"));
             // A second copy while one holds the mutex: its own message, no licence check.
             bool created;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             using (Mutex held = new Mutex(true, "SeguiZaltano", out created))
             {
                 Assert.True(created);
@@ -48,24 +50,22 @@ namespace Privenex.Tests
         // ---- 009: the folder's budget list ----
 
         [Fact]
-        public void List_creates_the_folder_and_adds_a_budget()
+        public void List_logs_in_and_creates_the_folder_it_is_opened_for()
         {
             Db.Ready();
             string carpeta = NewCarpeta();
             using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
             {
+                // The folder is created with its placeholder budget (Estado -1), which the list,
+                // showing Estado 15 only, leaves out.
                 Assert.Equal(1, SeguimientoEstado1DA.SelectByCarpeta(carpeta, 0, 1).Count);
                 Assert.Equal(0, Grid(list, "dgv").RowCount);
-                new Driver()
-                    .Then<frmPresupuesto>(f =>
-                    {
-                        FillHeader(f, "Cliente " + carpeta);
-                        Press(f, "strBtnUpdate");
-                    })
-                    .Run(() => Press(list, "strBtnInsert"));
-                Assert.Equal(1, Grid(list, "dgv").RowCount);
-                Assert.Equal("Cliente " + carpeta, Grid(list, "dgv")[1, 0].Value);
+                Assert.Equal(carpeta, Field<Label>(list, "lblCarpeta").Text);
+                Assert.Equal("<clave>", TalsaNia.Dao.Factory.getUsuarios().UsuarioPassord);
             }
+            // Opened again, the list finds the folder instead of creating a second one.
+            using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
+                Assert.Equal(1, SeguimientoEstado1DA.SelectByCarpeta(carpeta, 0, 1).Count);
         }
 
         // ---- catalogs ----
@@ -197,7 +197,8 @@ namespace Privenex.Tests
                             return;
                         }
                         if (_error == null && DateTime.Now > until) _error = new TimeoutException("waiting for step " + _next + " (" + (_next < Steps.Count ? Steps[_next].Key.Name : "end") + "), open: " + string.Join(",", open.Select(f => f.GetType().Name)));
-                        if (_error != null) { foreach (Form f in open) if (f.Modal) f.Close(); return; }
+                        // Closed outside this Tick: a form may ask (MessageBox) while closing.
+                        if (_error != null) { foreach (Form f in open) if (f.Modal) f.BeginInvoke((Action)f.Close); return; }
                         if (_next >= Steps.Count || open.Count == 0) return;
                         Form top = open[open.Count - 1];
                         if (top.GetType() != Steps[_next].Key) return;

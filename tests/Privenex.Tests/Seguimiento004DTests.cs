@@ -440,9 +440,8 @@ namespace Privenex.Tests
             Assert.DoesNotContain(da.selectByOficializados(), x => x.Carpeta == solicitud);
             Assert.Contains(da.selectByCargaFechaSolicitudEstampilla(), x => x.Carpeta == solicitud);
             Assert.DoesNotContain(da.selectByCargaFechaSolicitudEstampilla(), x => x.Carpeta == nueva);
-            // finalisation due within the alert days (setting txtDiasAlertaVencimientoEstampillas, default 5);
-            // the code sends the days as text, which SQL Server converts for the comparison while the
-            // stand-in compares number with text, so only a row inside the window is checked.
+            // finalisation due within the alert days (setting txtDiasAlertaVencimientoEstampillas, default 5;
+            // the code sends the days as text, which the comparison converts to a number)
             List<SeguimientoEstampillas> finalizan = da.selectBySendMails();
             Assert.Contains(finalizan, x => x.Carpeta == vence);
             Assert.Equal("5", SqlFactoryDA.getParametrosConfiguracionDA().getStringValue("txtDiasAlertaVencimientoEstampillas", "9"));
@@ -722,13 +721,23 @@ namespace Privenex.Tests
             generales.setConnection(SqlFactoryDA.getConnection());
             Assert.Null(generales.GetReporteContendores(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), null));
 
-            // UPDATE with table-qualified SET columns and UPDATE ... FROM ... JOIN (writing the dispatch
-            // number to the DJAI stage or to stage 4, and the officialisation by dispatch): -1.
+        }
+
+        [Fact]
+        public void Dispatch_numbers_are_written_with_table_qualified_SET_and_UPDATE_FROM_JOIN()
+        {
+            Db.Ready();
+            // the dispatch number goes to the DJAI stage (none for this folder: 0 rows) and to stage 4,
+            // then stage 4 gets the officialisation found by that dispatch
+            string carpeta = Tag();
+            int id = Folder(carpeta, "IC04", "D" + carpeta, null);
             SeguimientoUploadFileDA upload = new SeguimientoUploadFileDA();
             upload.setConnection(SqlFactoryDA.getConnection());
-            Assert.Equal(-1, upload.UpdateEstadoSeguimientoDjai(id, "24001SIMI000001A"));
-            Assert.Equal(-1, upload.UpdateEstadoSeguimientoDespacho(id, "24001IC04000001A"));
-            Assert.Equal(-1, SeguimientoUploadFileDA.UpdateSeguimientoEstado4("24001IC04000001A", D, 2, "ROJO"));
+            Assert.Equal(0, upload.UpdateEstadoSeguimientoDjai(id, "24001SIMI000001A"));
+            string despacho = "N" + carpeta;
+            Assert.Equal(1, upload.UpdateEstadoSeguimientoDespacho(id, despacho));
+            Assert.Equal(1, SeguimientoUploadFileDA.UpdateSeguimientoEstado4(despacho, D, 2, "ROJO"));
+            Assert.Equal("ROJO", Convert.ToString(Scalar("SELECT Canal FROM SeguimientoEstado4 WHERE Id = @Id", "@Id", id)));
         }
 
         [Fact]
