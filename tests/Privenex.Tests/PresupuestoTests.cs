@@ -68,6 +68,112 @@ namespace Privenex.Tests
                 Assert.Equal(1, SeguimientoEstado1DA.SelectByCarpeta(carpeta, 0, 1).Count);
         }
 
+        [Fact]
+        public void Insert_through_the_list_stores_the_budget()
+        {
+            Db.Ready();
+            string carpeta = NewCarpeta();
+            string despachante = "Desp " + carpeta;
+            using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
+            {
+                InsertBudget(list, despachante);
+                // Saved as a budget (Estado 15): the list, reloaded, shows it.
+                Assert.Equal(1, Grid(list, "dgv").RowCount);
+            }
+            SeguimientoPresupuesto stored = SeguimientoPresupuestoDA.SelectAll().Single(p => p.Despachante == despachante);
+            Assert.Equal("Cliente de Ejemplo SA", stored.Cliente);
+            Assert.Equal("contacto@example.com", stored.eMail);
+            Assert.Equal(15, stored.Estado);
+        }
+
+        [Fact]
+        public void Edit_and_delete_through_the_list()
+        {
+            Db.Ready();
+            string carpeta = NewCarpeta();
+            string despachante = "Desp " + carpeta;
+            using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
+            {
+                InsertBudget(list, despachante);
+                int id = SeguimientoPresupuestoDA.SelectAll().Single(p => p.Despachante == despachante).Id;
+                // Edit (the form's LOAD mode): F11 asks whether to save; Yes saves and closes.
+                SelectFirstRow(list);
+                List<Form> opened = new List<Form>();
+                List<string> shown = new Driver()
+                    .Then<frmPresupuesto>(f =>
+                    {
+                        opened.Add(f);
+                        Assert.Equal(despachante, Field<TextBox>(f, "txtDespachante").Text);
+                        Field<TextBox>(f, "txtDespachante").Text = despachante + " editado";
+                        Key(f, Keys.F11);
+                    })
+                    .Answer("Yes")
+                    .Run(() => Press(list, "strBtnUpdate"));
+                DisposeAll(opened);
+                Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
+                Assert.Equal(despachante + " editado", SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(id).Despachante);
+                // Delete (the form's UPDATE mode): the Delete key marks the budget Estado 5 and
+                // the list, showing Estado 15 only, drops it.
+                SelectFirstRow(list);
+                shown = new Driver()
+                    .Then<frmPresupuesto>(f => { opened.Add(f); Key(f, Keys.Delete); })
+                    .Run(() => Press(list, "strBtnDelete"));
+                DisposeAll(opened);
+                Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->"));
+                Assert.Equal(5, SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(id).Estado);
+                Assert.Equal(0, Grid(list, "dgv").RowCount);
+            }
+        }
+
+        /// <summary>
+        /// Inserts a budget through the list: typing the client opens 006's agent list, whose pick
+        /// fills client, e-mail and Cuit; the save also wants the exchange rate, the broker and an
+        /// establishment. F11 asks whether to save; Yes saves and closes.
+        /// </summary>
+        private static void InsertBudget(frmSeguimientoListPresupuesto list, string despachante)
+        {
+            List<Form> opened = new List<Form>();
+            List<string> shown = new Driver()
+                .Then<frmPresupuesto>(f => { opened.Add(f); Field<TextBox>(f, "txtCliente").Text = "C"; })
+                .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { opened.Add(l); PickAgente(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                .Then<frmPresupuesto>(f =>
+                {
+                    Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
+                    Field<TextBox>(f, "txtDespachante").Text = despachante;
+                    ComboBox est = Field<ComboBox>(f, "cboEstablecimientos");
+                    if (est.SelectedIndex == -1) est.SelectedIndex = 0;
+                    Key(f, Keys.F11);
+                })
+                .Answer("Yes")
+                .Run(() => Press(list, "strBtnInsert"));
+            DisposeAll(opened);
+            // The folder is not in Zaltano (the import's message is expected); nothing else fails.
+            Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
+        }
+
+        /// <summary>
+        /// Disposes the dialogs the list opened and left undisposed, while their owner is alive:
+        /// under Mono a finalized dialog with an owner lays the owner out again and fails there.
+        /// </summary>
+        private static void DisposeAll(List<Form> opened)
+        {
+            foreach (Form f in opened) f.Dispose();
+            opened.Clear();
+        }
+
+        private static void SelectFirstRow(Form list)
+        {
+            DataGridView g = Grid(list, "dgv");
+            g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        private static void PickAgente(Form l, string text)
+        {
+            DataGridView g = Field<DataGridView>(l, "dgv");
+            DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => x.Cells.Cast<DataGridViewCell>().Any(c => (c.Value ?? "").ToString() == text));
+            g.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
         // ---- catalogs ----
 
         [Fact]
