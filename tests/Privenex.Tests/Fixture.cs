@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -97,6 +98,96 @@ namespace Privenex.Tests
                 main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { args });
                 return closer.Closed;
             }
+        }
+    }
+
+    /// <summary>
+    /// Drives nested modal forms: each step waits until a form of its type is the newest open
+    /// form, then acts on it; MessageBoxes on the way are answered from Answers (a button text,
+    /// e.g. "Yes") or closed, and their texts returned.
+    /// </summary>
+    public sealed class Driver
+    {
+        public readonly System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Type, Action<Form>>> Steps =
+            new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<Type, Action<Form>>>();
+        public readonly System.Collections.Generic.Queue<string> Answers = new System.Collections.Generic.Queue<string>();
+        public Action<int, Form> OnStep;
+        private int _next;
+        private Exception _error;
+        private readonly System.Collections.Generic.List<string> _messages = new System.Collections.Generic.List<string>();
+
+        public Driver Then<T>(Action<T> act) where T : Form
+        {
+            Steps.Add(new System.Collections.Generic.KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
+            return this;
+        }
+
+        public Driver Answer(params string[] buttons)
+        {
+            foreach (string b in buttons) Answers.Enqueue(b);
+            return this;
+        }
+
+        public System.Collections.Generic.List<string> Run(Action start)
+        {
+            DateTime until = DateTime.Now.AddSeconds(60);
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    System.Collections.Generic.List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                    Form box = open.FirstOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly);
+                    if (box != null)
+                    {
+                        _messages.Add(Text(box));
+                        Button yes = Answers.Count == 0 ? null : Buttons(box).FirstOrDefault(b => b.Text.Replace("&", "") == Answers.Peek());
+                        if (yes != null) { Answers.Dequeue(); yes.PerformClick(); } else box.Close();
+                        return;
+                    }
+                    if (_error == null && DateTime.Now > until) _error = new TimeoutException("waiting for step " + _next + " (" + (_next < Steps.Count ? Steps[_next].Key.Name : "end") + "), open: " + string.Join(",", open.Select(f => f.GetType().Name)));
+                    // Closed outside this Tick: a form may ask (MessageBox) while closing.
+                    if (_error != null) { foreach (Form f in open) if (f.Modal) f.BeginInvoke((Action)f.Close); return; }
+                    if (_next >= Steps.Count || open.Count == 0) return;
+                    Form top = open[open.Count - 1];
+                    if (top.GetType() != Steps[_next].Key) return;
+                    int i = _next++;
+                    // Run the step outside this Tick: the timer does not tick again while its
+                    // handler runs, and a step may open a nested modal form.
+                    top.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            if (OnStep != null) OnStep(i, top);
+                            Steps[i].Value(top);
+                        }
+                        catch (Exception ex) { if (_error == null) _error = ex; }
+                    }));
+                };
+                timer.Start();
+                start();
+                timer.Stop();
+            }
+            if (_error != null) throw new Exception("step failed; messages: " + string.Join(" | ", _messages), _error);
+            Assert.True(_next == Steps.Count, "steps run " + _next + " of " + Steps.Count + "; messages: " + string.Join(" | ", _messages));
+            return _messages;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Button> Buttons(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is Button) yield return (Button)child;
+                foreach (Button b in Buttons(child)) yield return b;
+            }
+        }
+
+        private static string Text(Form box)
+        {
+            var parts = new System.Collections.Generic.List<string> { box.Text };
+            for (Type t = box.GetType(); t != typeof(Form); t = t.BaseType)
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    if (f.FieldType == typeof(string) && f.GetValue(box) != null) parts.Add((string)f.GetValue(box));
+            return string.Join(" ", parts);
         }
     }
 }
