@@ -130,7 +130,7 @@ namespace Privenex.Tests
         /// fills client, e-mail and Cuit; the save also wants the exchange rate, the broker and an
         /// establishment. F11 asks whether to save; Yes saves and closes.
         /// </summary>
-        private static void InsertBudget(frmSeguimientoListPresupuesto list, string despachante)
+        internal static void InsertBudget(frmSeguimientoListPresupuesto list, string despachante)
         {
             List<Form> opened = new List<Form>();
             List<string> shown = new Driver()
@@ -155,19 +155,19 @@ namespace Privenex.Tests
         /// Disposes the dialogs the list opened and left undisposed, while their owner is alive:
         /// under Mono a finalized dialog with an owner lays the owner out again and fails there.
         /// </summary>
-        private static void DisposeAll(List<Form> opened)
+        internal static void DisposeAll(List<Form> opened)
         {
             foreach (Form f in opened) f.Dispose();
             opened.Clear();
         }
 
-        private static void SelectFirstRow(Form list)
+        internal static void SelectFirstRow(Form list)
         {
             DataGridView g = Grid(list, "dgv");
             g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
-        private static void PickAgente(Form l, string text)
+        internal static void PickAgente(Form l, string text)
         {
             DataGridView g = Field<DataGridView>(l, "dgv");
             DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => x.Cells.Cast<DataGridViewCell>().Any(c => (c.Value ?? "").ToString() == text));
@@ -205,7 +205,7 @@ namespace Privenex.Tests
         /// Runs 010's Main in-process and returns the texts of the message boxes it shows. Earlier
         /// runs' mutex objects are collected first, as a process that ended would drop them.
         /// </summary>
-        private static List<string> Start(params string[] args)
+        internal static List<string> Start(params string[] args)
         {
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -218,7 +218,7 @@ namespace Privenex.Tests
         }
 
         /// <summary>Opens the folder's budget list as 010 does, after its licence check.</summary>
-        private static frmSeguimientoListPresupuesto OpenList(string carpeta)
+        internal static frmSeguimientoListPresupuesto OpenList(string carpeta)
         {
             frmSeguimientoListPresupuesto list = new frmSeguimientoListPresupuesto(carpeta);
             List<string> messages = new Driver().Run(() => { list.Show(); Application.DoEvents(); });
@@ -226,16 +226,9 @@ namespace Privenex.Tests
             return list;
         }
 
-        private static string NewCarpeta() { return "P" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+        internal static string NewCarpeta() { return "P" + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        private static void FillHeader(frmPresupuesto f, string cliente)
-        {
-            Field<TextBox>(f, "txtCliente").Text = cliente;
-            Field<TextBox>(f, "txteMail").Text = "cliente@localhost";
-            Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
-        }
-
-        private static T Field<T>(object o, string name) where T : class
+        internal static T Field<T>(object o, string name) where T : class
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
@@ -245,17 +238,17 @@ namespace Privenex.Tests
             throw new ArgumentException(o.GetType().Name + " has no field " + name);
         }
 
-        private static DataGridView Grid(Form f, string name) { return Field<DataGridView>(f, name); }
+        internal static DataGridView Grid(Form f, string name) { return Field<DataGridView>(f, name); }
 
         /// <summary>Clicks a toolbar button as the user can: it must be on a strip and enabled.</summary>
-        private static void Press(Form f, string name)
+        internal static void Press(Form f, string name)
         {
             ToolStripButton b = Field<ToolStripButton>(f, name);
             if (b.Owner == null || !b.Enabled) throw new InvalidOperationException(f.Name + ": " + name + (b.Owner == null ? " is not on the toolbar" : " is disabled"));
             b.PerformClick();
         }
 
-        private static void Key(Form f, Keys k)
+        internal static void Key(Form f, Keys k)
         {
             MethodInfo m = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
             m.Invoke(f, new object[] { new KeyEventArgs(k) });
