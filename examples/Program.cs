@@ -10,10 +10,10 @@ namespace Privenex.Examples
         [STAThread]
         static int Main(string[] args)
         {
-            Type part = args.Length == 1 ? Type.GetType("Privenex.Examples.Part" + args[0]) : null;
+            Type part = args.Length >= 1 ? Type.GetType("Privenex.Examples.Part" + args[0]) : null;
             if (part == null)
             {
-                Console.Error.WriteLine("usage: Examples.exe NNN (a library part: 002, 003, 004, 005, 007, 008, 011, 012)");
+                Console.Error.WriteLine("usage: Examples.exe NNN (a library part: 002, 003, 004, 005, 007, 008, 009 [CARPETA], 011, 012)");
                 return 2;
             }
             part.GetMethod("Run").Invoke(null, null);
