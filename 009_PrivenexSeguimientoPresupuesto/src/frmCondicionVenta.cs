@@ -762,9 +762,9 @@ namespace Privenex.Seguimiento.Presupuesto
             switch (this._paramMode)
             {
                 case CRUD.insert:
-                    // frmInsert's finally sets the parent flag to false, then frmClose sets it to
-                    // true.
-                    if (this.frmInsert() >= 0) { this.frmClose(); }
+                    // frmInsert's finally tells the parent the insert was not cancelled; Close
+                    // (not frmClose, the cancel path) keeps that, so the list reloads.
+                    if (this.frmInsert() >= 0) { this.Close(); }
                     break;
                 case CRUD.update:
                     if (this.frmUpdate() >= 0) { this.frmClose(); }

@@ -85,7 +85,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 case Keys.Enter:
                     e.Handled = true;
 
-                    // In Baja mode Enter goes through frmEnter(Baja), which opens the edit screen.
+                    // In Baja mode Enter goes through frmEnter(Baja), the delete path.
                     // Every other mode tries to select the row and return it to the parent.
                     switch (_modo)
                     {
@@ -627,6 +627,9 @@ namespace Privenex.Seguimiento.Presupuesto
                 if (TalsaNia.Dao.Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
                 {
                     frmPresupuesto f = new frmPresupuesto();
+                    // frmPresupuesto saves the budget under the folder it is given (none: Estado 0),
+                    // so it is given the budget's own, as the folder list gives its folder.
+                    f.IdSeguimiento = _listPresupuesto.Find(p => p.Id == _index).IdSeguimiento;
                     // frmPresupuesto edits in its LOAD mode; its UPDATE mode is the delete screen.
                     f.setFormParent(this, CRUD.LOAD);
                     if (_me == null)

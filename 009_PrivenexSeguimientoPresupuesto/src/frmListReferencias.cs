@@ -102,7 +102,8 @@ namespace Privenex.Seguimiento.Presupuesto
         public int frmInsert()
         {
             frmReferencias frmRef = new frmReferencias();
-            frmRef.setFormParent(this, CRUD.INSERT);
+            // frmReferencias adds a new reference in SELECTD (INSERTD loads the row of getID()).
+            frmRef.setFormParent(this, CRUD.SELECTD);
             frmRef.ShowDialog();
             if (!getCancel())
             {

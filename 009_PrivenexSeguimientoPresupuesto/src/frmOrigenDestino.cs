@@ -325,8 +325,10 @@ public partial class frmOrigenDestino : Form, IParameters
             switch (_paramMode)
             {
                 case CRUD.Insert:
+                    // frmInsert tells the parent the insert was not cancelled; Close (not
+                    // frmClose, the cancel path) keeps that, so the list reloads.
                     if (frmInsert() >= 0)
-                        frmClose();
+                        Close();
                     break;
                 case CRUD.Update:
                     if (frmUpdate() >= 0)

@@ -478,7 +478,7 @@ namespace Privenex.Seguimiento.Presupuesto
             this.strBtnLiquidacionNuevo.Name = "strBtnLiquidacionNuevo";
             this.strBtnLiquidacionNuevo.Size = new System.Drawing.Size(23, 19);
             this.strBtnLiquidacionNuevo.Text = "toolStripButton1";
-            this.strBtnLiquidacionNuevo.ToolTipText = "Nueva Liquidación [F7]";
+            this.strBtnLiquidacionNuevo.ToolTipText = "Nueva Liquidación [F8]";
             this.strBtnLiquidacionNuevo.Click += new System.EventHandler(this.strBtnLiquidacionNuevo_Click);
             // 
             // strBtnLiquidacionBorrar
@@ -569,7 +569,7 @@ namespace Privenex.Seguimiento.Presupuesto
             this.strBtnNuevo.Name = "strBtnNuevo";
             this.strBtnNuevo.Size = new System.Drawing.Size(23, 19);
             this.strBtnNuevo.Text = "toolStripButton1";
-            this.strBtnNuevo.ToolTipText = "Nueva Referencia [F5]";
+            this.strBtnNuevo.ToolTipText = "Nueva Referencia [F7]";
             this.strBtnNuevo.Click += new System.EventHandler(this.strBtnNuevo_Click);
             // 
             // strBtnBorrar

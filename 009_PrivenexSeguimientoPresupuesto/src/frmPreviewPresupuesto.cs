@@ -73,7 +73,13 @@ namespace Privenex.Seguimiento.Presupuesto
             saveFileDialog1.FileName = "presupuesto";
             saveFileDialog1.Filter = "html | *.html| rtf | *.rtf| doc | *.doc ";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
-                File.WriteAllText(saveFileDialog1.FileName, webBrowser1.Document.Body.Parent.OuterHtml, Encoding.GetEncoding(webBrowser1.Document.Encoding));
+            {
+                // Mono's WebBrowser has no engine here and no Document: the HTML it was given is written.
+                if (webBrowser1.Document == null)
+                    File.WriteAllText(saveFileDialog1.FileName, _HtmlString, Encoding.UTF8);
+                else
+                    File.WriteAllText(saveFileDialog1.FileName, webBrowser1.Document.Body.Parent.OuterHtml, Encoding.GetEncoding(webBrowser1.Document.Encoding));
+            }
         }
 
         private void btnSendMail_Click(object sender, EventArgs e)

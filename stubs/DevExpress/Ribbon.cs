@@ -136,8 +136,8 @@ namespace DevExpress.XtraBars.Ribbon
             button.Enabled = item.Enabled;
             button.TextImageRelation = TextImageRelation.ImageAboveText;
             button.ImageScaling = ToolStripItemImageScaling.None;
-            if (item.Alignment == BarItemLinkAlignment.Right)
-                button.Alignment = ToolStripItemAlignment.Right;
+            // An item's Alignment places it in a bar, not in a ribbon page group: in the ribbon it
+            // stays in its group's place (the right end is where forms put their own controls).
             if (item.SuperTip != null)
                 button.ToolTipText = item.SuperTip.GetText();
             button.Click += delegate { item.OnClick(link); };

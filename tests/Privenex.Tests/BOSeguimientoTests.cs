@@ -59,7 +59,7 @@ namespace Privenex.Tests
         }
 
         /// <summary>Runs aiosmtpd on 127.0.0.1:25 (the port SmtpClient takes without SSL), storing mails in a maildir.</summary>
-        private sealed class SmtpHost : IDisposable
+        internal sealed class SmtpHost : IDisposable
         {
             public readonly string Dir = Path.Combine(Path.GetTempPath(), "privenex-smtp-" + Guid.NewGuid().ToString("N"));
             private readonly Process _p;

@@ -115,6 +115,7 @@ namespace Privenex.Tests
         private int _next;
         private Exception _error;
         private readonly System.Collections.Generic.List<string> _messages = new System.Collections.Generic.List<string>();
+        private readonly System.Collections.Generic.HashSet<Form> _seen = new System.Collections.Generic.HashSet<Form>();
 
         public Driver Then<T>(Action<T> act) where T : Form
         {
@@ -136,6 +137,7 @@ namespace Privenex.Tests
                 timer.Tick += (s, e) =>
                 {
                     System.Collections.Generic.List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                    _seen.UnionWith(open);
                     Form box = open.FirstOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly);
                     if (box != null)
                     {
@@ -167,6 +169,9 @@ namespace Privenex.Tests
                 start();
                 timer.Stop();
             }
+            // Closed dialogs are disposed while their owner lives: under Mono a dialog finalized
+            // later lays its owner out again and fails there.
+            foreach (Form f in _seen) if (!f.Visible && !f.IsDisposed) f.Dispose();
             if (_error != null) throw new Exception("step failed; messages: " + string.Join(" | ", _messages), _error);
             Assert.True(_next == Steps.Count, "steps run " + _next + " of " + Steps.Count + "; messages: " + string.Join(" | ", _messages));
             return _messages;

@@ -580,6 +580,9 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
                 {
                     frmPresupuesto frmedit = new frmPresupuesto();
 
+                    // frmPresupuesto saves the budget under the folder it is given (none: Estado 0),
+                    // so it is given the budget's own, as the folder list gives its folder.
+                    frmedit.IdSeguimiento = _listPresupuesto.Find(p => p.Id == _index).IdSeguimiento;
                     // frmPresupuesto edits in its LOAD mode; its UPDATE mode is the delete screen.
                     frmedit.setFormParent(this, CRUD.LOAD);
                     if (_me != null)
