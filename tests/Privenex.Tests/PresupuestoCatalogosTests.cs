@@ -40,8 +40,15 @@ namespace Privenex.Tests
                     .Then<frmListDivisas>(l => { opened.Add(l); PickAgente(l, "DOL"); Key(l, Keys.Return); })
                     .Then<frmPresupuesto>(f => F6(f, "txtCondicionVentaCodigo"))
                     .Then<frmListCondicionVenta>(l => { opened.Add(l); PickAgente(l, "FOB"); Key(l, Keys.Return); })
+                    .Then<frmPresupuesto>(f => F6(f, "txtDespachante"))
+                    .Then<Privenex.AgentesRoles.Frm.frmListDespadu>(l => { PickAgente(l, "Despachante de Ejemplo"); Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuesto>(f => F6(f, "txtVendedorComprador"))
+                    .Then<Privenex.AgentesRoles.Frm.frmListVendedor>(l => { PickAgente(l, "Vendedor de Ejemplo"); Press(l, "strBtnSelect"); })
                     .Then<frmPresupuesto>(f =>
                     {
+                        // Broker and seller come from 006's lists.
+                        Assert.Equal("Despachante de Ejemplo", Field<TextBox>(f, "txtDespachante").Text);
+                        Assert.Equal("Vendedor de Ejemplo", Field<TextBox>(f, "txtVendedorComprador").Text);
                         Assert.Equal("ESTADOS UNIDOS", Field<Label>(f, "lblOrigenDestinoDescripcion").Text);
                         Assert.Equal("Ezeiza", Field<Label>(f, "lblAduanaDescripcion").Text);
                         Assert.Equal("Dolares", Field<Label>(f, "lblDivisasCostosDescripcion").Text);
@@ -68,6 +75,7 @@ namespace Privenex.Tests
             Assert.Equal(SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo("FOB").Id, p.IdCondicionVenta);
             Assert.Equal("2", p.Via);
             Assert.Equal("AVION", p.MedioTransporte);
+            Assert.Equal("Vendedor de Ejemplo", p.VendedorComprador);
         }
 
         [Fact]
