@@ -9,6 +9,7 @@ using Privenex.AgentesRoles.Frm;
 using Privenex.Util.Crud;
 using TalsaNia.Dao;
 using Xunit;
+using static Privenex.Tests.Ui;
 
 namespace Privenex.Tests
 {
@@ -449,27 +450,9 @@ namespace Privenex.Tests
             return main;
         }
 
-        private static T Field<T>(object o, string name) where T : class
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new ArgumentException(o.GetType().Name + " has no field " + name);
-        }
-
         private static Button Btn(Form f, string name) { return Field<Button>(f, name); }
 
         private static ToolStripButton Tool(Form f, string name) { return Field<ToolStripButton>(f, name); }
-
-        /// <summary>Clicks a toolbar button as the user can: it must be on the strip and enabled.</summary>
-        private static void Press(Form f, string name)
-        {
-            ToolStripButton b = Tool(f, name);
-            if (b.Owner == null || !b.Enabled) throw new InvalidOperationException(f.Name + ": " + name + (b.Owner == null ? " is not on the toolbar" : " is disabled"));
-            b.PerformClick();
-        }
 
         /// <summary>
         /// The detail form's action for its mode: its toolbar button where the mode leaves it on the
@@ -487,31 +470,5 @@ namespace Privenex.Tests
             ToolStripButton b = Tool(f, "strBtnSalir");
             if (b.Owner != null) b.PerformClick(); else Key(f, Keys.Escape);
         }
-
-        /// <summary>A key as the form's KeyDown handler (KeyPreview) receives it.</summary>
-        private static void Key(Form f, Keys key)
-        {
-            MethodInfo m = f.GetType().GetMethod(f.GetType().Name + "_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            m.Invoke(f, new object[] { f, new KeyEventArgs(key) });
-        }
-
-        private static DataGridView Grid(Form f) { return Field<DataGridView>(f, "dgv"); }
-
-        private static DataGridViewRow FindRow(Form list, string text)
-        {
-            foreach (DataGridViewRow r in Grid(list).Rows)
-                foreach (DataGridViewCell c in r.Cells)
-                    if (c.Value != null && c.Value.ToString() == text) return r;
-            return null;
-        }
-
-        private static void PickRow(Form list, string text)
-        {
-            DataGridViewRow r = FindRow(list, text);
-            if (r == null) throw new InvalidOperationException(list.Name + " does not list " + text);
-            DataGridView g = Grid(list);
-            g.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
     }
 }

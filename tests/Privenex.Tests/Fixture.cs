@@ -195,4 +195,72 @@ namespace Privenex.Tests
             return string.Join(" ", parts);
         }
     }
+
+    /// <summary>Drives forms as a user does: their fields, toolbar buttons, keys and grid rows.</summary>
+    public static class Ui
+    {
+        /// <summary>A form's field (control) by name, declared on the form or a base class.</summary>
+        public static T Field<T>(object o, string name) where T : class
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new ArgumentException(o.GetType().Name + " has no field " + name);
+        }
+
+        public static DataGridView Grid(Form f, string name = "dgv") { return Field<DataGridView>(f, name); }
+
+        /// <summary>Clicks a toolbar button as the user can: it must be on a strip and enabled.</summary>
+        public static void Press(Form f, string name)
+        {
+            ToolStripButton b = Field<ToolStripButton>(f, name);
+            if (b.Owner == null || !b.Enabled) throw new InvalidOperationException(f.Name + ": " + name + (b.Owner == null ? " is not on the toolbar" : " is disabled"));
+            b.PerformClick();
+        }
+
+        /// <summary>A key pressed on the form, as its KeyDown handlers receive it.</summary>
+        public static void Key(Form f, Keys k)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(f, new object[] { new KeyEventArgs(k) });
+        }
+
+        /// <summary>The first row of the list's grid with a cell holding text, or null.</summary>
+        public static DataGridViewRow FindRow(Form list, string text, string grid = "dgv")
+        {
+            return Grid(list, grid).Rows.Cast<DataGridViewRow>().FirstOrDefault(x => x.Cells.Cast<DataGridViewCell>().Any(c => (c.Value ?? "").ToString() == text));
+        }
+
+        /// <summary>Makes that row current, as a click on it does.</summary>
+        public static void PickRow(Form list, string text, string grid = "dgv")
+        {
+            DataGridViewRow r = FindRow(list, text, grid);
+            if (r == null) throw new InvalidOperationException(list.Name + " does not list " + text);
+            Grid(list, grid).CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        /// <summary>Chooses the combo's item with this text.</summary>
+        public static void Choose(ComboBox c, string text)
+        {
+            c.SelectedIndex = c.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == text);
+            Assert.NotEqual(-1, c.SelectedIndex);
+        }
+
+        /// <summary>Focuses the row of a list's DevExpress grid (gridView1) whose column holds value.</summary>
+        public static void FocusRow(Form list, string column, string value)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView v = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1");
+            for (int i = 0; i < v.RowCount; i++)
+                if ((v.GetRowCellValue(i, v.Columns[column]) ?? "").ToString() == value) { v.FocusedRowHandle = i; return; }
+            throw new ArgumentException(list.Name + " lists no " + column + " " + value);
+        }
+
+        /// <summary>Shows a (non-modal) form and lets it load; message boxes on the way are closed.</summary>
+        public static System.Collections.Generic.List<string> Show(Form f)
+        {
+            return new Driver().Run(() => { f.Show(); Application.DoEvents(); });
+        }
+    }
 }

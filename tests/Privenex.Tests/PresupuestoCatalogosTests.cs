@@ -7,6 +7,7 @@ using Privenex.DAO.Seguimiento;
 using Privenex.DAO.Seguimiento.Factory;
 using Privenex.Seguimiento.Presupuesto;
 using Xunit;
+using static Privenex.Tests.Ui;
 using Timer = System.Windows.Forms.Timer;
 using static Privenex.Tests.PresupuestoTests;
 
@@ -26,24 +27,23 @@ namespace Privenex.Tests
             Db.Ready();
             string carpeta = NewCarpeta();
             string despachante = "Desp " + carpeta;
-            List<Form> opened = new List<Form>();
             using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
             {
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Field<TextBox>(f, "txtCliente").Text = "C"; })
-                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { opened.Add(l); PickAgente(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtCliente").Text = "C"; })
+                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
                     .Then<frmPresupuesto>(f => F6(f, "txtOrigenDestinoID"))
-                    .Then<frmListOrigenDestino>(l => { opened.Add(l); PickAgente(l, "212"); Key(l, Keys.Return); })
+                    .Then<frmListOrigenDestino>(l => { PickRow(l, "212"); Key(l, Keys.Return); })
                     .Then<frmPresupuesto>(f => F6(f, "txtAduanaID"))
-                    .Then<frmListAduanas>(l => { opened.Add(l); FocusAduana(l, "073"); Key(l, Keys.Return); })
+                    .Then<frmListAduanas>(l => { FocusRow(l, "ID", "073"); Key(l, Keys.Return); })
                     .Then<frmPresupuesto>(f => F6(f, "txtDivisasCostosID"))
-                    .Then<frmListDivisas>(l => { opened.Add(l); PickAgente(l, "DOL"); Key(l, Keys.Return); })
+                    .Then<frmListDivisas>(l => { PickRow(l, "DOL"); Key(l, Keys.Return); })
                     .Then<frmPresupuesto>(f => F6(f, "txtCondicionVentaCodigo"))
-                    .Then<frmListCondicionVenta>(l => { opened.Add(l); PickAgente(l, "FOB"); Key(l, Keys.Return); })
+                    .Then<frmListCondicionVenta>(l => { PickRow(l, "FOB"); Key(l, Keys.Return); })
                     .Then<frmPresupuesto>(f => F6(f, "txtDespachante"))
-                    .Then<Privenex.AgentesRoles.Frm.frmListDespadu>(l => { PickAgente(l, "Despachante de Ejemplo"); Press(l, "strBtnSelect"); })
+                    .Then<Privenex.AgentesRoles.Frm.frmListDespadu>(l => { PickRow(l, "Despachante de Ejemplo"); Press(l, "strBtnSelect"); })
                     .Then<frmPresupuesto>(f => F6(f, "txtVendedorComprador"))
-                    .Then<Privenex.AgentesRoles.Frm.frmListVendedor>(l => { PickAgente(l, "Vendedor de Ejemplo"); Press(l, "strBtnSelect"); })
+                    .Then<Privenex.AgentesRoles.Frm.frmListVendedor>(l => { PickRow(l, "Vendedor de Ejemplo"); Press(l, "strBtnSelect"); })
                     .Then<frmPresupuesto>(f =>
                     {
                         // Broker and seller come from 006's lists.
@@ -54,9 +54,9 @@ namespace Privenex.Tests
                         Assert.Equal("Dolares", Field<Label>(f, "lblDivisasCostosDescripcion").Text);
                         Assert.Equal("Free on board", Field<Label>(f, "lblCondicionVentaDescripcion").Text);
                         // The route lists its transports.
-                        Choose(f, "cboVia", "AEREA");
+                        Choose(Field<ComboBox>(f, "cboVia"), "AEREA");
                         Assert.Equal(new[] { "AVION" }, Items(f, "cboMedioTransporte"));
-                        Choose(f, "cboMedioTransporte", "AVION");
+                        Choose(Field<ComboBox>(f, "cboMedioTransporte"), "AVION");
                         Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
                         Field<TextBox>(f, "txtDespachante").Text = despachante;
                         ComboBox est = Field<ComboBox>(f, "cboEstablecimientos");
@@ -65,7 +65,6 @@ namespace Privenex.Tests
                     })
                     .Answer("Yes")
                     .Run(() => Press(list, "strBtnInsert"));
-                DisposeAll(opened);
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
             }
             SeguimientoPresupuesto p = SeguimientoPresupuestoDA.SelectAll().Single(x => x.Despachante == despachante);
@@ -84,26 +83,25 @@ namespace Privenex.Tests
             Db.Ready();
             string carpeta = NewCarpeta();
             string despachante = "Desp " + carpeta;
-            List<Form> opened = new List<Form>();
             using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
             {
                 new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Field<TextBox>(f, "txtCliente").Text = "C"; })
-                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { opened.Add(l); PickAgente(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtCliente").Text = "C"; })
+                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
                     .Then<frmPresupuesto>(f =>
                     {
                         // Another route replaces the transports; a service lists only its
                         // operations (not the "no operation" row); an operation its sub-regimes.
-                        Choose(f, "cboVia", "AEREA");
-                        Choose(f, "cboVia", "TERRESTRE");
+                        Choose(Field<ComboBox>(f, "cboVia"), "AEREA");
+                        Choose(Field<ComboBox>(f, "cboVia"), "TERRESTRE");
                         Assert.Equal(new[] { "CAMION", "FERROCARRIL" }, Items(f, "cboMedioTransporte"));
-                        Choose(f, "cboServicios", "EXPORTACION");
+                        Choose(Field<ComboBox>(f, "cboServicios"), "EXPORTACION");
                         Assert.Equal(new[] { "Exportacion" }, Items(f, "cboIdOperacion"));
-                        Choose(f, "cboServicios", "IMPORTACION");
+                        Choose(Field<ComboBox>(f, "cboServicios"), "IMPORTACION");
                         Assert.Equal(new[] { "Importacion", "SIMI", "Suspensiva" }, Items(f, "cboIdOperacion").OrderBy(s => s));
-                        Choose(f, "cboIdOperacion", "Importacion");
+                        Choose(Field<ComboBox>(f, "cboIdOperacion"), "Importacion");
                         Assert.Equal(new[] { "IC04", "IC05", "IC06" }, Items(f, "cboSubRegimen"));
-                        Choose(f, "cboSubRegimen", "IC05");
+                        Choose(Field<ComboBox>(f, "cboSubRegimen"), "IC05");
                         Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
                         Field<TextBox>(f, "txtDespachante").Text = despachante;
                         ComboBox est = Field<ComboBox>(f, "cboEstablecimientos");
@@ -120,7 +118,6 @@ namespace Privenex.Tests
                     })
                     .Answer("Yes")
                     .Run(() => Press(list, "strBtnInsert"));
-                DisposeAll(opened);
             }
             SeguimientoPresupuesto p = SeguimientoPresupuestoDA.SelectAll().Single(x => x.Despachante == despachante);
             Assert.Equal("-1", p.OrigenDestino);
@@ -139,7 +136,7 @@ namespace Privenex.Tests
             string codigo = "C" + Guid.NewGuid().ToString("N").Substring(0, 2).ToUpper();
             using (frmListCondicionVenta list = new frmListCondicionVenta())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 new Driver()
                     .Then<frmCondicionVenta>(f =>
                     {
@@ -149,7 +146,7 @@ namespace Privenex.Tests
                     })
                     .Run(() => Press(list, "strBtnInsert"));
                 // F11 closes the insert as done: the list reloads and shows the new row.
-                PickAgente(list, codigo);
+                PickRow(list, codigo);
                 new Driver()
                     .Then<frmCondicionVenta>(f =>
                     {
@@ -159,7 +156,7 @@ namespace Privenex.Tests
                     })
                     .Run(() => Press(list, "strBtnOpen"));
                 Assert.Equal("Editada " + codigo, SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo(codigo).Descripcion);
-                PickAgente(list, codigo);
+                PickRow(list, codigo);
                 new Driver()
                     .Then<frmCondicionVenta>(f => Press(f, "strBtnDelete"))
                     .Run(() => Press(list, "strBtnDelete"));
@@ -175,7 +172,7 @@ namespace Privenex.Tests
             string id = "9" + Guid.NewGuid().ToString("N").Substring(0, 4);
             using (frmListOrigenDestino list = new frmListOrigenDestino())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 new Driver()
                     .Then<frmOrigenDestino>(f =>
                     {
@@ -184,7 +181,7 @@ namespace Privenex.Tests
                         Key(f, Keys.F11);
                     })
                     .Run(() => Press(list, "strBtnInsert"));
-                PickAgente(list, id);
+                PickRow(list, id);
                 new Driver()
                     .Then<frmOrigenDestino>(f =>
                     {
@@ -195,7 +192,7 @@ namespace Privenex.Tests
                     .Run(() => Press(list, "strBtnOpen"));
                 Assert.Equal("Editado " + id, OrigenDestinoDA.OrigenDestinoSelectById(id).Descripcion);
                 Assert.Contains(Cells(list), v => v == "Editado " + id);
-                PickAgente(list, id);
+                PickRow(list, id);
                 new Driver()
                     .Then<frmOrigenDestino>(f => Press(f, "strBtnDelete"))
                     .Run(() => Press(list, "strBtnDelete"));
@@ -211,7 +208,7 @@ namespace Privenex.Tests
             string id = "A" + Guid.NewGuid().ToString("N").Substring(0, 4);
             using (frmListAduanas list = new frmListAduanas())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 new Driver()
                     .Then<frmAduanas>(f =>
                     {
@@ -220,7 +217,7 @@ namespace Privenex.Tests
                         Key(f, Keys.F11);
                     })
                     .Run(() => Ribbon(list, "bbiAgregar"));
-                FocusAduana(list, id);
+                FocusRow(list, "ID", id);
                 new Driver()
                     .Then<frmAduanas>(f =>
                     {
@@ -230,7 +227,7 @@ namespace Privenex.Tests
                     })
                     .Run(() => Ribbon(list, "bbiEditar"));
                 Assert.Equal("Editada " + id, SqlFactoryDA.getAduanasDA().selectById(id).Descripcion);
-                FocusAduana(list, id);
+                FocusRow(list, "ID", id);
                 new Driver()
                     .Then<frmAduanas>(f => Key(f, Keys.Delete))
                     .Run(() => Ribbon(list, "bbiEliminar"));
@@ -247,7 +244,7 @@ namespace Privenex.Tests
             string[] before = Directory.GetFiles(folder, "Exp_Aduanas_*.XLS");
             using (frmListAduanas list = new frmListAduanas())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 // The preview is WinForms' print preview of the grid.
                 Assert.Contains(Preview(() => Ribbon(list, "bbiPrintPreview")), t => t.StartsWith("preview"));
                 new Driver().Run(() => Ribbon(list, "bbiExportar"));
@@ -297,13 +294,6 @@ namespace Privenex.Tests
             Key(f, Keys.F6);
         }
 
-        private static void Choose(Form f, string combo, string text)
-        {
-            ComboBox c = Field<ComboBox>(f, combo);
-            c.SelectedIndex = c.FindStringExact(text);
-            Assert.NotEqual(-1, c.SelectedIndex);
-        }
-
         private static string[] Items(Form f, string combo)
         {
             return Field<ComboBox>(f, combo).Items.Cast<object>().Select(o => o.ToString()).ToArray();
@@ -320,14 +310,6 @@ namespace Privenex.Tests
         }
 
         /// <summary>Focuses the Aduanas grid row with this ID, as a click on it does.</summary>
-        private static void FocusAduana(frmListAduanas l, string id)
-        {
-            DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(l, "gridView1");
-            int index = AduanasRows(l).FindIndex(a => a.ID == id);
-            Assert.NotEqual(-1, index);
-            view.FocusedRowHandle = view.GetRowHandle(index);
-        }
-
         private static void Ribbon(Form f, string item)
         {
             DevExpress.XtraBars.BarItem b = Field<DevExpress.XtraBars.BarItem>(f, item);

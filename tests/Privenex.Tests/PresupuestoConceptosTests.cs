@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Privenex.DAO.Seguimiento;
 using Privenex.Seguimiento.Presupuesto;
 using Xunit;
+using static Privenex.Tests.Ui;
 using P = Privenex.Tests.PresupuestoTests;
 
 namespace Privenex.Tests
@@ -30,58 +31,54 @@ namespace Privenex.Tests
                 b.TipoDeCambio2 = 12;
                 SeguimientoPresupuestoDA.SeguimientoPresupuestoUpDate(b);
                 P.SelectFirstRow(list);
-                List<Form> opened = new List<Form>();
                 List<string> shown = new Driver()
                     // Add: picker (CREATE) -> pick -> detail with the catalogue's IVA; 1000 net pesos at 21%.
-                    .Then<frmPresupuesto>(f => { opened.Add(f); P.Press(f, "strBtnGastosNuevo"); })
-                    .Then<frmListConceptos>(l => { opened.Add(l); Pick(l, gravado); P.Press(l, "strBtnSelect"); })
-                    .Then<frmPresupuestoConceptos>(c => { opened.Add(c); P.Field<TextBox>(c, "txtValorNeto").Text = "1000"; P.Key(c, Keys.F11); })
+                    .Then<frmPresupuesto>(f => { Press(f, "strBtnGastosNuevo"); })
+                    .Then<frmListConceptos>(l => { FocusRow(l, "Concepto", gravado); Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuestoConceptos>(c => { Field<TextBox>(c, "txtValorNeto").Text = "1000"; Key(c, Keys.F11); })
                     .Then<frmPresupuesto>(f =>
                     {
                         Assert.Equal(1210m, Totals(f)[0]);
-                        P.Key(f, Keys.F9);
+                        Key(f, Keys.F9);
                     })
                     // Add the untaxed concept in dollars (rate B): 50 net, total 50.
-                    .Then<frmListConceptos>(l => { opened.Add(l); Pick(l, exento); P.Key(l, Keys.Return); })
+                    .Then<frmListConceptos>(l => { FocusRow(l, "Concepto", exento); Key(l, Keys.Return); })
                     .Then<frmPresupuestoConceptos>(c =>
                     {
-                        opened.Add(c);
-                        P.Field<RadioButton>(c, "rdbDolar").Checked = true;
-                        P.Field<TextBox>(c, "txtValorNeto").Text = "50";
-                        P.Key(c, Keys.F11);
+                        Field<RadioButton>(c, "rdbDolar").Checked = true;
+                        Field<TextBox>(c, "txtValorNeto").Text = "50";
+                        Key(c, Keys.F11);
                     })
                     .Then<frmPresupuesto>(f =>
                     {
                         // Pesos subtotal 1210, dollar subtotal 50, total 1210 + 50 x 12.
                         Assert.Equal(new[] { 1210m, 50, 1810 }, Totals(f));
-                        SelectRow(f, gravado);
-                        P.Press(f, "strBtnGastoModificar");
+                        PickRow(f, gravado, "dgvPresupuestoConceptos");
+                        Press(f, "strBtnGastoModificar");
                     })
                     // Edit the taxed row into dollars: 200 net + 42 IVA = 242, at rate A (10).
                     .Then<frmPresupuestoConceptos>(c =>
                     {
-                        opened.Add(c);
-                        Assert.Equal(1000m, Num(P.Field<TextBox>(c, "txtValorNeto")));
-                        P.Field<RadioButton>(c, "rdbDolar").Checked = true;
-                        P.Field<TextBox>(c, "txtValorNeto").Text = "200";
-                        P.Key(c, Keys.F11);
+                        Assert.Equal(1000m, Num(Field<TextBox>(c, "txtValorNeto")));
+                        Field<RadioButton>(c, "rdbDolar").Checked = true;
+                        Field<TextBox>(c, "txtValorNeto").Text = "200";
+                        Key(c, Keys.F11);
                     })
                     .Then<frmPresupuesto>(f =>
                     {
                         Assert.Equal(new[] { 0m, 292, 3020 }, Totals(f));
-                        SelectRow(f, exento);
-                        P.Press(f, "stnBtnGastoBorrar");
+                        PickRow(f, exento, "dgvPresupuestoConceptos");
+                        Press(f, "stnBtnGastoBorrar");
                     })
-                    .Then<frmPresupuestoConceptos>(c => { opened.Add(c); P.Key(c, Keys.Delete); })
+                    .Then<frmPresupuestoConceptos>(c => { Key(c, Keys.Delete); })
                     .Then<frmPresupuesto>(f =>
                     {
                         Assert.Equal(new[] { 0m, 242, 2420 }, Totals(f));
-                        Assert.Equal(1, P.Grid(f, "dgvPresupuestoConceptos").RowCount);
-                        P.Key(f, Keys.F11);
+                        Assert.Equal(1, Grid(f, "dgvPresupuestoConceptos").RowCount);
+                        Key(f, Keys.F11);
                     })
                     .Answer("Yes")
-                    .Run(() => P.Press(list, "strBtnUpdate"));
-                P.DisposeAll(opened);
+                    .Run(() => Press(list, "strBtnUpdate"));
                 Assert.DoesNotContain(shown, m => m.Contains("->") || m.Contains("pendientes"));
                 // Stored for the budget's id: the one row left, in dollars, rate A.
                 SeguimientoPresuConceptos row = SeguimientoPresuConceptosDA.SelectByIdPresupuesto(b.Id).Single();
@@ -102,46 +99,42 @@ namespace Privenex.Tests
             {
                 P.InsertBudget(list, "Desp " + carpeta);
                 P.SelectFirstRow(list);
-                List<Form> opened = new List<Form>();
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); P.Key(f, Keys.F9); })
-                    .Then<frmListConceptos>(l => { opened.Add(l); P.Press(l, "strBtnInsert"); })
+                    .Then<frmPresupuesto>(f => { Key(f, Keys.F9); })
+                    .Then<frmListConceptos>(l => { Press(l, "strBtnInsert"); })
                     .Then<frmConceptos>(c =>
                     {
-                        opened.Add(c);
-                        P.Field<TextBox>(c, "txtConcepto").Text = name;
-                        P.Field<CheckBox>(c, "chkGravado").Checked = true;
-                        P.Field<TextBox>(c, "txtIva").Text = "10,5";
-                        P.Field<RadioButton>(c, "rbTipoCambio2").Checked = true;
-                        P.Key(c, Keys.F11);
+                        Field<TextBox>(c, "txtConcepto").Text = name;
+                        Field<CheckBox>(c, "chkGravado").Checked = true;
+                        Field<TextBox>(c, "txtIva").Text = "10,5";
+                        Field<RadioButton>(c, "rbTipoCambio2").Checked = true;
+                        Key(c, Keys.F11);
                     })
-                    .Then<frmListConceptos>(l => { Pick(l, name); P.Key(l, Keys.F3); })
+                    .Then<frmListConceptos>(l => { FocusRow(l, "Concepto", name); Key(l, Keys.F3); })
                     .Then<frmConceptos>(c =>
                     {
-                        opened.Add(c);
-                        Assert.True(P.Field<RadioButton>(c, "rbTipoCambio2").Checked);
-                        P.Field<TextBox>(c, "txtConcepto").Text = name + " editado";
-                        P.Key(c, Keys.F11);
+                        Assert.True(Field<RadioButton>(c, "rbTipoCambio2").Checked);
+                        Field<TextBox>(c, "txtConcepto").Text = name + " editado";
+                        Key(c, Keys.F11);
                     })
                     .Then<frmListConceptos>(l =>
                     {
                         Conceptos c = ConceptosDA.SelectAll().Single(x => x.Concepto == name + " editado");
                         Assert.Equal(new decimal[] { 1, 10.5m, 2 }, new[] { c.Gravado, c.Iva, c.IdTipoDeCambio });
-                        Pick(l, name + " editado");
-                        P.Press(l, "strBtnDelete");
+                        FocusRow(l, "Concepto", name + " editado");
+                        Press(l, "strBtnDelete");
                     })
-                    .Then<frmConceptos>(c => { opened.Add(c); P.Key(c, Keys.Delete); })
+                    .Then<frmConceptos>(c => { Key(c, Keys.Delete); })
                     .Then<frmListConceptos>(l =>
                     {
                         Assert.DoesNotContain(ConceptosDA.SelectAll(), x => x.Concepto.StartsWith(name));
-                        P.Press(l, "strBtnImportar");
-                        P.Press(l, "strBtnImportar");
+                        Press(l, "strBtnImportar");
+                        Press(l, "strBtnImportar");
                     })
-                    .Then<frmListConceptos>(l => P.Key(l, Keys.Escape))
-                    .Then<frmPresupuesto>(f => P.Key(f, Keys.Escape))
+                    .Then<frmListConceptos>(l => Key(l, Keys.Escape))
+                    .Then<frmPresupuesto>(f => Key(f, Keys.Escape))
                     .Answer("Yes", "Yes")
-                    .Run(() => P.Press(list, "strBtnUpdate"));
-                P.DisposeAll(opened);
+                    .Run(() => Press(list, "strBtnUpdate"));
                 Assert.DoesNotContain(shown, m => m.Contains("->") || m.Contains("pendientes") || m.Contains("existe"));
                 Assert.Equal(2, shown.Count(m => m.Contains("Se importaron")));
                 Assert.Contains("Se importaron 0 conceptos", shown.Last(m => m.Contains("Se importaron")));
@@ -163,41 +156,38 @@ namespace Privenex.Tests
             // Within a new budget (INSERT mode: the budget row exists from the start).
             using (frmSeguimientoListPresupuesto list = P.OpenList(carpeta))
             {
-                List<Form> opened = new List<Form>();
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); presupuesto = (int)typeof(frmPresupuesto).GetField("_id", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f); P.Key(f, Keys.F9); })
-                    .Then<frmListConceptos>(l => { opened.Add(l); Pick(l, gravado); P.Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuesto>(f => { presupuesto = (int)typeof(frmPresupuesto).GetField("_id", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f); Key(f, Keys.F9); })
+                    .Then<frmListConceptos>(l => { FocusRow(l, "Concepto", gravado); Press(l, "strBtnSelect"); })
                     .Then<frmPresupuestoConceptos>(c =>
                     {
-                        opened.Add(c);
-                        TextBox neto = P.Field<TextBox>(c, "txtValorNeto"), iva = P.Field<TextBox>(c, "txtValorIva"), total = P.Field<TextBox>(c, "txtValor");
+                        TextBox neto = Field<TextBox>(c, "txtValorNeto"), iva = Field<TextBox>(c, "txtValorIva"), total = Field<TextBox>(c, "txtValor");
                         // calcIva: taxed -> IVA = net x rate / 100, total = net + IVA.
                         neto.Text = "100";
                         Assert.Equal(new[] { 21m, 121 }, new[] { Num(iva), Num(total) });
                         // Untaxed: IVA 0, total = net as typed.
-                        P.Field<CheckBox>(c, "chkGravado").Checked = false;
+                        Field<CheckBox>(c, "chkGravado").Checked = false;
                         Assert.Equal(new[] { 0m, 100 }, new[] { Num(iva), Num(total) });
                         // Not numeric: both reset to 0.
                         neto.Text = "x";
                         Assert.Equal(new[] { 0m, 0 }, new[] { Num(iva), Num(total) });
                         // Net 0 with IVA 0 is refused (validarValor) and the dialog stays open.
                         neto.Text = "0";
-                        P.Field<TextBox>(c, "txtIva").Text = "0";
-                        P.Key(c, Keys.F11);
+                        Field<TextBox>(c, "txtIva").Text = "0";
+                        Key(c, Keys.F11);
                         Assert.True(c.Visible);
                         neto.Text = "100";
-                        P.Key(c, Keys.F11);
+                        Key(c, Keys.F11);
                     })
                     // The same concept picked again for this budget is refused, and nothing is added.
-                    .Then<frmPresupuesto>(f => P.Key(f, Keys.F9))
-                    .Then<frmListConceptos>(l => { opened.Add(l); Pick(l, gravado); P.Press(l, "strBtnSelect"); })
-                    .Then<frmPresupuestoConceptos>(c => { opened.Add(c); P.Field<TextBox>(c, "txtValorNeto").Text = "5"; P.Key(c, Keys.F11); })
+                    .Then<frmPresupuesto>(f => Key(f, Keys.F9))
+                    .Then<frmListConceptos>(l => { FocusRow(l, "Concepto", gravado); Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuestoConceptos>(c => { Field<TextBox>(c, "txtValorNeto").Text = "5"; Key(c, Keys.F11); })
                     // Cancelling the picker (Esc) opens no detail dialog.
-                    .Then<frmPresupuesto>(f => P.Key(f, Keys.F9))
-                    .Then<frmListConceptos>(l => { opened.Add(l); P.Key(l, Keys.Escape); })
-                    .Then<frmPresupuesto>(f => P.Key(f, Keys.Escape))
-                    .Run(() => P.Press(list, "strBtnInsert"));
-                P.DisposeAll(opened);
+                    .Then<frmPresupuesto>(f => Key(f, Keys.F9))
+                    .Then<frmListConceptos>(l => { Key(l, Keys.Escape); })
+                    .Then<frmPresupuesto>(f => Key(f, Keys.Escape))
+                    .Run(() => Press(list, "strBtnInsert"));
                 Assert.Contains(shown, m => m.Contains("Valor Dolar"));
                 Assert.Contains(shown, m => m.Contains("El Concepto esta seleccionado"));
                 Assert.DoesNotContain(shown, m => m.Contains("->"));
@@ -215,28 +205,10 @@ namespace Privenex.Tests
         }
 
         /// <summary>Focuses the catalogue list's row for the concept, as a click would.</summary>
-        private static void Pick(Form l, string concepto)
-        {
-            DevExpress.XtraGrid.Views.Grid.GridView g = P.Field<DevExpress.XtraGrid.Views.Grid.GridView>(l, "gridView1");
-            for (int i = 0; i < g.RowCount; i++)
-            {
-                g.FocusedRowHandle = i;
-                if (((Conceptos)g.GetFocusedRow()).Concepto == concepto) return;
-            }
-            throw new ArgumentException(concepto + " not listed");
-        }
-
-        private static void SelectRow(Form f, string concepto)
-        {
-            DataGridView g = P.Grid(f, "dgvPresupuestoConceptos");
-            DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => (string)x.Cells[0].Value == concepto);
-            g.CurrentCell = r.Cells[0];
-        }
-
         /// <summary>The budget's total labels: pesos subtotal, dollar subtotal, total in pesos.</summary>
         private static decimal[] Totals(Form f)
         {
-            return new[] { "lblSubTotalPesos", "lblSubTotalDolares", "lblTotalPesos" }.Select(n => Num(P.Field<Label>(f, n))).ToArray();
+            return new[] { "lblSubTotalPesos", "lblSubTotalDolares", "lblTotalPesos" }.Select(n => Num(Field<Label>(f, n))).ToArray();
         }
 
         private static decimal Num(Control c) { return decimal.Parse(c.Text); }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Privenex.DAO.Seguimiento;
 using Privenex.Seguimiento.Presupuesto;
 using Xunit;
+using static Privenex.Tests.Ui;
 using P = Privenex.Tests.PresupuestoTests;
 
 namespace Privenex.Tests
@@ -27,50 +28,46 @@ namespace Privenex.Tests
             using (frmSeguimientoListPresupuesto list = P.OpenList(carpeta))
             {
                 int id = Budget(list, carpeta);
-                List<Form> opened = new List<Form>();
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); P.Press(f, "strBtnNuevo"); })
+                    .Then<frmPresupuesto>(f => { Press(f, "strBtnNuevo"); })
                     // Esc in the picker: nothing is added.
-                    .Then<frmListReferencias>(l => { opened.Add(l); P.Key(l, Keys.Escape); })
-                    .Then<frmPresupuesto>(f => { Assert.Equal(0, P.Grid(f, "dgvPresupuestoReferencias").RowCount); P.Press(f, "strBtnNuevo"); })
-                    .Then<frmListReferencias>(l => { opened.Add(l); FocusRow(l, "Referencia", referencia); P.Key(l, Keys.Return); })
+                    .Then<frmListReferencias>(l => { Key(l, Keys.Escape); })
+                    .Then<frmPresupuesto>(f => { Assert.Equal(0, Grid(f, "dgvPresupuestoReferencias").RowCount); Press(f, "strBtnNuevo"); })
+                    .Then<frmListReferencias>(l => { FocusRow(l, "Referencia", referencia); Key(l, Keys.Return); })
                     .Then<frmPresupuestoReferencias>(r =>
                     {
-                        opened.Add(r);
-                        Assert.Equal(referencia, P.Field<TextBox>(r, "txtReferencia").Text);
-                        P.Field<TextBox>(r, "txtDescripcion").Text = "BL-1";
-                        P.Key(r, Keys.F11);
+                        Assert.Equal(referencia, Field<TextBox>(r, "txtReferencia").Text);
+                        Field<TextBox>(r, "txtDescripcion").Text = "BL-1";
+                        Key(r, Keys.F11);
                     })
                     // The same reference again for this budget: refused, still one row.
-                    .Then<frmPresupuesto>(f => { Assert.Equal(1, P.Grid(f, "dgvPresupuestoReferencias").RowCount); P.Press(f, "strBtnNuevo"); })
-                    .Then<frmListReferencias>(l => { opened.Add(l); FocusRow(l, "Referencia", referencia); P.Key(l, Keys.Return); })
-                    .Then<frmPresupuestoReferencias>(r => { opened.Add(r); P.Field<TextBox>(r, "txtDescripcion").Text = "BL-2"; P.Key(r, Keys.F11); })
+                    .Then<frmPresupuesto>(f => { Assert.Equal(1, Grid(f, "dgvPresupuestoReferencias").RowCount); Press(f, "strBtnNuevo"); })
+                    .Then<frmListReferencias>(l => { FocusRow(l, "Referencia", referencia); Key(l, Keys.Return); })
+                    .Then<frmPresupuestoReferencias>(r => { Field<TextBox>(r, "txtDescripcion").Text = "BL-2"; Key(r, Keys.F11); })
                     .Then<frmPresupuesto>(f =>
                     {
-                        DataGridView g = P.Grid(f, "dgvPresupuestoReferencias");
+                        DataGridView g = Grid(f, "dgvPresupuestoReferencias");
                         Assert.Equal(1, g.RowCount);
                         Assert.Equal("BL-1", g[1, 0].Value);
                         g.CurrentCell = g[0, 0];
-                        P.Press(f, "strBtnModificar");
+                        Press(f, "strBtnModificar");
                     })
                     .Then<frmPresupuestoReferencias>(r =>
                     {
-                        opened.Add(r);
-                        Assert.Equal("BL-1", P.Field<TextBox>(r, "txtDescripcion").Text);
-                        P.Field<TextBox>(r, "txtDescripcion").Text = "BL-1 editada";
-                        P.Key(r, Keys.F11);
+                        Assert.Equal("BL-1", Field<TextBox>(r, "txtDescripcion").Text);
+                        Field<TextBox>(r, "txtDescripcion").Text = "BL-1 editada";
+                        Key(r, Keys.F11);
                     })
                     .Then<frmPresupuesto>(f =>
                     {
                         Assert.Equal("BL-1 editada", SeguimientoPresuReferenciasDA.SelectByIdPresupuesto(id).Single().Descripcion);
-                        Assert.Equal("BL-1 editada", P.Grid(f, "dgvPresupuestoReferencias")[1, 0].Value);
-                        P.Press(f, "strBtnBorrar");
+                        Assert.Equal("BL-1 editada", Grid(f, "dgvPresupuestoReferencias")[1, 0].Value);
+                        Press(f, "strBtnBorrar");
                     })
-                    .Then<frmPresupuestoReferencias>(r => { opened.Add(r); P.Key(r, Keys.Delete); })
-                    .Then<frmPresupuesto>(f => { Assert.Equal(0, P.Grid(f, "dgvPresupuestoReferencias").RowCount); P.Key(f, Keys.F11); })
+                    .Then<frmPresupuestoReferencias>(r => { Key(r, Keys.Delete); })
+                    .Then<frmPresupuesto>(f => { Assert.Equal(0, Grid(f, "dgvPresupuestoReferencias").RowCount); Key(f, Keys.F11); })
                     .Answer("Yes")
-                    .Run(() => P.Press(list, "strBtnUpdate"));
-                P.DisposeAll(opened);
+                    .Run(() => Press(list, "strBtnUpdate"));
                 Assert.Single(shown, m => m.Contains("La referencia esta seleccionada"));
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto") && m.Contains("->"));
                 Assert.Empty(SeguimientoPresuReferenciasDA.SelectByIdPresupuesto(id));
@@ -89,42 +86,38 @@ namespace Privenex.Tests
                 int id = Budget(list, carpeta);
                 // A line stored without a type: filling the grid writes "P" back.
                 SeguimientoPresuLiquidacionDA.SeguimientoPresuLiquidacionInsert(new SeguimientoPresuLiquidacion { IdPresupuesto = id, Codigo = "U" + carpeta, Descripcion = "Sin tipo", Value = 1 });
-                List<Form> opened = new List<Form>();
                 List<string> shown = new Driver()
                     .Then<frmPresupuesto>(f =>
                     {
-                        opened.Add(f);
                         Assert.Equal("P", Line(id, "U" + carpeta).TipoLiquidacion);
-                        P.Press(f, "strBtnLiquidacionNuevo");
+                        Press(f, "strBtnLiquidacionNuevo");
                     })
-                    .Then<frmListLiquidacion>(l => { opened.Add(l); FocusRow(l, "Codigo", codigo); P.Key(l, Keys.Return); })
+                    .Then<frmListLiquidacion>(l => { FocusRow(l, "Codigo", codigo); Key(l, Keys.Return); })
                     .Then<frmPresupuestoLiquidacion>(d =>
                     {
-                        opened.Add(d);
-                        Assert.Equal("Liq " + codigo, P.Field<TextBox>(d, "txtDescripcion").Text);
-                        Assert.Equal("G", P.Field<TextBox>(d, "txtTipoLiquidacion").Text);
-                        P.Field<TextBox>(d, "txtValue").Text = "150";
-                        P.Key(d, Keys.F11);
+                        Assert.Equal("Liq " + codigo, Field<TextBox>(d, "txtDescripcion").Text);
+                        Assert.Equal("G", Field<TextBox>(d, "txtTipoLiquidacion").Text);
+                        Field<TextBox>(d, "txtValue").Text = "150";
+                        Key(d, Keys.F11);
                     })
                     .Then<frmPresupuesto>(f =>
                     {
                         Assert.Equal(150m, Line(id, codigo).Value);
-                        DataGridViewRow row = Row(P.Grid(f, "dgvPresupuestoLiquidacion"), codigo);
-                        Assert.Equal("Garantia", row.Cells[2].Value);
-                        P.Press(f, "strBtnLiquidacionModificar");
+                        PickRow(f, codigo, "dgvPresupuestoLiquidacion");
+                        Assert.Equal("Garantia", Grid(f, "dgvPresupuestoLiquidacion").CurrentRow.Cells[2].Value);
+                        Press(f, "strBtnLiquidacionModificar");
                     })
-                    .Then<frmPresupuestoLiquidacion>(d => { opened.Add(d); P.Field<TextBox>(d, "txtValue").Text = "200"; P.Key(d, Keys.F11); })
+                    .Then<frmPresupuestoLiquidacion>(d => { Field<TextBox>(d, "txtValue").Text = "200"; Key(d, Keys.F11); })
                     .Then<frmPresupuesto>(f =>
                     {
                         Assert.Equal(200m, Line(id, codigo).Value);
-                        Row(P.Grid(f, "dgvPresupuestoLiquidacion"), codigo);
-                        P.Press(f, "strBtnLiquidacionBorrar");
+                        PickRow(f, codigo, "dgvPresupuestoLiquidacion");
+                        Press(f, "strBtnLiquidacionBorrar");
                     })
-                    .Then<frmPresupuestoLiquidacion>(d => { opened.Add(d); P.Key(d, Keys.Delete); })
-                    .Then<frmPresupuesto>(f => { Assert.Equal(1, P.Grid(f, "dgvPresupuestoLiquidacion").RowCount); P.Key(f, Keys.F11); })
+                    .Then<frmPresupuestoLiquidacion>(d => { Key(d, Keys.Delete); })
+                    .Then<frmPresupuesto>(f => { Assert.Equal(1, Grid(f, "dgvPresupuestoLiquidacion").RowCount); Key(f, Keys.F11); })
                     .Answer("Yes")
-                    .Run(() => P.Press(list, "strBtnUpdate"));
-                P.DisposeAll(opened);
+                    .Run(() => Press(list, "strBtnUpdate"));
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto") && m.Contains("->"));
                 Assert.Null(Line(id, codigo));
             }
@@ -139,38 +132,38 @@ namespace Privenex.Tests
             string codigo = "C" + P.NewCarpeta();
             using (frmListLiquidacion list = new frmListLiquidacion())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 new Driver()
                     .Then<frmLiquidacion>(f =>
                     {
-                        P.Field<TextBox>(f, "txtCodigo").Text = codigo;
-                        P.Field<TextBox>(f, "txtDescripcion").Text = "Tasa " + codigo;
-                        ComboBox tipo = P.Field<ComboBox>(f, "cboTipoLiquidacion");
+                        Field<TextBox>(f, "txtCodigo").Text = codigo;
+                        Field<TextBox>(f, "txtDescripcion").Text = "Tasa " + codigo;
+                        ComboBox tipo = Field<ComboBox>(f, "cboTipoLiquidacion");
                         tipo.SelectedIndex = tipo.FindStringExact("Pago");
-                        P.Key(f, Keys.F11);
+                        Key(f, Keys.F11);
                     })
-                    .Run(() => P.Press(list, "strBtnInsert"));
+                    .Run(() => Press(list, "strBtnInsert"));
                 Assert.Equal("P", LiquidacionDA.SelectFirstByCodigo(codigo).TipoLiquidacion);
                 // Edit opens the detail loaded (UPDATE), its type shown in the combo.
                 FocusRow(list, "Codigo", codigo);
                 new Driver()
                     .Then<frmLiquidacion>(f =>
                     {
-                        Assert.Equal("Pago", P.Field<ComboBox>(f, "cboTipoLiquidacion").Text);
-                        P.Field<TextBox>(f, "txtDescripcion").Text = "Tasa editada";
-                        P.Key(f, Keys.F11);
+                        Assert.Equal("Pago", Field<ComboBox>(f, "cboTipoLiquidacion").Text);
+                        Field<TextBox>(f, "txtDescripcion").Text = "Tasa editada";
+                        Key(f, Keys.F11);
                     })
-                    .Run(() => P.Press(list, "strBtnUpdate"));
+                    .Run(() => Press(list, "strBtnUpdate"));
                 Assert.Equal("Tasa editada", LiquidacionDA.SelectFirstByCodigo(codigo).Descripcion);
                 FocusRow(list, "Descripcion", "Tasa editada");
-                new Driver().Then<frmLiquidacion>(f => P.Key(f, Keys.Delete)).Run(() => P.Press(list, "strBtnDelete"));
+                new Driver().Then<frmLiquidacion>(f => Key(f, Keys.Delete)).Run(() => Press(list, "strBtnDelete"));
                 Assert.Null(LiquidacionDA.SelectFirstByCodigo(codigo));
                 // Import from Zaltano's TAX: new codes only, so a second run adds none.
-                new Driver().Run(() => P.Press(list, "strBtnImportar"));
+                new Driver().Run(() => Press(list, "strBtnImportar"));
                 Liquidacion tax = LiquidacionDA.SelectFirstByCodigo("010");
                 Assert.Equal("Derecho de importacion", tax.Descripcion);
                 Assert.Equal("P", tax.TipoLiquidacion);
-                List<string> again = new Driver().Run(() => P.Press(list, "strBtnImportar"));
+                List<string> again = new Driver().Run(() => Press(list, "strBtnImportar"));
                 Assert.Contains(again, m => m.Contains("Se importaron 0 liquidaciones"));
             }
         }
@@ -182,23 +175,23 @@ namespace Privenex.Tests
             string referencia = "R" + P.NewCarpeta();
             using (frmListReferencias list = new frmListReferencias())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 new Driver()
-                    .Then<frmReferencias>(f => { P.Field<TextBox>(f, "txtReferencia").Text = referencia; P.Key(f, Keys.F11); })
-                    .Run(() => P.Press(list, "strBtnInsert"));
+                    .Then<frmReferencias>(f => { Field<TextBox>(f, "txtReferencia").Text = referencia; Key(f, Keys.F11); })
+                    .Run(() => Press(list, "strBtnInsert"));
                 Assert.Single(ReferenciasDA.SelectByReferencia(referencia));
                 FocusRow(list, "Referencia", referencia);
                 new Driver()
                     .Then<frmReferencias>(f =>
                     {
-                        Assert.Equal(referencia, P.Field<TextBox>(f, "txtReferencia").Text);
-                        P.Field<TextBox>(f, "txtReferencia").Text = referencia + "E";
-                        P.Key(f, Keys.F11);
+                        Assert.Equal(referencia, Field<TextBox>(f, "txtReferencia").Text);
+                        Field<TextBox>(f, "txtReferencia").Text = referencia + "E";
+                        Key(f, Keys.F11);
                     })
-                    .Run(() => P.Press(list, "strBtnUpdate"));
+                    .Run(() => Press(list, "strBtnUpdate"));
                 Assert.Empty(ReferenciasDA.SelectByReferencia(referencia));
                 FocusRow(list, "Referencia", referencia + "E");
-                new Driver().Then<frmReferencias>(f => P.Key(f, Keys.Delete)).Run(() => P.Press(list, "strBtnDelete"));
+                new Driver().Then<frmReferencias>(f => Key(f, Keys.Delete)).Run(() => Press(list, "strBtnDelete"));
                 Assert.Empty(ReferenciasDA.SelectByReferencia(referencia + "E"));
             }
         }
@@ -213,19 +206,19 @@ namespace Privenex.Tests
             ReferenciasDA.ReferenciasInsert(new Referencias { Referencia = referencia });
             using (frmListLiquidacion list = new frmListLiquidacion())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 List<string> shown = new Driver()
                     .Then<frmLiquidacion>(f =>
                     {
                         // No type: the form stays open; a repeated code: refused, nothing stored.
-                        P.Field<TextBox>(f, "txtCodigo").Text = codigo;
-                        P.Field<TextBox>(f, "txtDescripcion").Text = "Otra";
-                        P.Key(f, Keys.F11);
+                        Field<TextBox>(f, "txtCodigo").Text = codigo;
+                        Field<TextBox>(f, "txtDescripcion").Text = "Otra";
+                        Key(f, Keys.F11);
                         Assert.True(f.Visible);
-                        P.Field<ComboBox>(f, "cboTipoLiquidacion").SelectedIndex = 0;
-                        P.Key(f, Keys.F11);
+                        Field<ComboBox>(f, "cboTipoLiquidacion").SelectedIndex = 0;
+                        Key(f, Keys.F11);
                     })
-                    .Run(() => P.Press(list, "strBtnInsert"));
+                    .Run(() => Press(list, "strBtnInsert"));
                 Assert.Contains(shown, m => m.Contains("Debe complentar el campo resaltado"));
                 Assert.Contains(shown, m => m.Contains("El código de Liquidación ingresada existe"));
                 Assert.Equal("Ya", LiquidacionDA.SelectFirstByCodigo(codigo).Descripcion);
@@ -233,16 +226,16 @@ namespace Privenex.Tests
             }
             using (frmListReferencias list = new frmListReferencias())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 List<string> shown = new Driver()
                     .Then<frmReferencias>(f =>
                     {
-                        P.Field<TextBox>(f, "txtReferencia").Text = referencia;
-                        P.Key(f, Keys.F11);
+                        Field<TextBox>(f, "txtReferencia").Text = referencia;
+                        Key(f, Keys.F11);
                         Assert.True(f.Visible);
-                        P.Key(f, Keys.Escape);
+                        Key(f, Keys.Escape);
                     })
-                    .Run(() => P.Press(list, "strBtnInsert"));
+                    .Run(() => Press(list, "strBtnInsert"));
                 Assert.Contains(shown, m => m.Contains("La referencia esta seleccionada"));
                 Assert.Single(ReferenciasDA.SelectByReferencia(referencia));
             }
@@ -262,23 +255,6 @@ namespace Privenex.Tests
         private static SeguimientoPresuLiquidacion Line(int idPresupuesto, string codigo)
         {
             return SeguimientoPresuLiquidacionDA.SelectByIdPresupuesto(idPresupuesto).SingleOrDefault(l => l.Codigo == codigo);
-        }
-
-        /// <summary>Makes the grid row whose Codigo cell holds codigo the current one.</summary>
-        private static DataGridViewRow Row(DataGridView g, string codigo)
-        {
-            DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().Single(x => (string)x.Cells[0].Value == codigo);
-            g.CurrentCell = r.Cells[0];
-            return r;
-        }
-
-        /// <summary>Focuses the row of a list's DevExpress grid whose column holds value.</summary>
-        private static void FocusRow(Form list, string column, string value)
-        {
-            DevExpress.XtraGrid.Views.Grid.GridView v = P.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1");
-            for (int i = 0; i < v.RowCount; i++)
-                if ((v.GetRowCellValue(i, v.Columns[column]) ?? "").ToString() == value) { v.FocusedRowHandle = i; return; }
-            throw new ArgumentException(list.Name + " lists no " + column + " " + value);
         }
     }
 }

@@ -13,6 +13,7 @@ using Privenex.DAO.Seguimiento;
 using Privenex.Seguimiento.Presupuesto;
 using Privenex.Seguimiento.Presupuesto.Forms;
 using Xunit;
+using static Privenex.Tests.Ui;
 
 namespace Privenex.Tests
 {
@@ -30,7 +31,6 @@ namespace Privenex.Tests
             Db.Ready();
             string despachante = "Desp " + PresupuestoTests.NewCarpeta();
             frmListPresupuesto list = (frmListPresupuesto)frmListPresupuesto.newForm();
-            List<Form> opened = new List<Form>();
             try
             {
                 Assert.Empty(new Driver().Run(() => { list.Show(); Application.DoEvents(); }));
@@ -38,21 +38,20 @@ namespace Privenex.Tests
                 Assert.Equal("<password>", TalsaNia.Dao.Factory.getUsuarios().UsuarioPassord);
                 // Insert opens frmPresupuesto new (INSERT); F11 + Yes saves it.
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Assert.Equal("Nuevo Presupuesto.", f.Text); PresupuestoTests.Field<TextBox>(f, "txtCliente").Text = "C"; })
-                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { opened.Add(l); PresupuestoTests.PickAgente(l, "Cliente de Ejemplo SA"); PresupuestoTests.Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuesto>(f => { Assert.Equal("Nuevo Presupuesto.", f.Text); Field<TextBox>(f, "txtCliente").Text = "C"; })
+                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
                     .Then<frmPresupuesto>(f =>
                     {
-                        PresupuestoTests.Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
-                        PresupuestoTests.Field<TextBox>(f, "txtDespachante").Text = despachante;
+                        Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
+                        Field<TextBox>(f, "txtDespachante").Text = despachante;
                         Classify(f);
-                        PresupuestoTests.Key(f, Keys.F11);
+                        Key(f, Keys.F11);
                     })
                     .Answer("Yes")
-                    .Run(() => PresupuestoTests.Press(list, "strBtnInsert"));
-                PresupuestoTests.DisposeAll(opened);
+                    .Run(() => Press(list, "strBtnInsert"));
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
                 // The list, reloaded, shows it; the row's Tag is the budget id.
-                DataGridView g = PresupuestoTests.Grid(list, "dgv");
+                DataGridView g = Grid(list, "dgv");
                 DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().Single(r => despachante.Equals(r.Cells[0].Value));
                 int id = (int)row.Tag;
                 Assert.Equal("Cliente de Ejemplo SA", row.Cells[1].Value);
@@ -61,24 +60,21 @@ namespace Privenex.Tests
                 shown = new Driver()
                     .Then<frmPresupuesto>(f =>
                     {
-                        opened.Add(f);
                         Assert.Equal("Modificando Presupuesto.", f.Text);
-                        Assert.Equal(despachante, PresupuestoTests.Field<TextBox>(f, "txtDespachante").Text);
-                        PresupuestoTests.Field<TextBox>(f, "txtDespachante").Text = despachante + " editado";
-                        PresupuestoTests.Key(f, Keys.F11);
+                        Assert.Equal(despachante, Field<TextBox>(f, "txtDespachante").Text);
+                        Field<TextBox>(f, "txtDespachante").Text = despachante + " editado";
+                        Key(f, Keys.F11);
                     })
                     .Answer("Yes")
                     .Run(() => DoubleClick(g, RowOf(g, id)));
-                PresupuestoTests.DisposeAll(opened);
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
                 Assert.Equal(despachante + " editado", SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(id).Despachante);
 
                 // Delete key opens the delete screen (UPDATE); its Delete key marks it Estado 5.
                 g.CurrentCell = g.Rows[RowOf(g, id)].Cells[0];
                 shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Assert.Equal("Borrar Presupuesto Seleccionado.", f.Text); PresupuestoTests.Key(f, Keys.Delete); })
-                    .Run(() => PresupuestoTests.Key(list, Keys.Delete));
-                PresupuestoTests.DisposeAll(opened);
+                    .Then<frmPresupuesto>(f => { Assert.Equal("Borrar Presupuesto Seleccionado.", f.Text); Key(f, Keys.Delete); })
+                    .Run(() => Key(list, Keys.Delete));
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->"));
                 Assert.Equal(5, SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(id).Estado);
             }
@@ -95,17 +91,15 @@ namespace Privenex.Tests
             string despachante = NewBudget();
             SeguimientoPresupuesto before = SeguimientoPresupuestoDA.SelectAll().Single(p => p.Despachante == despachante);
             frmListPresupuesto list = new frmListPresupuesto();
-            List<Form> opened = new List<Form>();
             try
             {
                 Assert.Empty(new Driver().Run(() => { list.Show(); Application.DoEvents(); }));
-                DataGridView g = PresupuestoTests.Grid(list, "dgv");
+                DataGridView g = Grid(list, "dgv");
                 // frmPresupuesto is handed the budget's folder: saved, it stays there (Estado 15).
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Classify(f); PresupuestoTests.Key(f, Keys.F11); })
+                    .Then<frmPresupuesto>(f => { Classify(f); Key(f, Keys.F11); })
                     .Answer("Yes")
                     .Run(() => DoubleClick(g, RowOf(g, before.Id)));
-                PresupuestoTests.DisposeAll(opened);
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
                 SeguimientoPresupuesto after = SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(before.Id);
                 Assert.Equal(before.IdSeguimiento, after.IdSeguimiento);
@@ -125,7 +119,6 @@ namespace Privenex.Tests
             Db.Ready();
             string despachante = NewBudget();
             frmListPresupuestoNuevo list = (frmListPresupuestoNuevo)frmListPresupuestoNuevo.newForm();
-            List<Form> opened = new List<Form>();
             try
             {
                 Assert.Empty(new Driver().Run(() => { list.Show(); Application.DoEvents(); }));
@@ -155,16 +148,14 @@ namespace Privenex.Tests
                 List<string> shown = new Driver()
                     .Then<frmPresupuesto>(f =>
                     {
-                        opened.Add(f);
                         Assert.Equal("Modificando Presupuesto.", f.Text);
-                        Assert.Equal(despachante, PresupuestoTests.Field<TextBox>(f, "txtDespachante").Text);
-                        PresupuestoTests.Field<TextBox>(f, "txtDespachante").Text = despachante + " editado";
+                        Assert.Equal(despachante, Field<TextBox>(f, "txtDespachante").Text);
+                        Field<TextBox>(f, "txtDespachante").Text = despachante + " editado";
                         Classify(f);
-                        PresupuestoTests.Key(f, Keys.F11);
+                        Key(f, Keys.F11);
                     })
                     .Answer("Yes")
-                    .Run(() => PresupuestoTests.Key(list, Keys.Return));
-                PresupuestoTests.DisposeAll(opened);
+                    .Run(() => Key(list, Keys.Return));
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
                 SeguimientoPresupuesto after = SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(before.Id);
                 Assert.Equal(despachante + " editado", after.Despachante);
@@ -230,9 +221,9 @@ namespace Privenex.Tests
             object was = SaveDialogFolder(dir);
             try
             {
-                PresupuestoTests.Field<ComboBox>(list, "cbExport").SelectedIndex = format;
+                Field<ComboBox>(list, "cbExport").SelectedIndex = format;
                 List<string> shown = new Driver().Answer("Save", "No")
-                    .Run(() => PresupuestoTests.Field<BarButtonItem>(list, "btn_excel").PerformClick());
+                    .Run(() => Field<BarButtonItem>(list, "btn_excel").PerformClick());
                 Assert.DoesNotContain(shown, m => m.Contains("No es posible exportar"));
             }
             finally
@@ -267,7 +258,7 @@ namespace Privenex.Tests
         {
             foreach (string name in new[] { "cboEstablecimientos", "cboServicios", "cboIdOperacion" })
             {
-                ComboBox combo = PresupuestoTests.Field<ComboBox>(f, name);
+                ComboBox combo = Field<ComboBox>(f, name);
                 if (combo.SelectedIndex == -1) combo.SelectedIndex = 0;
             }
         }
@@ -288,7 +279,7 @@ namespace Privenex.Tests
         /// <summary>The WinForms grid the GridControl stand-in shows.</summary>
         private static DataGridView NuevoGrid(Form list)
         {
-            return PresupuestoTests.Field<GridControl>(list, "gridControlMainForm").Controls.OfType<DataGridView>().Single();
+            return Field<GridControl>(list, "gridControlMainForm").Controls.OfType<DataGridView>().Single();
         }
 
         /// <summary>Presses the left mouse button on a cell, as a user clicks it.</summary>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Privenex.DAO.Seguimiento;
 using Privenex.Seguimiento.Presupuesto;
 using Xunit;
+using static Privenex.Tests.Ui;
 using static Privenex.Tests.PresupuestoTests;
 
 namespace Privenex.Tests
@@ -54,17 +55,15 @@ namespace Privenex.Tests
             {
                 int id = BudgetWithRows(list, despachante, concepto);
                 SelectFirstRow(list);
-                List<Form> opened = new List<Form>();
                 string preview = null;
                 // Mail button of the editor -> preview -> confirm (Yes) -> sent; then F11 saves and
                 // closes the editor (Yes).
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Press(f, "strBtnEmailGo"); })
-                    .Then<frmPreviewPresupuesto>(p => { opened.Add(p); preview = p.HtmlString; Press(p, "strBtnSendPresupuesto"); })
+                    .Then<frmPresupuesto>(f => { Press(f, "strBtnEmailGo"); })
+                    .Then<frmPreviewPresupuesto>(p => { preview = p.HtmlString; Press(p, "strBtnSendPresupuesto"); })
                     .Then<frmPresupuesto>(f => Key(f, Keys.F11))
                     .Answer("Yes", "Yes")
                     .Run(() => Press(list, "strBtnUpdate"));
-                DisposeAll(opened);
                 Assert.Contains(shown, m => m.Contains("Se ha enviado el email del presupuesto exitosamente."));
 
                 // The preview shows the office's logo from the temp folder; the mail keeps cid:imagen.
@@ -100,17 +99,15 @@ namespace Privenex.Tests
             {
                 int id = BudgetWithRows(list, despachante, "Honorarios " + carpeta);
                 SelectFirstRow(list);
-                List<Form> opened = new List<Form>();
                 // No exchange rate: its message, no preview. With it: the preview, left by its exit
                 // button and "Yes" to leaving without sending. Then F11 saves and closes (Yes).
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Field<TextBox>(f, "txtTipoDeCambio").Text = ""; Press(f, "strBtnEmailGo"); })
+                    .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtTipoDeCambio").Text = ""; Press(f, "strBtnEmailGo"); })
                     .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtTipoDeCambio").Text = "1"; Press(f, "strBtnEmailGo"); })
-                    .Then<frmPreviewPresupuesto>(p => { opened.Add(p); Press(p, "strBtnSalir"); })
+                    .Then<frmPreviewPresupuesto>(p => { Press(p, "strBtnSalir"); })
                     .Then<frmPresupuesto>(f => Key(f, Keys.F11))
                     .Answer("Yes", "Yes")
                     .Run(() => Press(list, "strBtnUpdate"));
-                DisposeAll(opened);
                 Assert.Contains(shown, m => m.Contains("Tipo de cambio debe ser un valor"));
                 Assert.Contains(shown, m => m.Contains("Esta por salir sin enviar el mail"));
                 Assert.DoesNotContain(shown, m => m.Contains("Se ha enviado"));
@@ -136,11 +133,9 @@ namespace Privenex.Tests
             using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
             {
                 Assert.Equal(1, Grid(list, "dgvMailPresupuesto").RowCount);
-                List<Form> opened = new List<Form>();
                 List<string> shown = new Driver()
                     .Then<frmMailPresupuesto>(m =>
                     {
-                        opened.Add(m);
                         Assert.Equal(despachante, Field<TextBox>(m, "txtDespachante").Text);
                         Assert.Equal("Cliente de Ejemplo SA", Field<TextBox>(m, "txtCliente").Text);
                         Assert.Equal(id.ToString(), Field<TextBox>(m, "txtIdPresupuesto").Text);
@@ -152,7 +147,6 @@ namespace Privenex.Tests
                         Key(m, Keys.Escape);
                     })
                     .Run(() => Field<Button>(list, "btnMailsUpdate").PerformClick());
-                DisposeAll(opened);
                 Assert.DoesNotContain(shown, s => s.Contains("frmMailPresupuesto->"));
             }
         }

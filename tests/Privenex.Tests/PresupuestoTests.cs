@@ -8,6 +8,7 @@ using Privenex.DAO.Seguimiento;
 using Privenex.Seguimiento.Presupuesto;
 using Privenex.Util.Crud;
 using Xunit;
+using static Privenex.Tests.Ui;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Privenex.Tests
@@ -98,27 +99,23 @@ namespace Privenex.Tests
                 int id = SeguimientoPresupuestoDA.SelectAll().Single(p => p.Despachante == despachante).Id;
                 // Edit (the form's LOAD mode): F11 asks whether to save; Yes saves and closes.
                 SelectFirstRow(list);
-                List<Form> opened = new List<Form>();
                 List<string> shown = new Driver()
                     .Then<frmPresupuesto>(f =>
                     {
-                        opened.Add(f);
                         Assert.Equal(despachante, Field<TextBox>(f, "txtDespachante").Text);
                         Field<TextBox>(f, "txtDespachante").Text = despachante + " editado";
                         Key(f, Keys.F11);
                     })
                     .Answer("Yes")
                     .Run(() => Press(list, "strBtnUpdate"));
-                DisposeAll(opened);
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
                 Assert.Equal(despachante + " editado", SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(id).Despachante);
                 // Delete (the form's UPDATE mode): the Delete key marks the budget Estado 5 and
                 // the list, showing Estado 15 only, drops it.
                 SelectFirstRow(list);
                 shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Key(f, Keys.Delete); })
+                    .Then<frmPresupuesto>(f => { Key(f, Keys.Delete); })
                     .Run(() => Press(list, "strBtnDelete"));
-                DisposeAll(opened);
                 Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->"));
                 Assert.Equal(5, SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(id).Estado);
                 Assert.Equal(0, Grid(list, "dgv").RowCount);
@@ -132,10 +129,9 @@ namespace Privenex.Tests
         /// </summary>
         internal static void InsertBudget(frmSeguimientoListPresupuesto list, string despachante)
         {
-            List<Form> opened = new List<Form>();
             List<string> shown = new Driver()
-                .Then<frmPresupuesto>(f => { opened.Add(f); Field<TextBox>(f, "txtCliente").Text = "C"; })
-                .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { opened.Add(l); PickAgente(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtCliente").Text = "C"; })
+                .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
                 .Then<frmPresupuesto>(f =>
                 {
                     Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
@@ -146,32 +142,14 @@ namespace Privenex.Tests
                 })
                 .Answer("Yes")
                 .Run(() => Press(list, "strBtnInsert"));
-            DisposeAll(opened);
             // The folder is not in Zaltano (the import's message is expected); nothing else fails.
             Assert.DoesNotContain(shown, m => m.Contains("frmPresupuesto->") || m.Contains("Debe llenar"));
-        }
-
-        /// <summary>
-        /// Disposes the dialogs the list opened and left undisposed, while their owner is alive:
-        /// under Mono a finalized dialog with an owner lays the owner out again and fails there.
-        /// </summary>
-        internal static void DisposeAll(List<Form> opened)
-        {
-            foreach (Form f in opened) f.Dispose();
-            opened.Clear();
         }
 
         internal static void SelectFirstRow(Form list)
         {
             DataGridView g = Grid(list, "dgv");
             g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
-        internal static void PickAgente(Form l, string text)
-        {
-            DataGridView g = Field<DataGridView>(l, "dgv");
-            DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => x.Cells.Cast<DataGridViewCell>().Any(c => (c.Value ?? "").ToString() == text));
-            g.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
         // ---- catalogs ----
@@ -183,7 +161,7 @@ namespace Privenex.Tests
             string id = "D" + Guid.NewGuid().ToString("N").Substring(0, 2).ToUpper();
             using (frmListDivisas list = new frmListDivisas())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+                Show(list);
                 new Driver()
                     .Then<frmDivisas>(f =>
                     {
@@ -221,38 +199,11 @@ namespace Privenex.Tests
         internal static frmSeguimientoListPresupuesto OpenList(string carpeta)
         {
             frmSeguimientoListPresupuesto list = new frmSeguimientoListPresupuesto(carpeta);
-            List<string> messages = new Driver().Run(() => { list.Show(); Application.DoEvents(); });
+            List<string> messages = Show(list);
             Assert.Empty(messages);
             return list;
         }
 
         internal static string NewCarpeta() { return "P" + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        internal static T Field<T>(object o, string name) where T : class
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new ArgumentException(o.GetType().Name + " has no field " + name);
-        }
-
-        internal static DataGridView Grid(Form f, string name) { return Field<DataGridView>(f, name); }
-
-        /// <summary>Clicks a toolbar button as the user can: it must be on a strip and enabled.</summary>
-        internal static void Press(Form f, string name)
-        {
-            ToolStripButton b = Field<ToolStripButton>(f, name);
-            if (b.Owner == null || !b.Enabled) throw new InvalidOperationException(f.Name + ": " + name + (b.Owner == null ? " is not on the toolbar" : " is disabled"));
-            b.PerformClick();
-        }
-
-        internal static void Key(Form f, Keys k)
-        {
-            MethodInfo m = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            m.Invoke(f, new object[] { new KeyEventArgs(k) });
-        }
-
     }
 }

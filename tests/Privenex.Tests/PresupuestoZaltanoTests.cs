@@ -6,6 +6,7 @@ using Privenex.DAO.Seguimiento;
 using Privenex.Seguimiento.Presupuesto;
 using Privenex.Zaltano;
 using Xunit;
+using static Privenex.Tests.Ui;
 using static Privenex.Tests.PresupuestoTests;
 
 namespace Privenex.Tests
@@ -29,11 +30,9 @@ namespace Privenex.Tests
             using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
             {
                 // The list opens the budget for its folder: the insert imports the cover sheet.
-                List<Form> opened = new List<Form>();
                 List<string> shown = new Driver()
                     .Then<frmPresupuesto>(f =>
                     {
-                        opened.Add(f);
                         Assert.Equal("Cliente de Ejemplo SA", Field<TextBox>(f, "txtCliente").Text);
                         Assert.Equal("Despachante de Ejemplo", Field<TextBox>(f, "txtDespachante").Text);
                         Assert.Equal(new[] { 2, 3, 2 }, Rows(f));
@@ -41,7 +40,6 @@ namespace Privenex.Tests
                     })
                     .Answer("Yes")
                     .Run(() => Press(list, "strBtnInsert"));
-                DisposeAll(opened);
                 Assert.Empty(shown.Where(m => !m.StartsWith("Nuevo Presupuesto.")));
                 Assert.Equal(1, Grid(list, "dgv").RowCount);
             }
@@ -66,17 +64,14 @@ namespace Privenex.Tests
             CaratulaDA.CopiarInterno("ZP0001", carpeta);
             using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
             {
-                List<Form> opened = new List<Form>();
-                new Driver().Then<frmPresupuesto>(f => { opened.Add(f); Key(f, Keys.F11); }).Answer("Yes")
+                new Driver().Then<frmPresupuesto>(f => { Key(f, Keys.F11); }).Answer("Yes")
                     .Run(() => Press(list, "strBtnInsert"));
-                DisposeAll(opened);
                 // Edited, then imported again after the warning: the header comes back from
                 // Zaltano and the rows are replaced, not added.
                 SelectFirstRow(list);
                 List<string> shown = new Driver()
                     .Then<frmPresupuesto>(f =>
                     {
-                        opened.Add(f);
                         Field<TextBox>(f, "txtDespachante").Text = "otro";
                         Field<Button>(f, "btnImportarDatosZaltano").PerformClick();
                         Assert.Equal("Despachante de Ejemplo", Field<TextBox>(f, "txtDespachante").Text);
@@ -85,7 +80,6 @@ namespace Privenex.Tests
                     })
                     .Answer("Yes", "No")
                     .Run(() => Press(list, "strBtnUpdate"));
-                DisposeAll(opened);
                 Assert.Contains(shown, m => m.Contains("se perderan los datos actuales"));
             }
             int id = SeguimientoPresupuestoDA.SelectAll().Single(p => p.Carpeta == carpeta && p.Estado == 15).Id;
@@ -109,10 +103,9 @@ namespace Privenex.Tests
             // the rest is imported.
             using (frmListPresupuesto list = new frmListPresupuesto())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
-                List<Form> opened = new List<Form>();
+                Show(list);
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Field<Button>(f, "btnImportarDatosZaltano").PerformClick(); })
+                    .Then<frmPresupuesto>(f => { Field<Button>(f, "btnImportarDatosZaltano").PerformClick(); })
                     .Then<Privenex.Zaltano.Forms.frmListcaratula>(l =>
                     {
                         DataGridView g = Grid(l, "dgv");
@@ -128,7 +121,6 @@ namespace Privenex.Tests
                     })
                     .Answer("Yes", "No")
                     .Run(() => Key(list, Keys.Insert));
-                DisposeAll(opened);
                 Assert.Contains(shown, m => m.Contains("El cliente no existe en la base del seguimiento"));
                 Assert.Contains(shown, m => m.Contains("El despachante no existe en la base del seguimiento"));
             }
@@ -145,22 +137,20 @@ namespace Privenex.Tests
             // for the example client, Importacion, then F10.
             using (frmListPresupuesto list = new frmListPresupuesto())
             {
-                new Driver().Run(() => { list.Show(); Application.DoEvents(); });
-                List<Form> opened = new List<Form>();
+                Show(list);
                 List<string> shown = new Driver()
-                    .Then<frmPresupuesto>(f => { opened.Add(f); Field<TextBox>(f, "txtCliente").Text = "C"; })
-                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { opened.Add(l); PickAgente(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtCliente").Text = "C"; })
+                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
                     .Then<frmPresupuesto>(f =>
                     {
                         Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
                         Field<TextBox>(f, "txtDespachante").Text = despachante;
-                        Pick(Field<ComboBox>(f, "cboEstablecimientos"), "Privenex S.A.");
-                        Pick(Field<ComboBox>(f, "cboServicios"), "IMPORTACION");
-                        Pick(Field<ComboBox>(f, "cboIdOperacion"), "Importacion");
+                        Choose(Field<ComboBox>(f, "cboEstablecimientos"), "Privenex S.A.");
+                        Choose(Field<ComboBox>(f, "cboServicios"), "IMPORTACION");
+                        Choose(Field<ComboBox>(f, "cboIdOperacion"), "Importacion");
                         Key(f, Keys.F10);
                     })
                     .Run(() => Key(list, Keys.Insert));
-                DisposeAll(opened);
                 Match m = shown.Select(t => Regex.Match(t, @"Se abrio la carpeta Nro: (\S+)")).FirstOrDefault(x => x.Success);
                 Assert.True(m != null, string.Join(" | ", shown));
                 string nueva = m.Groups[1].Value;
@@ -190,17 +180,14 @@ namespace Privenex.Tests
                 {
                     InsertBudget(list, despachante);
                     SelectFirstRow(list);
-                    List<Form> opened = new List<Form>();
                     List<string> shown = new Driver()
                         .Then<frmPresupuesto>(f =>
                         {
                             // The folder's budget hides service and operation: the service comes
                             // from the folder, no operation.
-                            opened.Add(f);
                             Key(f, Keys.F10);
                         })
                         .Run(() => Press(list, "strBtnUpdate"));
-                    DisposeAll(opened);
                     string nueva = shown.Select(t => Regex.Match(t, @"Se abrio la carpeta Nro: (\S+)")).Single(x => x.Success).Groups[1].Value;
                     Assert.Empty(SeguimientoTareasDA.SelectByIdSeguimiento(SeguimientoEstado1DA.SelectByCarpeta(nueva).Single().Id));
                     Assert.Null(CaratulaDA.getCaratula(nueva));
@@ -219,12 +206,6 @@ namespace Privenex.Tests
         {
             return new[] { "dgvPresupuestoReferencias", "dgvPresupuestoLiquidacion", "dgvPresupuestoConceptos" }
                 .Select(g => Grid(f, g).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)).ToArray();
-        }
-
-        private static void Pick(ComboBox c, string text)
-        {
-            c.SelectedIndex = c.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == text);
-            Assert.NotEqual(-1, c.SelectedIndex);
         }
     }
 }
