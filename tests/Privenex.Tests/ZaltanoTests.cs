@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Privenex.Zaltano;
 using Privenex.Zaltano.DAL.DA;
 using Privenex.Zaltano.DAL.Entities;
 using Privenex.Zaltano.Forms;
 using Xunit;
+using static Privenex.Tests.Ui;
 
 namespace Privenex.Tests
 {
@@ -29,69 +29,60 @@ namespace Privenex.Tests
         {
             Db.Ready();
             List<string> before = null, after = null, secondRow = null;
-            using (Boxes boxes = new Boxes())
-            {
-                Steps steps = new Steps();
-                steps.When<frmListcaratula>(f => true, f =>
+            caratula picked = null;
+            List<string> messages = new Driver()
+                .Then<frmListcaratula>(f =>
                 {
                     before = Internos(f);
-                    Ctl<TextBox>(f, "txtSearch").Text = "ZA100";
-                    Assert.True(Ctl<Timer>(f, "timer1").Enabled);
-                });
-                // The search runs when the form's own one-second timer fires and switches itself off.
-                steps.When<frmListcaratula>(f => !Ctl<Timer>(f, "timer1").Enabled, f =>
+                    Field<TextBox>(f, "txtSearch").Text = "ZA100";
+                    Assert.True(Field<Timer>(f, "timer1").Enabled);
+                })
+                .Then<frmListcaratula>(f =>
                 {
+                    // The search runs when the form's own one-second timer fires and switches itself off.
+                    while (Field<Timer>(f, "timer1").Enabled && f.Visible) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                     after = Internos(f);
-                    DataGridView dgv = Ctl<DataGridView>(f, "dgv");
+                    DataGridView dgv = Grid(f);
                     int row = after.IndexOf("ZA1002");
                     secondRow = dgv.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToList();
                     dgv.CurrentCell = dgv.Rows[row].Cells[0];
                     Key(f, Keys.Enter);
-                });
-                steps.Start();
+                })
+                .Run(() => picked = new CRUDcaratula().selectcaratula());
 
-                caratula picked = new CRUDcaratula().selectcaratula();
-
-                steps.Check();
-                Assert.Subset(new HashSet<string>(before), new HashSet<string> { "ZA1001", "ZA1002", "ZB2001" });
-                Assert.DoesNotContain("ZC9001", before);
-                Assert.Equal(new[] { "ZA1001", "ZA1002" }, after.OrderBy(x => x));
-                // Each value stands under its own header: idsubreg, idaduana, idcondiciondeventa,
-                // factura3, factura7, fechaalta.
-                Assert.Equal(new[] { "IC05", "001", "CIF", "F-0002", "Comercial" }, secondRow.Take(5));
-                Assert.StartsWith("2024-03-05", DateTime.Parse(secondRow[5]).ToString("yyyy-MM-dd"));
-                Assert.NotNull(picked);
-                Assert.Equal("ZA1002", picked.interno);
-                Assert.Equal("30-71000002-2", picked.cuitcliente);
-                Assert.Equal(5000m, picked.fobdivisas);
-                Assert.Equal(380d, picked.fobdivcambio);
-                Assert.Empty(boxes.Texts);
-            }
+            Assert.Subset(new HashSet<string>(before), new HashSet<string> { "ZA1001", "ZA1002", "ZB2001" });
+            Assert.DoesNotContain("ZC9001", before);
+            Assert.Equal(new[] { "ZA1001", "ZA1002" }, after.OrderBy(x => x));
+            // Each value stands under its own header: idsubreg, idaduana, idcondiciondeventa,
+            // factura3, factura7, fechaalta.
+            Assert.Equal(new[] { "IC05", "001", "CIF", "F-0002", "Comercial" }, secondRow.Take(5));
+            Assert.StartsWith("2024-03-05", DateTime.Parse(secondRow[5]).ToString("yyyy-MM-dd"));
+            Assert.NotNull(picked);
+            Assert.Equal("ZA1002", picked.interno);
+            Assert.Equal("30-71000002-2", picked.cuitcliente);
+            Assert.Equal(5000m, picked.fobdivisas);
+            Assert.Equal(380d, picked.fobdivcambio);
+            Assert.Empty(messages);
         }
 
         [Fact]
         public void Pick_a_cover_sheet_cancelled_with_escape_returns_null()
         {
             Db.Ready();
-            using (Boxes boxes = new Boxes())
-            {
-                Steps steps = new Steps();
-                steps.When<frmListcaratula>(f => true, f => Key(f, Keys.Escape));
-                steps.Start();
+            caratula picked = null;
+            List<string> messages = new Driver()
+                .Then<frmListcaratula>(f => Key(f, Keys.Escape))
+                .Run(() => picked = new CRUDcaratula().selectcaratula());
 
-                caratula picked = new CRUDcaratula().selectcaratula();
-
-                steps.Check();
-                Assert.Null(picked);
-                Assert.Empty(boxes.Texts);
-            }
+            Assert.Null(picked);
+            Assert.Empty(messages);
         }
 
         [Fact]
         public void Import_a_header_reads_the_cover_sheet_its_bases_and_exchange_rate()
         {
             Db.Ready();
-            using (Boxes boxes = new Boxes())
+            List<string> messages = new Driver().Run(() =>
             {
                 Caratula c = CaratulaDA.getCaratula("ZA1001");
                 Assert.NotNull(c);
@@ -116,15 +107,15 @@ namespace Privenex.Tests
                 Assert.Equal(11350m, CaratulaDA.getCaratulaBaseImponible("ZA1001"));
                 Assert.Equal(12675.5m, CaratulaDA.getCaratulaBaseIva("ZA1001"));
                 Assert.Equal(350.25m, CaratulaDA.getTipoDePase("ZA1001"));
-                Assert.Empty(boxes.Texts);
-            }
+            });
+            Assert.Empty(messages);
         }
 
         [Fact]
         public void Settlement_references_and_expenses_of_a_cover_sheet()
         {
             Db.Ready();
-            using (Boxes boxes = new Boxes())
+            List<string> messages = new Driver().Run(() =>
             {
                 List<LiquidacionZaltano> liq = LiquidacionZaltanoDA.SelectByInterno("ZA1001");
                 Assert.Equal(new[] { "010", "011", "020" }, liq.Select(l => l.Idconcepto));
@@ -140,8 +131,8 @@ namespace Privenex.Tests
                 Assert.Equal(new[] { "Flete interno", "Honorarios" }, gastos.Select(g => g.Concepto));
                 Assert.Equal(45000m, gastos[0].Valorpeso);
                 Assert.Equal(300m, gastos[1].Valordolar);
-                Assert.Empty(boxes.Texts);
-            }
+            });
+            Assert.Empty(messages);
         }
 
         [Fact]
@@ -149,7 +140,7 @@ namespace Privenex.Tests
         {
             Db.Ready();
             string interno = Unique("ZN");
-            using (Boxes boxes = new Boxes())
+            List<string> messages = new Driver().Run(() =>
             {
                 // 009 creates the folder with the broker's and the client's tax ids only.
                 Assert.Equal(1, CaratulaDA.CaratulaInsert(new Caratula { NumeroInterno = interno, CuitDespachante = "20-99999999-1", CuitCliente = "30-88888888-2" }));
@@ -195,8 +186,8 @@ namespace Privenex.Tests
                 Assert.Equal("IC09", ZaltanoCampos.getCampos("caratula", "idsubreg", sub));
                 Assert.Equal("30-71000001-1", CaratulaDA.getCaratula(sub).CuitCliente);
                 Assert.Equal(2, ReferenciasZaltanoDA.SelectByInterno(sub).Count);
-                Assert.Empty(boxes.Texts);
-            }
+            });
+            Assert.Empty(messages);
         }
 
         [Fact]
@@ -219,13 +210,13 @@ namespace Privenex.Tests
         public void ZaltanoCampos_reads_one_column_of_a_cover_sheet_for_the_report_writer()
         {
             Db.Ready();
-            using (Boxes boxes = new Boxes())
+            List<string> messages = new Driver().Run(() =>
             {
                 Assert.Equal("30-71000001-1", ZaltanoCampos.getCampos("caratula", "cuitcliente", "ZA1001"));
                 Assert.Equal("F-0003", ZaltanoCampos.getCampos("caratula", "factura3", "ZB2001"));
                 Assert.Equal("MSCU1234567", ZaltanoCampos.getCampos("dbo.referencias", "valor", "ZA1001"));
-                Assert.Empty(boxes.Texts);
-            }
+            });
+            Assert.Empty(messages);
         }
 
         [Fact]
@@ -310,14 +301,14 @@ namespace Privenex.Tests
         public void Package_lists_statuses_and_the_database_version()
         {
             Db.Ready();
-            using (Boxes boxes = new Boxes())
+            List<string> messages = new Driver().Run(() =>
             {
                 Assert.Equal(new[] { "Carga suelta", "Contenedor 20", "Contenedor 40" }, EmbDA.selectAllCodEmb().Select(c => c.descripcion));
                 Assert.Equal(new[] { "BUL", "CAJ", "PAL" }, EmbDA.selectAllTipoEmb().Select(t => t.id));
                 Assert.Equal(412, SqlFactoryDA.getVersionDA().getVersion());
                 Assert.Equal(412, CaratulaDA.getVersionZaltanoDB());
-                Assert.Empty(boxes.Texts);
-            }
+            });
+            Assert.Empty(messages);
         }
 
         // ---- the rules they rest on ------------------------------------------------------------
@@ -338,7 +329,7 @@ namespace Privenex.Tests
         public void Header_of_an_export_takes_the_destination_country_and_an_unknown_interno_gives_null_and_zeros()
         {
             Db.Ready();
-            using (Boxes boxes = new Boxes())
+            List<string> messages = new Driver().Run(() =>
             {
                 Caratula export = CaratulaDA.getCaratula("ZB2001");
                 Assert.Equal("E", export.CSTAIMPEXP);
@@ -353,15 +344,15 @@ namespace Privenex.Tests
                 Assert.Equal(0m, CaratulaDA.getTipoDePase("ZA1002"));
                 Assert.Empty(LiquidacionZaltanoDA.SelectByInterno("NOEXISTE"));
                 Assert.Equal("", ZaltanoCampos.getCampos("caratula", "cuitcliente", "NOEXISTE"));
-                Assert.Empty(boxes.Texts);
-            }
+            });
+            Assert.Empty(messages);
         }
 
         [Fact]
         public void Creating_an_existing_folder_fails_and_copies_never_overwrite()
         {
             Db.Ready();
-            using (Boxes boxes = new Boxes())
+            List<string> messages = new Driver().Run(() =>
             {
                 Assert.Equal(-1, CaratulaDA.CaratulaInsert(new Caratula { NumeroInterno = "ZA1001", CuitDespachante = "1", CuitCliente = "2" }));
                 Assert.Equal(-1, CaratulaDA.CaratulaInsertFull(new Caratula { NumeroInterno = "ZA1002", Aduana = "001" }));
@@ -372,15 +363,15 @@ namespace Privenex.Tests
                 string none = Unique("ZX");
                 CaratulaDA.CopiarInterno("NOEXISTE", none);
                 Assert.Null(CaratulaDA.getCaratula(none));
-                Assert.Empty(boxes.Texts);
-            }
+            });
+            Assert.Empty(messages);
         }
 
         [Fact]
         public void Full_insert_sends_no_customs_office_for_minus_one_and_buyer_data_is_cut_to_40_characters()
         {
             Db.Ready();
-            using (Boxes boxes = new Boxes())
+            List<string> messages = new Driver().Run(() =>
             {
                 string interno = Unique("ZM");
                 Assert.Equal(1, CaratulaDA.CaratulaInsertFull(new Caratula { NumeroInterno = interno, Aduana = "-1", CuitCliente = "30-1" }));
@@ -391,8 +382,8 @@ namespace Privenex.Tests
                 Assert.Equal(new string('x', 39) + "y", ZaltanoCampos.getCampos("caratula", "DATOCOMPRADOR", interno));
                 CaratulaDA.updateIdentificador_DatoComprador(interno, null);
                 Assert.Equal("", ZaltanoCampos.getCampos("caratula", "DATOCOMPRADOR", interno));
-                Assert.Empty(boxes.Texts);
-            }
+            });
+            Assert.Empty(messages);
         }
 
         [Fact]
@@ -444,104 +435,7 @@ namespace Privenex.Tests
 
         private static List<string> Internos(frmListcaratula f)
         {
-            return Ctl<DataGridView>(f, "dgv").Rows.Cast<DataGridViewRow>().Select(r => ((caratula)r.Tag).interno).ToList();
-        }
-
-        private static T Ctl<T>(object form, string name) where T : class
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new ArgumentException(name);
-        }
-
-        private static void Key(Form form, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { new KeyEventArgs(key) });
-        }
-
-        /// <summary>
-        /// Steps run on a modal form while the code that opened it waits: each step waits until a
-        /// visible form of its type meets its condition, then acts. A failure, or a step that does
-        /// not come within 30 s, closes the open dialogs and is rethrown by Check.
-        /// </summary>
-        private sealed class Steps
-        {
-            private readonly List<Func<bool>> _steps = new List<Func<bool>>();
-            private readonly Timer _timer = new Timer { Interval = 100 };
-            private Exception _failure;
-            private int _ticks;
-
-            public void When<T>(Func<T, bool> ready, Action<T> act) where T : Form
-            {
-                _steps.Add(() =>
-                {
-                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (form == null || !ready(form)) return false;
-                    act(form);
-                    return true;
-                });
-            }
-
-            public void Start()
-            {
-                _timer.Tick += (s, e) =>
-                {
-                    try
-                    {
-                        if (_steps.Count == 0) { _timer.Stop(); return; }
-                        if (++_ticks > 300) throw new TimeoutException("a step on the dialog did not come");
-                        if (_steps[0]()) { _steps.RemoveAt(0); _ticks = 0; }
-                    }
-                    catch (Exception ex)
-                    {
-                        _failure = ex;
-                        _timer.Stop();
-                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                            if (f.Modal) f.Close();
-                    }
-                };
-                _timer.Start();
-            }
-
-            public void Check()
-            {
-                _timer.Stop();
-                _timer.Dispose();
-                if (_failure != null) throw new Exception("a dialog step failed: " + _failure.Message, _failure);
-                Assert.Empty(_steps);
-            }
-        }
-
-        /// <summary>Closes the message boxes that the code shows on errors and keeps their texts.</summary>
-        private sealed class Boxes : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly Timer _timer = new Timer { Interval = 150 };
-
-            public Boxes()
-            {
-                _timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                        {
-                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            Texts.Add(f.Text + ": " + (text != null ? (string)text.GetValue(f) : ""));
-                            f.Close();
-                        }
-                };
-                _timer.Start();
-            }
-
-            public void Dispose()
-            {
-                _timer.Stop();
-                _timer.Dispose();
-            }
+            return Grid(f).Rows.Cast<DataGridViewRow>().Select(r => ((caratula)r.Tag).interno).ToList();
         }
     }
 }
