@@ -138,7 +138,12 @@ namespace Privenex.Tests
                 {
                     System.Collections.Generic.List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
                     _seen.UnionWith(open);
-                    Form box = open.FirstOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly);
+                    if (_error == null && DateTime.Now > until) _error = new TimeoutException("waiting for step " + _next + " (" + (_next < Steps.Count ? Steps[_next].Key.Name : "end") + "), open: " + string.Join(",", open.Select(f => f.GetType().Name)));
+                    // Closed outside this Tick: a form may ask (MessageBox) while closing.
+                    if (_error != null) { foreach (Form f in open) if (f.Modal) f.BeginInvoke((Action)f.Close); return; }
+                    // The newest of WinForms' own dialogs (message boxes, or the "no printers" box
+                    // over a print preview), unless it is the next step's form.
+                    Form box = open.LastOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly && f.GetType() != typeof(Form) && (_next >= Steps.Count || f.GetType() != Steps[_next].Key));
                     if (box != null)
                     {
                         _messages.Add(Text(box));
@@ -146,9 +151,6 @@ namespace Privenex.Tests
                         if (yes != null) { Answers.Dequeue(); yes.PerformClick(); } else box.Close();
                         return;
                     }
-                    if (_error == null && DateTime.Now > until) _error = new TimeoutException("waiting for step " + _next + " (" + (_next < Steps.Count ? Steps[_next].Key.Name : "end") + "), open: " + string.Join(",", open.Select(f => f.GetType().Name)));
-                    // Closed outside this Tick: a form may ask (MessageBox) while closing.
-                    if (_error != null) { foreach (Form f in open) if (f.Modal) f.BeginInvoke((Action)f.Close); return; }
                     if (_next >= Steps.Count || open.Count == 0) return;
                     Form top = open[open.Count - 1];
                     if (top.GetType() != Steps[_next].Key) return;

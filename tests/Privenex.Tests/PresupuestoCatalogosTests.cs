@@ -8,7 +8,6 @@ using Privenex.DAO.Seguimiento.Factory;
 using Privenex.Seguimiento.Presupuesto;
 using Xunit;
 using static Privenex.Tests.Ui;
-using Timer = System.Windows.Forms.Timer;
 using static Privenex.Tests.PresupuestoTests;
 
 namespace Privenex.Tests
@@ -246,7 +245,7 @@ namespace Privenex.Tests
             {
                 Show(list);
                 // The preview is WinForms' print preview of the grid.
-                Assert.Contains(Preview(() => Ribbon(list, "bbiPrintPreview")), t => t.StartsWith("preview"));
+                new Driver().Then<PrintPreviewDialog>(d => d.Close()).Run(() => Ribbon(list, "bbiPrintPreview"));
                 new Driver().Run(() => Ribbon(list, "bbiExportar"));
             }
             string[] made = Directory.GetFiles(folder, "Exp_Aduanas_*.XLS").Except(before).ToArray();
@@ -262,28 +261,6 @@ namespace Privenex.Tests
         }
 
         // ---- helpers ----
-
-        /// <summary>
-        /// Runs start, closing the print preview it opens and returning what was seen. Under Xvfb
-        /// there is no printer: Mono's preview says so in a message box over it, closed first.
-        /// </summary>
-        private static List<string> Preview(Action start)
-        {
-            List<string> seen = new List<string>();
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    PrintPreviewDialog preview = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault(f => f.Visible);
-                    if (box != null) { seen.Add("box " + box.Text); box.Close(); }
-                    else if (preview != null) { seen.Add("preview " + (preview.Document != null)); preview.Close(); }
-                };
-                timer.Start();
-                start();
-            }
-            return seen;
-        }
 
         /// <summary>F6 in a lookup field: the field has the focus, as when the user is in it.</summary>
         private static void F6(Form f, string field)

@@ -9,7 +9,6 @@ using Privenex.Seguimiento.Presupuesto;
 using Privenex.Util.Crud;
 using Xunit;
 using static Privenex.Tests.Ui;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Privenex.Tests
 {

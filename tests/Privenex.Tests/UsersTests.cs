@@ -9,7 +9,6 @@ using Privenex.Users.Frm;
 using Privenex.Util.Crud;
 using TalsaNia.Dao;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 using static Privenex.Tests.Ui;
 
 namespace Privenex.Tests
@@ -129,7 +128,9 @@ namespace Privenex.Tests
             List<string> messages = new List<string>();
             frmListUsuarios list = OpenUsersList(out Form mdi, messages);
             bool previewed = false;
-            messages.AddRange(Preview(() => Bar(list, "bbiPrintPreview"), d => previewed = d.Document != null));
+            // Under Xvfb there is no printer: Mono's preview says so in a box over it, left out here.
+            messages.AddRange(new Driver().Then<PrintPreviewDialog>(d => { previewed = d.Document != null; d.Close(); })
+                .Run(() => Bar(list, "bbiPrintPreview")).Where(m => !m.EndsWith("No printers are installed.")));
             Assert.True(previewed);
 
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -443,7 +444,7 @@ namespace Privenex.Tests
         /// </summary>
         private static frmListUsuarios OpenUsersList(out Form mdi, List<string> messages)
         {
-            Form host = mdi = new Host { IsMdiContainer = true, Width = 1000, Height = 700 };
+            Form host = mdi = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
             messages.AddRange(new Driver().Run(() => { host.Show(); new CRUDUsuarios().ABM(host); Application.DoEvents(); }));
             return mdi.MdiChildren.OfType<frmListUsuarios>().Single();
         }
@@ -463,38 +464,6 @@ namespace Privenex.Tests
         {
             Field<BarItem>(form, item).PerformClick();
         }
-
-        /// <summary>
-        /// Runs start and closes the print preview it opens, after inspect has seen it. Under Xvfb there
-        /// is no printer: Mono's preview says so in a message box over it, closed first and left out
-        /// of the returned texts. (The Driver closes WinForms' own dialogs as message boxes, the
-        /// oldest first: the preview under its box, again and again.)
-        /// </summary>
-        private static List<string> Preview(Action start, Action<PrintPreviewDialog> inspect)
-        {
-            List<string> messages = new List<string>();
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                    PrintPreviewDialog preview = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault(f => f.Visible);
-                    if (box != null)
-                    {
-                        string text = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
-                        if (text != "No printers are installed.") messages.Add(box.Text + " " + text);
-                        box.Close();
-                    }
-                    else if (preview != null) { timer.Stop(); inspect(preview); preview.Close(); }
-                };
-                timer.Start();
-                start();
-            }
-            return messages;
-        }
-
-        /// <summary>The host program's window; a plain Form would pass for a message box with the Driver.</summary>
-        private sealed class Host : Form { }
 
         /// <summary>The screen that opens a list without a row of its own chosen (-1, -1).</summary>
         private class Caller : ICRUD
