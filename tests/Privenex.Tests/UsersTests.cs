@@ -46,6 +46,25 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Users_edit_of_each_seed_users_row_opens_that_user()
+        {
+            Login("Admin", "Admin");
+            List<string> messages = new List<string>();
+            frmListUsuarios list = OpenUsersList(out Form mdi, messages);
+            foreach (UsuariosEx row in Rows(list).Where(u => u.Usuarioid <= 4).ToList())
+            {
+                FocusRow(list, "Usuarioid", row.Usuarioid.ToString());
+                string shown = null;
+                messages.AddRange(new Driver()
+                    .Then<frmUsuarios>(f => { shown = Field<TextBox>(f, "txtUsuarioPassord").Text; Key(f, Keys.Escape); })
+                    .Run(() => Bar(list, "bbiEditar")));
+                Assert.Equal(row.UsuarioPassord, shown);
+            }
+            Assert.Empty(messages);
+            mdi.Dispose();
+        }
+
+        [Fact]
         public void Users_copy_clones_the_rights_of_the_focused_user()
         {
             string smart = Login("Admin", "Admin") + "copy";
