@@ -27,7 +27,7 @@ CREATE TABLE NroCarpetaContador (
 )
 GO
 
--- CarpetaDA.getNroCarpetaUnico: the next number of the establishment and service, as text.
+-- CarpetaDA.getNroCarpetaUnico: the next number of the establishment and service, in nine digits.
 CREATE PROCEDURE proc_GetNroCarpetaInterno
     @NroCarpeta nvarchar(9) = NULL OUTPUT,
     @codigoEstablecimiento int = NULL,
@@ -40,7 +40,7 @@ BEGIN
         WHERE CodigoEstablecimiento = @codigoEstablecimiento AND IdServicio = @IdServicio AND Anio = 0 AND Mes = 0
     INSERT INTO NroCarpetaInterno (CodigoEstablecimiento, IdServicio, Anio, Mes, GeneradorId, Contador, FechaCreacion)
     VALUES (@codigoEstablecimiento, @IdServicio, 0, 0, @next, 0, GETDATE())
-    SET @NroCarpeta = CAST(@next AS nvarchar(9))
+    SET @NroCarpeta = RIGHT('000000000' + CAST(@next AS nvarchar(9)), 9)
     RETURN 0
 END
 GO

@@ -65,7 +65,7 @@ namespace Privenex.Tests
         {
             Db.Ready();
             int est = NewEstablecimiento();
-            Assert.Equal("1", CarpetaDA.getNroCarpetaUnico(est, 1));
+            Assert.Equal("000000001", CarpetaDA.getNroCarpetaUnico(est, 1));
             Assert.Equal("00002", CarpetaDA.getNroCarpetaDravaRio(est, 1));
             Assert.Equal("3", CarpetaDA.getNroCarpetaSinCeros(est, null));
             Assert.Equal((DateTime.Now.Year - 2000) + "00004", CarpetaDA.getNroCarpetaICON(est, 1));
@@ -76,6 +76,19 @@ namespace Privenex.Tests
             // 011's case 5230 (getNroCarpetaCustomBrokers): service prefix and four digits
             Assert.Equal("AB0001", CarpetaDA.getNroCarpetaCustomBrokers(1, est, new Servicios { ID = 3, PrefijoCodigo = "AB" }));
             Assert.Equal("6", CarpetaDA.getNroCarpetaValneTix(est));
+        }
+
+        [Fact]
+        public void A_RALVITIX_folder_number_of_branch_3_is_C_and_the_last_seven_digits_of_the_counter()
+        {
+            Db.Ready();
+            using (DialogCloser closer = new DialogCloser())
+            {
+                string first = CarpetaDA.getNroCarpetaRALVITIX(3);
+                Assert.Matches("^C[0-9]{7}$", first);
+                Assert.Equal("C" + (int.Parse(first.Substring(1)) + 1).ToString("0000000"), CarpetaDA.getNroCarpetaRALVITIX(3));
+                Assert.Empty(closer.Closed);
+            }
         }
 
         [Fact]
