@@ -47,7 +47,7 @@ def _converter(word):
     return conv
 
 
-for _w in ALL_W:
+for _w in ALL_W - TEXT_W:     # a converter gets None for a zero-length value: text stays str, so '' stays ''
     sqlite3.register_converter(_w, _converter(_w))
 
 
@@ -552,6 +552,8 @@ class Session:
                 typ = hint
             elif not vals:
                 typ = coltype(name) or 'nvarchar'
+            elif all(type(v) is str for v in vals) and base_type(coltype(name)) in TEXT_W:   # text: no type word
+                typ = coltype(name)
             else:
                 typ = infer(vals)
             if items and items[i][0] is None and not is_colref(items[i][1]):

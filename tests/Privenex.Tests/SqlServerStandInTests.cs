@@ -54,6 +54,19 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void An_empty_string_stored_through_the_DA_code_reads_back_as_an_empty_string_not_null()
+        {
+            Db.Ready();
+            using (DialogCloser closer = new DialogCloser())
+            {
+                OrigenDestinoDA.OrigenDestinoDeleteById("");
+                Assert.Equal(0, OrigenDestinoDA.OrigenDestinoInsert(new OrigenDestino { ID = "", Descripcion = "Sin codigo" }));
+                Assert.Equal("", OrigenDestinoDA.SelectBy("", "Sin codigo").Single().ID);
+                Assert.Empty(closer.Closed);
+            }
+        }
+
+        [Fact]
         public void A_failing_statement_reaches_the_caller_of_HelperSQL_as_SqlException_and_leaves_the_transaction_to_it()
         {
             Db.Ready();
