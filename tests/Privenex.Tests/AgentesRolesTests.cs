@@ -105,6 +105,53 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Agentes_F11_and_Delete_key_store_and_remove_the_mail_flags_as_the_toolbar_does()
+        {
+            Db.Ready();
+            string name = "Agente F11 " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            decimal id = -1;
+            AgenteDatosAdicionales added = null, edited = null;
+            using (frmMain main = Main())
+            {
+                new Driver()
+                    .Then<frmListAgentes>(l => Press(l, "strBtnInsert"))
+                    .Then<frmAgentes>(f =>
+                    {
+                        Field<TextBox>(f, "txtNombre").Text = name;
+                        Field<CheckBox>(f, "chkEnviaMailFinTareas").Checked = true;
+                        Key(f, Keys.F11);
+                    })
+                    .Then<frmListAgentes>(l =>
+                    {
+                        id = AgentesDA.SelectBy(2m).Single(x => x.Nombre == name).Generadorid;
+                        added = AgenteDatosAdicionalesDA.SelectByAgentes(id);
+                        PickRow(l, name);
+                        Press(l, "strBtnOpen");
+                    })
+                    .Then<frmAgentes>(f =>
+                    {
+                        Field<CheckBox>(f, "chkEnviarMailPresupuesto").Checked = true;
+                        Field<CheckBox>(f, "chkEnviaMailPresupuestoAdministradores").Checked = true;
+                        Key(f, Keys.F11);
+                    })
+                    .Then<frmListAgentes>(l =>
+                    {
+                        edited = AgenteDatosAdicionalesDA.SelectByAgentes(id);
+                        PickRow(l, name);
+                        Press(l, "strBtnDelete");
+                    })
+                    .Then<frmAgentes>(f => Key(f, Keys.Delete))
+                    .Then<frmListAgentes>(l => Press(l, "strBtnSalir"))
+                    .Run(() => Btn(main, "cmdAgentes").PerformClick());
+            }
+            // F11 on a new agent stores its flags; F11 on an edit stores the ticked ones; Delete removes the row.
+            Assert.True(added != null && added.EnviaMailFinTareas == 1, "no mail flags after F11 on a new agent");
+            Assert.True(edited != null && edited.EnviarMailPresupuesto == 1 && edited.EnviaMailPresupuestoAdministradores == 1, "flags ticked in the F11 edit not stored");
+            Assert.Null(AgentesDA.AgentesSelectById(id));
+            Assert.False(AgenteDatosAdicionalesDA.ExistByIdAgentes(id));
+        }
+
+        [Fact]
         public void Paises_list_adds_edits_and_deletes_a_country()
         {
             Db.Ready();

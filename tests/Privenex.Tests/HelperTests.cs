@@ -149,6 +149,50 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Add_right_without_modify_right_keeps_the_insert_button_and_frmsubregimen_its_own()
+        {
+            Db.Ready();
+            string smart = "alta" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                Factory.getLogin("Admin", "Admin");
+                decimal uid = UsuariosDA.UsuariosInsert(new Usuarios
+                {
+                    NivelId = 3, Grupoid = 2, UsuarioNombre = "Usuario " + smart, Email = smart + "@example.com", UsuarioSmartID = smart,
+                    UsuarioPassord = "clave", VencimientoPassword = new DateTime(2030, 1, 1), UsuarioSmtp = "", PasswordSmtp = "",
+                    SmtpServer = "127.0.0.1", SmtpPuerto = 2525, Creadopor = 1, Modificadopor = 1
+                });
+                AccesosPerfilesDA.AccesosPerfilesInsert(new AccesosPerfiles
+                {
+                    ModuloID = 106, ModuloAcceso = "1", Alta = "1", Baja = "1", Modificacion = "0", Consulta = "1", Autorizacion = "1",
+                    Usuarioid = uid, Creadopor = 1, Modificadopor = 1
+                });
+                Assert.NotNull(Factory.getLogin(smart, "clave"));
+                using (Form form = new Form())
+                {
+                    ToolStrip bar = Toolbar();
+                    form.Controls.Add(bar);
+                    new HelperUsers().setPermisos(form, bar);
+                    // Only the modify right is missing: only open (the New flag) goes off.
+                    Assert.Equal(new[] { "strBtnOpen" }, Disabled(bar));
+                }
+            }
+            finally
+            {
+                Factory.getLogin("Admin", "Admin");
+            }
+            // 006 frmsubregimen maps New to its insert button: in insert mode it keeps that one and Salir.
+            using (Form f = new Privenex.AgentesRoles.Frm.frmsubregimen())
+            {
+                ((Privenex.AgentesRoles.Frm.frmsubregimen)f).setFormParent(null, CRUD.INSERT);
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "strBtnInsert", "strBtnSalir" }, Ui.Field<ToolStrip>(f, "toolStripMenu").Items.Cast<ToolStripItem>().Select(i => i.Name).ToArray());
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void Without_a_module_every_right_is_refused()
         {
             Db.Ready();

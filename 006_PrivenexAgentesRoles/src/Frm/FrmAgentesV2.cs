@@ -178,7 +178,7 @@ namespace Privenex.AgentesRoles.Frm {
         }
         
         private void strBtnOpen_Click(object sender, EventArgs e) {
-            frmUpdate();
+            frmAgentesUpdate();
             Close();
         }
         
@@ -228,7 +228,7 @@ namespace Privenex.AgentesRoles.Frm {
                     if (_modo == CRUD.Create) {
                         // The parent is marked as not cancelled and the form closed only when the
                         // insert returned an id of zero or more.
-                        if (frmInsert() >= 0) {
+                        if (frmAgentesInsert() >= 0) {
                             e.Handled = true;
                             _formParent.setCancel(false);
                             Close();
@@ -239,7 +239,7 @@ namespace Privenex.AgentesRoles.Frm {
                     // Delete only acts in Delete mode, so the key still edits text normally in the
                     // other modes.
                     if (_modo == CRUD.Delete) {
-                        frmDelete();
+                        frmAgentesDelete();
                         e.Handled = true;
                         frmClose();
                     }
@@ -270,24 +270,24 @@ namespace Privenex.AgentesRoles.Frm {
         public void frmEnter() {
             switch (_modo) {
                 case CRUD.Create:
-                    if (frmInsert() >= 0) {
+                    if (frmAgentesInsert() >= 0) {
                         _formParent.setCancel(false);
                         Close();
                     }
                     break;
                 case CRUD.Update:
-                    if(frmUpdate()>=0) {
+                    if(frmAgentesUpdate()>=0) {
                         _formParent.setCancel(false);
                         Close();
                     }
                     break;
                 case CRUD.Delete:
-                    frmDelete();
+                    frmAgentesDelete();
                     frmClose();
                     break;
                 case CRUD.Read:
                     // Read mode also inserts a new record rather than updating the loaded one.
-                    if (frmInsert() >= 0) {
+                    if (frmAgentesInsert() >= 0) {
                         Close();
                         _formParent.setCancel(false);
                     }

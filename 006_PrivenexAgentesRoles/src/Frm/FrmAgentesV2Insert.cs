@@ -13,15 +13,17 @@ namespace Privenex.AgentesRoles.Frm
         /// The extra data is saved only after the main record update reports success, and it is
         /// inserted when no row exists yet for this agent so both paths end with one row.
         /// </summary>
-        public void frmAgentesUpdate()
+        public int frmAgentesUpdate()
         {
-            if (frmUpdate() > 0)
+            int result = frmUpdate();
+            if (result > 0)
             {
                 if (AgenteDatosAdicionalesDA.ExistByIdAgentes(_Agentes.Generadorid))
                     frmUpdateDatosAdicionales();
                 else
                     frmInsertDatosAdicionales();
             }
+            return result;
         }
 
         /// <summary>
@@ -137,13 +139,15 @@ namespace Privenex.AgentesRoles.Frm
         /// <summary>
         /// The extra data is saved only when frmInsert returned a positive id; -1 or 0 skips it.
         /// </summary>
-        public void frmAgentesInsert()
+        public decimal frmAgentesInsert()
         {
-            if (frmInsert() > 0)
+            decimal id = frmInsert();
+            if (id > 0)
                 if (AgenteDatosAdicionalesDA.ExistByIdAgentes(_Agentes.Generadorid))
                     frmUpdateDatosAdicionales();
                 else
                     frmInsertDatosAdicionales();
+            return id;
         }
 
         /// <summary>
