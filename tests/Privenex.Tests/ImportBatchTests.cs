@@ -199,6 +199,23 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void A_second_run_that_gets_a_SIMI_again_opens_no_second_folder()
+        {
+            Db.Ready();
+            string cliente = Cuit(), despachante = Cuit();
+            Agente(Unique("Importador "), cliente);
+            Agente(Unique("Despachante "), despachante);
+            string simi = Unique("26001SIMI");
+            Declaracion(simi, "SIMI", Unique("CS"), cliente, despachante);
+            int antes = Carpetas();
+            RunBatch(simi);
+            Assert.Equal(antes + 1, Carpetas());
+            Pendientes(new List<string> { simi });
+            RunBatch(simi);
+            Assert.Equal(antes + 1, Carpetas());
+        }
+
+        [Fact]
         public void A_declaration_whose_client_is_unknown_opens_no_folder_and_a_batch_without_pending_ends_cleanly()
         {
             Db.Ready();

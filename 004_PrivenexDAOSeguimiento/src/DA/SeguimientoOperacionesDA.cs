@@ -818,7 +818,7 @@ namespace Privenex.DAO.Seguimiento.DA
             SqlCommand cmd = null;
             try
             {
-                cmd = getSqlCommandText("SELECT * FROM SeguimientoOperaciones WHERE Despacho = @Despacho ORDER BY Id");
+                cmd = getSqlCommandText("SELECT * FROM SeguimientoOperaciones WHERE Despacho = @Despacho OR Id IN (SELECT Id FROM SeguimientoEstadoDjai WHERE DJAI = @Despacho) ORDER BY Id");
                 cmd.Parameters.AddWithValue("@Despacho", despacho);
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
