@@ -21,3 +21,15 @@ INSERT INTO CondicionVenta (Codigo, Descripcion) VALUES ('FOB', 'Free on board')
 GO
 INSERT INTO CondicionVenta (Codigo, Descripcion) VALUES ('CIF', 'Cost, insurance and freight')
 GO
+
+-- DJAI states: the ProcesoRet state codes (Estados_Despachos, CARATULA_CARATULA.ID_ESTADO_DJAI); 001 imports a SIMI in state 0.
+INSERT INTO EstadosDjai (Id, Nombre, Descripcion, PermiteNuevaDjai, IdEstadoProcesoRet, Equivalencia) VALUES (0, 'OFICIALIZADA', 'Oficializada', 0, 0, 'OFIC')
+GO
+INSERT INTO EstadosDjai (Id, Nombre, Descripcion, PermiteNuevaDjai, IdEstadoProcesoRet, Equivalencia) VALUES (1, 'SALIDA', 'Con salida', 1, 1, 'SALI')
+GO
+INSERT INTO EstadosDjai (Id, Nombre, Descripcion, PermiteNuevaDjai, IdEstadoProcesoRet, Equivalencia) VALUES (3, 'CANCELADA', 'Cancelada', 1, 3, 'CANC')
+GO
+INSERT INTO EstadosDjai (Id, Nombre, Descripcion, PermiteNuevaDjai, IdEstadoProcesoRet, Equivalencia) VALUES (5, 'AUTORIZADA', 'Autorizada', 0, 5, 'AUTO')
+GO
+INSERT INTO EstadosDjai (Id, Nombre, Descripcion, PermiteNuevaDjai, IdEstadoProcesoRet, Equivalencia) VALUES (7, 'PRESENTADA', 'Presentada', 0, 7, 'PRES')
+GO

@@ -216,6 +216,25 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void The_DJAI_grid_lists_an_imported_SIMI_with_its_state()
+        {
+            Db.Ready();
+            string cliente = Cuit(), despachante = Cuit();
+            Agente(Unique("Importador "), cliente);
+            Agente(Unique("Despachante "), despachante);
+            string simi = Unique("26001SIMI"), carpeta = Unique("CS");
+            Declaracion(simi, "SIMI", carpeta, cliente, despachante);
+            RunBatch(simi);
+            SeguimientoEstado1 e1 = SeguimientoEstado1DA.SelectByCarpetaOVuestraReferencia(carpeta, carpeta);
+            using (System.Windows.Forms.DataGridView dgv = new System.Windows.Forms.DataGridView())
+            {
+                UtilDJAI.llenarGrillaDjai(dgv, new List<SeguimientoEstadoDjai> { SqlFactoryDA.getSeguimientoEstadoDjaiDA().selectById(e1.Id) });
+                Assert.Equal(simi, dgv[1, 0].Value);
+                Assert.Equal("OFICIALIZADA", dgv[2, 0].Value);
+            }
+        }
+
+        [Fact]
         public void A_declaration_whose_client_is_unknown_opens_no_folder_and_a_batch_without_pending_ends_cleanly()
         {
             Db.Ready();
