@@ -728,9 +728,7 @@ namespace Privenex.BO.Seguimiento.SetOficializacion
                             _item.NumeroDespacho = dr["Despacho"].ToString();
                             _item.VuestraReferencia = dr["VuestraReferencia"].ToString();
                             _item.CuitDespachante = dr["CUIT_DESPACHANTE"].ToString();
-                            // CuitImpoExpo is filled from the TIPO_IMPO_EXPO column, the same
-                            // value as TipoImpoExpo.
-                            _item.CuitImpoExpo = dr["TIPO_IMPO_EXPO"].ToString();
+                            _item.CuitImpoExpo = dr["CUIT_IMPO_EXPO"].ToString();
                             // Convert.ToDateTime throws on DBNull, which ends up in the catch and
                             // returns null for the whole list.
                             _item.FechaOficializacion = Convert.ToDateTime(dr["FECHA_OFICIALIZACION"]);

@@ -7,7 +7,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     SELECT so.Id AS IdSeguimiento, so.Carpeta, cc.DESPACHO AS Despacho, so.VuestraReferencia, cc.CUIT_DESPACHANTE,
-        cc.TIPO_IMPO_EXPO, CAST(cc.FECHA_OFICIALIZACION AS datetime) AS FECHA_OFICIALIZACION, so.CarpetaBase
+        cc.TIPO_IMPO_EXPO, cc.CUIT_IMPO_EXPO, CAST(cc.FECHA_OFICIALIZACION AS datetime) AS FECHA_OFICIALIZACION, so.CarpetaBase
     FROM SeguimientoOperaciones so
     INNER JOIN ProcesoRet.dbo.CARATULA_CARATULA cc ON cc.IDENTIFICADOR_PROPIO = so.Carpeta AND cc.DESTINACION = so.IdSubRegimen
     WHERE so.Oficializado = 'no' AND cc.FECHA_OFICIALIZACION IS NOT NULL

@@ -160,13 +160,14 @@ namespace Privenex.Tests
                 cmd.Parameters.AddWithValue("@id", id);
                 cmd.ExecuteNonQuery();
             }
-            string despacho = Unique("26001IC04");
-            Declaracion(despacho, "IC04", carpeta, Cuit(), Cuit());
+            string despacho = Unique("26001IC04"), cliente = Cuit();
+            Declaracion(despacho, "IC04", carpeta, cliente, Cuit());
 
             List<Privenex.BO.Seguimiento.SetOficializacion.OficializacionesPendientes> pendientes = Privenex.BO.Seguimiento.SetOficializacion.OficializacionesProcesoRetBO.GetDespachosOficializadosPendientesAsociar();
             Privenex.BO.Seguimiento.SetOficializacion.OficializacionesPendientes p = Assert.Single(pendientes, x => x.NumeroDespacho == despacho);
             Assert.Equal(id, p.IdSeguimiento);
             Assert.Equal(new DateTime(2026, 11, 2), p.FechaOficializacion);
+            Assert.Equal(cliente, p.CuitImpoExpo);
 
             int antes = Carpetas();
             RunBatch(despacho);
