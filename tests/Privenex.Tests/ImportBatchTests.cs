@@ -160,13 +160,14 @@ namespace Privenex.Tests
                 cmd.Parameters.AddWithValue("@id", id);
                 cmd.ExecuteNonQuery();
             }
-            string despacho = Unique("26001IC04");
-            Declaracion(despacho, "IC04", carpeta, Cuit(), Cuit());
+            string despacho = Unique("26001IC04"), cliente = Cuit();
+            Declaracion(despacho, "IC04", carpeta, cliente, Cuit());
 
             List<Privenex.BO.Seguimiento.SetOficializacion.OficializacionesPendientes> pendientes = Privenex.BO.Seguimiento.SetOficializacion.OficializacionesProcesoRetBO.GetDespachosOficializadosPendientesAsociar();
             Privenex.BO.Seguimiento.SetOficializacion.OficializacionesPendientes p = Assert.Single(pendientes, x => x.NumeroDespacho == despacho);
             Assert.Equal(id, p.IdSeguimiento);
             Assert.Equal(new DateTime(2026, 11, 2), p.FechaOficializacion);
+            Assert.Equal(cliente, p.CuitImpoExpo);
 
             int antes = Carpetas();
             RunBatch(despacho);
@@ -195,6 +196,42 @@ namespace Privenex.Tests
                 Assert.NotNull(SqlFactoryDA.getSeguimientoOperacionesDA().getCarpetaByDespacho(despacho));
                 SeguimientoImportarCarpetas.CrearCarpetas_SIMIS_DesdeProcesoRET(Unique("CI"), despacho, usuario, grupo, 1);
                 Assert.Equal(antes, Carpetas());
+            }
+        }
+
+        [Fact]
+        public void A_second_run_that_gets_a_SIMI_again_opens_no_second_folder()
+        {
+            Db.Ready();
+            string cliente = Cuit(), despachante = Cuit();
+            Agente(Unique("Importador "), cliente);
+            Agente(Unique("Despachante "), despachante);
+            string simi = Unique("26001SIMI");
+            Declaracion(simi, "SIMI", Unique("CS"), cliente, despachante);
+            int antes = Carpetas();
+            RunBatch(simi);
+            Assert.Equal(antes + 1, Carpetas());
+            Pendientes(new List<string> { simi });
+            RunBatch(simi);
+            Assert.Equal(antes + 1, Carpetas());
+        }
+
+        [Fact]
+        public void The_DJAI_grid_lists_an_imported_SIMI_with_its_state()
+        {
+            Db.Ready();
+            string cliente = Cuit(), despachante = Cuit();
+            Agente(Unique("Importador "), cliente);
+            Agente(Unique("Despachante "), despachante);
+            string simi = Unique("26001SIMI"), carpeta = Unique("CS");
+            Declaracion(simi, "SIMI", carpeta, cliente, despachante);
+            RunBatch(simi);
+            SeguimientoEstado1 e1 = SeguimientoEstado1DA.SelectByCarpetaOVuestraReferencia(carpeta, carpeta);
+            using (System.Windows.Forms.DataGridView dgv = new System.Windows.Forms.DataGridView())
+            {
+                UtilDJAI.llenarGrillaDjai(dgv, new List<SeguimientoEstadoDjai> { SqlFactoryDA.getSeguimientoEstadoDjaiDA().selectById(e1.Id) });
+                Assert.Equal(simi, dgv[1, 0].Value);
+                Assert.Equal("OFICIALIZADA", dgv[2, 0].Value);
             }
         }
 
