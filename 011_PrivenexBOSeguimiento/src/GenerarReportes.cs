@@ -544,6 +544,11 @@ whereString = whereString + "(PrivenexSeguimiento.dbo.SeguimientoOperaciones.Fec
                     Tareas tareaTitulo = SqlFactoryDA.getTareasDA().selectById(column.IdColumna);
                     document[0, counter].Value = tareaTitulo.Nombre + " Descripcion";
                 }
+                if (reporteColumna.IdTipoColumna == 16) //Resultado
+                {
+                    Tareas tareaTitulo = SqlFactoryDA.getTareasDA().selectById(column.IdColumna);
+                    document[0, counter].Value = tareaTitulo.Nombre + " Resultado";
+                }
                 if (reporteColumna.IdTipoColumna == 2) //Columna Reporte Especial
                 {
                     ReporteSistemasColumna reporteSistemasColumna = ReporteSistemasColumnaDA.ReporteSistemasColumnaSelectById(column.IdColumna);
@@ -731,6 +736,19 @@ whereString = whereString + "(PrivenexSeguimiento.dbo.SeguimientoOperaciones.Fec
                         if (tarea != null)
                         {
                             document[row, counter].Value = tarea.Descripcion;
+                        }
+                        else
+                        {
+                            document[row, counter].Value = "N/A";
+                        }
+                        counter++;
+                    }
+                    if (reporteColumna.IdTipoColumna == 16) //Resultado
+                    {
+                        SeguimientoTareas tarea = SeguimientoTareasDA.SelectByReporte(seguimientoEstado1.Id, reporteColumna.IdColumna, 0);
+                        if (tarea != null)
+                        {
+                            document[row, counter].Value = tarea.ResultadoBoolean;
                         }
                         else
                         {

@@ -254,8 +254,7 @@ namespace Privenex.BO.Seguimiento
         {
             get
             {
-                // Reads UsuarioCreacion, the same value as CreadoPor, not UsuarioModificacion.
-                return this.UsuarioCreacion.UsuarioNombre;
+                return this.UsuarioModificacion.UsuarioNombre;
             }
 
         }

@@ -831,7 +831,8 @@ GO
 
 -- Overdue tasks: open (not finished, not dropped), with a due date already past.
 -- @TipoVencidas 2 = every overdue task of the group (agenda); 1 (per-task mail) and 3 (summary mail)
--- only the tasks that ask for a mail alert (AlertaVencimientoXEmail = 1), of any group when @GrupoId is NULL.
+-- only the tasks that ask for a mail alert (AlertaVencimientoXEmail = 1) and are not yet flagged as mailed in that
+-- mode (SendMail / SendMailSummary = 1), of any group when @GrupoId is NULL.
 CREATE PROCEDURE BO_SeguimientoTareasVencidas2
     @GrupoId decimal(18,0) = NULL,
     @TipoVencidas int = NULL
@@ -844,6 +845,8 @@ BEGIN
       AND FechaFin < GETDATE()
       AND (@GrupoId IS NULL OR GrupoId = @GrupoId)
       AND (@TipoVencidas = 2 OR AlertaVencimientoXEmail = 1)
+      AND (@TipoVencidas <> 1 OR ISNULL(SendMail, 0) = 0)
+      AND (@TipoVencidas <> 3 OR ISNULL(SendMailSummary, 0) = 0)
     ORDER BY FechaFin
 END
 GO

@@ -244,6 +244,7 @@ namespace Privenex.Tests
                 using (SmtpHost smtp = new SmtpHost())
                 {
                     new Emailer().doSend();
+                    new Emailer().doSend();                                     // flagged SendMail: not mailed again
                     string mail = Assert.Single(smtp.Mails(), m => m.Contains("[" + carpeta + "] Alerta Vencimiento"));
                     Assert.Contains("avisos@example.com", mail);
                 }
@@ -319,6 +320,28 @@ namespace Privenex.Tests
                 Assert.Equal("R-1", sheet.GetRow(1).GetCell(0).StringCellValue);
                 Assert.Equal("R-2", sheet.GetRow(2).GetCell(0).StringCellValue);
                 Assert.Equal("N/A", sheet.GetRow(2).GetCell(1).StringCellValue);   // no such task in the folder
+            }
+        }
+
+        [Fact]
+        public void Report_xls_writes_a_Resultado_column_in_its_place()
+        {
+            Db.Ready();
+            int idTarea = SqlFactoryDA.getTareasDA().insert(new Tareas { Nombre = Unique("Tarea"), Descripcion = "reporte", PlazoDias = 3, IdTipoTarea = 1 });
+            int idReporte = SqlFactoryDA.getReportesDA().insert(new Reportes { Nombre = Unique("Reporte"), Descripcion = "prueba", IdServicio = 1 });
+            ReporteColumnasDA.ReporteColumnasInsert(new ReporteColumnas { IdReporte = idReporte, IdColumna = idTarea, IdTipoColumna = 16, Orden = 1 });
+            ReporteColumnasDA.ReporteColumnasInsert(new ReporteColumnas { IdReporte = idReporte, IdColumna = idTarea, IdTipoColumna = 15, Orden = 2 });
+            SeguimientoTareasDA.SeguimientoTareasInsert(new SeguimientoTareas { IdSeguimiento = 1, IdSeguimientoTareas = idTarea, Carpeta = "R-3", Nombre = "Tarea", Descripcion = "hecha", ResultadoBoolean = 1 });
+
+            string file = Path.Combine(Path.GetTempPath(), Unique("reporte") + ".xls");
+            new GenerarReportes { IdReporte = idReporte, FullPath = file, ListSeguimiento = new List<SeguimientoEstado1> { new SeguimientoEstado1 { Id = 1, Carpeta = "R-3" } } }.xls();
+            using (FileStream fs = File.OpenRead(file))
+            {
+                NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                Assert.EndsWith(" Resultado", sheet.GetRow(0).GetCell(1).StringCellValue);
+                Assert.EndsWith(" Descripcion", sheet.GetRow(0).GetCell(2).StringCellValue);
+                Assert.Equal(1, sheet.GetRow(1).GetCell(1).NumericCellValue);
+                Assert.Equal("hecha", sheet.GetRow(1).GetCell(2).StringCellValue);
             }
         }
 
@@ -433,6 +456,19 @@ namespace Privenex.Tests
             Assert.Equal(1, AgendaAdapter.UpDate(agenda));
             Assert.Equal("reprogramada", AgendaAdapter.SelectBy(id).Descripcion);
             Assert.Null(AgendaAdapter.SelectBy(-5));
+        }
+
+        [Fact]
+        public void Agenda_search_shows_the_user_who_modified_the_task()
+        {
+            Db.Ready();
+            string carpeta = Unique("AM");
+            SeguimientoTareasDA.SeguimientoTareasInsert(new SeguimientoTareas
+            { Carpeta = carpeta, Nombre = "Retirar", GrupoId = 1, UsuarioIdCreacion = 1, UsuarioIdModificacion = 2, FechaInicio = DateTime.Today, FechaFin = DateTime.Now.AddDays(1) });
+
+            AgendaBO agenda = Assert.Single(AgendaAdapter.AgendaSelectBySearch(new AgendaSearchBO { Carpeta = carpeta }));
+            Assert.Equal("Administrador", agenda.CreadoPor);
+            Assert.Equal("Operador", agenda.ModificadoPor);
         }
 
         [Fact]
