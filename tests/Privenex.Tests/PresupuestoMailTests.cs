@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -84,6 +85,42 @@ namespace Privenex.Tests
                 Assert.Equal(1, mails.RowCount);
                 Assert.Equal(sent.ID, ((MailPresupuesto)mails.Rows[0].Tag).ID);
             }
+        }
+
+        [Fact]
+        public void Budget_mail_arrives_at_aiosmtpd_on_the_port_of_the_example_config()
+        {
+            Db.Ready();
+            string carpeta = NewCarpeta();
+            int id;
+            using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
+                id = BudgetWithRows(list, "Desp " + carpeta, "Honorarios " + carpeta);
+            // examples/App.config as start.sh writes it, read by a domain of its own; aiosmtpd as the README starts it.
+            string config = Path.GetTempFileName(), maildir = config + ".mail";
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(Db.Root, "examples", "App.config")).Replace("{PORT}", Db.Port.ToString()));
+            AppDomain example = AppDomain.CreateDomain("example", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            using (Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox " + maildir) { UseShellExecute = false }))
+                try
+                {
+                    for (int i = 0; i < 50 && !smtp.HasExited; i++)
+                        try { using (new System.Net.Sockets.TcpClient("127.0.0.1", 2525)) break; }
+                        catch (System.Net.Sockets.SocketException) { System.Threading.Thread.Sleep(200); }
+                    example.SetData("id", id);
+                    example.DoCallBack(SendBudget);
+                }
+                finally { AppDomain.Unload(example); smtp.Kill(); }
+            string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(maildir, "new"))));
+            Assert.Contains("To: contacto@example.com", mail);
+            Assert.Contains("Desp " + carpeta, mail);
+        }
+
+        // In the example's domain: 009's list logs in, and the editor's Enviar sends the budget.
+        private static void SendBudget()
+        {
+            TalsaNia.Dao.Factory.getLoginByUsuario("Admin", "<clave>");
+            SeguimientoPresupuesto b = SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById((int)AppDomain.CurrentDomain.GetData("id"));
+            using (new DialogCloser())
+                Privenex.BO.Seguimiento.MailPresupuestoAdapter.sendMail("<html>" + b.Despachante + "</html>", b);
         }
 
         // ---- rules ----
