@@ -853,7 +853,6 @@ namespace Privenex.Seguimiento.Presupuesto
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.btnContacto);
-            this.groupBox1.Controls.Add(this.txtCuit);
             this.groupBox1.Controls.Add(this.btnClienteTelefono);
             this.groupBox1.Controls.Add(this.txtTelefono);
             this.groupBox1.Controls.Add(this.btnClienteEmail);
@@ -864,8 +863,6 @@ namespace Privenex.Seguimiento.Presupuesto
             this.groupBox1.Controls.Add(this.lblContacto);
             this.groupBox1.Controls.Add(this.lblCliente);
             this.groupBox1.Controls.Add(this.lblCuit);
-            this.groupBox1.Controls.Add(this.txtCliente);
-            this.groupBox1.Controls.Add(this.txteMail);
             this.groupBox1.Controls.Add(this.lbleMail);
             this.groupBox1.Location = new System.Drawing.Point(44, 104);
             this.groupBox1.Name = "groupBox1";
@@ -887,7 +884,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtCuit
             // 
-            this.txtCuit.Location = new System.Drawing.Point(641, 9);
+            this.txtCuit.Location = new System.Drawing.Point(685, 113);
             this.txtCuit.MaxLength = 11;
             this.txtCuit.Name = "txtCuit";
             this.txtCuit.ReadOnly = true;
@@ -1002,7 +999,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtCliente
             // 
-            this.txtCliente.Location = new System.Drawing.Point(126, 9);
+            this.txtCliente.Location = new System.Drawing.Point(170, 113);
             this.txtCliente.MaxLength = 50;
             this.txtCliente.Name = "txtCliente";
             this.txtCliente.ReadOnly = true;
@@ -1014,7 +1011,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txteMail
             // 
-            this.txteMail.Location = new System.Drawing.Point(422, 9);
+            this.txteMail.Location = new System.Drawing.Point(466, 113);
             this.txteMail.MaxLength = 250;
             this.txteMail.Name = "txteMail";
             this.txteMail.ReadOnly = true;
@@ -1036,39 +1033,25 @@ namespace Privenex.Seguimiento.Presupuesto
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.lblIdDivisaFlete);
-            this.groupBox3.Controls.Add(this.txtDivisasFleteID);
             this.groupBox3.Controls.Add(this.lblDivisasFleteDescripcion);
             this.groupBox3.Controls.Add(this.lblPaseDolarFlete);
-            this.groupBox3.Controls.Add(this.txtPaseDolarFlete);
             this.groupBox3.Controls.Add(this.lblIdDivisasSeguro);
-            this.groupBox3.Controls.Add(this.txtDivisasSeguroID);
             this.groupBox3.Controls.Add(this.lblDivisasSeguroDescripcion);
             this.groupBox3.Controls.Add(this.lblPaseDolarSeguro);
-            this.groupBox3.Controls.Add(this.txtPaseDolarSeguro);
             this.groupBox3.Controls.Add(this.lblIdDivisasCostos);
             this.groupBox3.Controls.Add(this.lblPaseDolarCostos);
-            this.groupBox3.Controls.Add(this.txtDivisasCostosID);
             this.groupBox3.Controls.Add(this.lblDivisasCostosDescripcion);
-            this.groupBox3.Controls.Add(this.txtPaseDolarCostos);
-            this.groupBox3.Controls.Add(this.txtAjusteDeducir);
-            this.groupBox3.Controls.Add(this.txtAjusteIncluir);
-            this.groupBox3.Controls.Add(this.txtBaseIva);
-            this.groupBox3.Controls.Add(this.txtBaseImponible);
             this.groupBox3.Controls.Add(this.lblAjusteDeducir);
             this.groupBox3.Controls.Add(this.lblAjusteIncluir);
             this.groupBox3.Controls.Add(this.lblBaseIva);
             this.groupBox3.Controls.Add(this.lblBaseImponible);
-            this.groupBox3.Controls.Add(this.txtTipoDeCambio);
             this.groupBox3.Controls.Add(this.lblTipoDeCambio);
             this.groupBox3.Controls.Add(this.lblIdCondicionVenta);
             this.groupBox3.Controls.Add(this.txtCondicionVentaCodigo);
             this.groupBox3.Controls.Add(this.lblCondicionVentaDescripcion);
             this.groupBox3.Controls.Add(this.lblCostos);
-            this.groupBox3.Controls.Add(this.txtCostos);
             this.groupBox3.Controls.Add(this.lblSeguro);
-            this.groupBox3.Controls.Add(this.txtSeguro);
             this.groupBox3.Controls.Add(this.lblFlete);
-            this.groupBox3.Controls.Add(this.txtFlete);
             this.groupBox3.Location = new System.Drawing.Point(45, 263);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(896, 104);
@@ -1088,7 +1071,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtDivisasFleteID
             // 
-            this.txtDivisasFleteID.Location = new System.Drawing.Point(451, 56);
+            this.txtDivisasFleteID.Location = new System.Drawing.Point(496, 319);
             this.txtDivisasFleteID.MaxLength = 50;
             this.txtDivisasFleteID.Name = "txtDivisasFleteID";
             this.txtDivisasFleteID.Size = new System.Drawing.Size(45, 20);
@@ -1114,7 +1097,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtPaseDolarFlete
             // 
-            this.txtPaseDolarFlete.Location = new System.Drawing.Point(675, 57);
+            this.txtPaseDolarFlete.Location = new System.Drawing.Point(720, 320);
             this.txtPaseDolarFlete.Name = "txtPaseDolarFlete";
             this.txtPaseDolarFlete.Size = new System.Drawing.Size(75, 20);
             this.txtPaseDolarFlete.TabIndex = 25;
@@ -1131,7 +1114,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtDivisasSeguroID
             // 
-            this.txtDivisasSeguroID.Location = new System.Drawing.Point(451, 32);
+            this.txtDivisasSeguroID.Location = new System.Drawing.Point(496, 295);
             this.txtDivisasSeguroID.MaxLength = 50;
             this.txtDivisasSeguroID.Name = "txtDivisasSeguroID";
             this.txtDivisasSeguroID.Size = new System.Drawing.Size(45, 20);
@@ -1157,7 +1140,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtPaseDolarSeguro
             // 
-            this.txtPaseDolarSeguro.Location = new System.Drawing.Point(675, 33);
+            this.txtPaseDolarSeguro.Location = new System.Drawing.Point(720, 296);
             this.txtPaseDolarSeguro.Name = "txtPaseDolarSeguro";
             this.txtPaseDolarSeguro.Size = new System.Drawing.Size(75, 20);
             this.txtPaseDolarSeguro.TabIndex = 22;
@@ -1183,7 +1166,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtDivisasCostosID
             // 
-            this.txtDivisasCostosID.Location = new System.Drawing.Point(451, 9);
+            this.txtDivisasCostosID.Location = new System.Drawing.Point(496, 272);
             this.txtDivisasCostosID.MaxLength = 50;
             this.txtDivisasCostosID.Name = "txtDivisasCostosID";
             this.txtDivisasCostosID.Size = new System.Drawing.Size(45, 20);
@@ -1201,7 +1184,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtPaseDolarCostos
             // 
-            this.txtPaseDolarCostos.Location = new System.Drawing.Point(675, 10);
+            this.txtPaseDolarCostos.Location = new System.Drawing.Point(720, 273);
             this.txtPaseDolarCostos.Name = "txtPaseDolarCostos";
             this.txtPaseDolarCostos.Size = new System.Drawing.Size(75, 20);
             this.txtPaseDolarCostos.TabIndex = 19;
@@ -1209,7 +1192,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtAjusteDeducir
             // 
-            this.txtAjusteDeducir.Location = new System.Drawing.Point(675, 80);
+            this.txtAjusteDeducir.Location = new System.Drawing.Point(720, 343);
             this.txtAjusteDeducir.Name = "txtAjusteDeducir";
             this.txtAjusteDeducir.Size = new System.Drawing.Size(75, 20);
             this.txtAjusteDeducir.TabIndex = 29;
@@ -1217,7 +1200,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtAjusteIncluir
             // 
-            this.txtAjusteIncluir.Location = new System.Drawing.Point(480, 80);
+            this.txtAjusteIncluir.Location = new System.Drawing.Point(525, 343);
             this.txtAjusteIncluir.Name = "txtAjusteIncluir";
             this.txtAjusteIncluir.Size = new System.Drawing.Size(67, 20);
             this.txtAjusteIncluir.TabIndex = 28;
@@ -1225,7 +1208,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtBaseIva
             // 
-            this.txtBaseIva.Location = new System.Drawing.Point(827, 80);
+            this.txtBaseIva.Location = new System.Drawing.Point(872, 343);
             this.txtBaseIva.Name = "txtBaseIva";
             this.txtBaseIva.Size = new System.Drawing.Size(65, 20);
             this.txtBaseIva.TabIndex = 30;
@@ -1233,7 +1216,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtBaseImponible
             // 
-            this.txtBaseImponible.Location = new System.Drawing.Point(318, 80);
+            this.txtBaseImponible.Location = new System.Drawing.Point(363, 343);
             this.txtBaseImponible.Name = "txtBaseImponible";
             this.txtBaseImponible.Size = new System.Drawing.Size(67, 20);
             this.txtBaseImponible.TabIndex = 27;
@@ -1277,7 +1260,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtTipoDeCambio
             // 
-            this.txtTipoDeCambio.Location = new System.Drawing.Point(104, 80);
+            this.txtTipoDeCambio.Location = new System.Drawing.Point(149, 343);
             this.txtTipoDeCambio.Name = "txtTipoDeCambio";
             this.txtTipoDeCambio.Size = new System.Drawing.Size(76, 20);
             this.txtTipoDeCambio.TabIndex = 26;
@@ -1331,7 +1314,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtCostos
             // 
-            this.txtCostos.Location = new System.Drawing.Point(318, 10);
+            this.txtCostos.Location = new System.Drawing.Point(363, 273);
             this.txtCostos.MaxLength = 50;
             this.txtCostos.Name = "txtCostos";
             this.txtCostos.Size = new System.Drawing.Size(67, 20);
@@ -1349,7 +1332,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtSeguro
             // 
-            this.txtSeguro.Location = new System.Drawing.Point(318, 33);
+            this.txtSeguro.Location = new System.Drawing.Point(363, 296);
             this.txtSeguro.MaxLength = 50;
             this.txtSeguro.Name = "txtSeguro";
             this.txtSeguro.Size = new System.Drawing.Size(67, 20);
@@ -1367,7 +1350,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             // txtFlete
             // 
-            this.txtFlete.Location = new System.Drawing.Point(318, 57);
+            this.txtFlete.Location = new System.Drawing.Point(363, 320);
             this.txtFlete.MaxLength = 50;
             this.txtFlete.Name = "txtFlete";
             this.txtFlete.Size = new System.Drawing.Size(67, 20);
@@ -1637,6 +1620,23 @@ namespace Privenex.Seguimiento.Presupuesto
             this.Controls.Add(this.lblDespachante);
             this.Controls.Add(this.lblIdOperacion);
             this.Controls.Add(this.txtDespachante);
+            this.Controls.Add(this.txtCliente);
+            this.Controls.Add(this.txtCuit);
+            this.Controls.Add(this.txteMail);
+            this.Controls.Add(this.txtCostos);
+            this.Controls.Add(this.txtDivisasCostosID);
+            this.Controls.Add(this.txtPaseDolarCostos);
+            this.Controls.Add(this.txtSeguro);
+            this.Controls.Add(this.txtDivisasSeguroID);
+            this.Controls.Add(this.txtPaseDolarSeguro);
+            this.Controls.Add(this.txtFlete);
+            this.Controls.Add(this.txtDivisasFleteID);
+            this.Controls.Add(this.txtPaseDolarFlete);
+            this.Controls.Add(this.txtBaseImponible);
+            this.Controls.Add(this.txtAjusteIncluir);
+            this.Controls.Add(this.txtAjusteDeducir);
+            this.Controls.Add(this.txtBaseIva);
+            this.Controls.Add(this.txtTipoDeCambio);
             this.Controls.Add(this.groupBox5);
             this.Controls.Add(this.cboIdOperacion);
             this.Controls.Add(this.groupBox1);

@@ -44,6 +44,8 @@ namespace Privenex.Tests
                     {
                         Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
                         Field<TextBox>(f, "txtDespachante").Text = despachante;
+                        // Opened from this list the values start empty; the save wants them numeric.
+                        foreach (string box in new[] { "txtCostos", "txtSeguro", "txtFlete" }) Field<TextBox>(f, box).Text = "0";
                         Classify(f);
                         Key(f, Keys.F11);
                     })

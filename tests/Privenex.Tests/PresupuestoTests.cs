@@ -121,6 +121,37 @@ namespace Privenex.Tests
             }
         }
 
+        [Fact]
+        public void F11_without_client_or_exchange_rate_asks_to_fill_them_and_saves_nothing()
+        {
+            Db.Ready();
+            string carpeta = NewCarpeta();
+            string despachante = "Desp " + carpeta;
+            using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
+            {
+                // No client, then a client and no rate: F11, Yes, and the form stays open each
+                // time; Escape, No leaves it unsaved.
+                List<string> shown = new Driver()
+                    .Then<frmPresupuesto>(f =>
+                    {
+                        Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
+                        Field<TextBox>(f, "txtDespachante").Text = despachante;
+                        ComboBox est = Field<ComboBox>(f, "cboEstablecimientos");
+                        if (est.SelectedIndex == -1) est.SelectedIndex = 0;
+                        Key(f, Keys.F11);
+                    })
+                    .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtCliente").Text = "C"; })
+                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtTipoDeCambio").Text = ""; Key(f, Keys.F11); })
+                    .Then<frmPresupuesto>(f => Key(f, Keys.Escape))
+                    .Answer("Yes", "Yes", "No")
+                    .Run(() => Press(list, "strBtnInsert"));
+                Assert.Equal(2, shown.Count(m => m.Contains("Debe llenar los campos resaltados.")));
+                Assert.Equal(0, Grid(list, "dgv").RowCount);
+            }
+            Assert.DoesNotContain(SeguimientoPresupuestoDA.SelectAll(), p => p.Despachante == despachante);
+        }
+
         /// <summary>
         /// Inserts a budget through the list: typing the client opens 006's agent list, whose pick
         /// fills client, e-mail and Cuit; the save also wants the exchange rate, the broker and an

@@ -145,6 +145,8 @@ namespace Privenex.Tests
                     {
                         Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
                         Field<TextBox>(f, "txtDespachante").Text = despachante;
+                        // Opened from this list the values start empty; the save wants them numeric.
+                        foreach (string box in new[] { "txtCostos", "txtSeguro", "txtFlete" }) Field<TextBox>(f, box).Text = "0";
                         Choose(Field<ComboBox>(f, "cboEstablecimientos"), "Privenex S.A.");
                         Choose(Field<ComboBox>(f, "cboServicios"), "IMPORTACION");
                         Choose(Field<ComboBox>(f, "cboIdOperacion"), "Importacion");
