@@ -1361,7 +1361,6 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             this.groupBox2.Controls.Add(this.txtDatosTransporte);
             this.groupBox2.Controls.Add(this.lblDatosTransporte);
-            this.groupBox2.Controls.Add(this.cboMedioTransporte);
             this.groupBox2.Controls.Add(this.lblObservaciones);
             this.groupBox2.Controls.Add(this.txtDescripcion);
             this.groupBox2.Controls.Add(this.lblMedioTransporte);
@@ -1378,7 +1377,6 @@ namespace Privenex.Seguimiento.Presupuesto
             this.groupBox2.Controls.Add(this.lblAduanaDescripcion);
             this.groupBox2.Controls.Add(this.lblVendedorComprador);
             this.groupBox2.Controls.Add(this.lblVia);
-            this.groupBox2.Controls.Add(this.cboVia);
             this.groupBox2.Controls.Add(this.lblFechaArribo);
             this.groupBox2.Controls.Add(this.dtpFechaArribo);
             this.groupBox2.Controls.Add(this.lblGiro);
@@ -1412,7 +1410,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             this.cboMedioTransporte.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboMedioTransporte.FormattingEnabled = true;
-            this.cboMedioTransporte.Location = new System.Drawing.Point(715, 32);
+            this.cboMedioTransporte.Location = new System.Drawing.Point(760, 191);
             this.cboMedioTransporte.Name = "cboMedioTransporte";
             this.cboMedioTransporte.Size = new System.Drawing.Size(150, 21);
             this.cboMedioTransporte.TabIndex = 140;
@@ -1561,7 +1559,7 @@ namespace Privenex.Seguimiento.Presupuesto
             // 
             this.cboVia.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboVia.FormattingEnabled = true;
-            this.cboVia.Location = new System.Drawing.Point(421, 32);
+            this.cboVia.Location = new System.Drawing.Point(466, 191);
             this.cboVia.Name = "cboVia";
             this.cboVia.Size = new System.Drawing.Size(150, 21);
             this.cboVia.TabIndex = 10;
@@ -1637,6 +1635,8 @@ namespace Privenex.Seguimiento.Presupuesto
             this.Controls.Add(this.txtAjusteDeducir);
             this.Controls.Add(this.txtBaseIva);
             this.Controls.Add(this.txtTipoDeCambio);
+            this.Controls.Add(this.cboVia);
+            this.Controls.Add(this.cboMedioTransporte);
             this.Controls.Add(this.groupBox5);
             this.Controls.Add(this.cboIdOperacion);
             this.Controls.Add(this.groupBox1);

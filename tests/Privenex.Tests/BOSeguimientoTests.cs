@@ -58,13 +58,13 @@ namespace Privenex.Tests
             return Configuracion.getAppPath() + "\\Presupuesto\\TemplatePresupuesto_" + name + ".htm";
         }
 
-        /// <summary>Runs aiosmtpd on 127.0.0.1:25 (the port SmtpClient takes without SSL), storing mails in a maildir.</summary>
+        /// <summary>Runs aiosmtpd on 127.0.0.1:25 (the port SmtpClient takes without SSL) or the given port, storing mails in a maildir.</summary>
         internal sealed class SmtpHost : IDisposable
         {
             public readonly string Dir = Path.Combine(Path.GetTempPath(), "privenex-smtp-" + Guid.NewGuid().ToString("N"));
             private readonly Process _p;
 
-            public SmtpHost()
+            public SmtpHost(int port = 25)
             {
                 // Debian's python3-aiosmtpd lives under /usr/bin/python3; another python3 may come first on PATH.
                 string python = "python3";
@@ -75,10 +75,10 @@ namespace Privenex.Tests
                     if (check.ExitCode != 0) python = "/usr/bin/python3";
                 }
                 _p = Process.Start(new ProcessStartInfo(python,
-                    "-m aiosmtpd -n -l 127.0.0.1:25 -c aiosmtpd.handlers.Mailbox " + Dir) { UseShellExecute = false });
+                    "-m aiosmtpd -n -l 127.0.0.1:" + port + " -c aiosmtpd.handlers.Mailbox " + Dir) { UseShellExecute = false });
                 for (int i = 0; i < 50; i++)
                 {
-                    try { using (new System.Net.Sockets.TcpClient("127.0.0.1", 25)) return; }
+                    try { using (new System.Net.Sockets.TcpClient("127.0.0.1", port)) return; }
                     catch (System.Net.Sockets.SocketException) { Thread.Sleep(200); }
                 }
                 throw new InvalidOperationException("aiosmtpd did not start");

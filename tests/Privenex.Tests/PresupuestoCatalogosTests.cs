@@ -94,6 +94,7 @@ namespace Privenex.Tests
                         Choose(Field<ComboBox>(f, "cboVia"), "AEREA");
                         Choose(Field<ComboBox>(f, "cboVia"), "TERRESTRE");
                         Assert.Equal(new[] { "CAMION", "FERROCARRIL" }, Items(f, "cboMedioTransporte"));
+                        Choose(Field<ComboBox>(f, "cboMedioTransporte"), "CAMION");
                         Choose(Field<ComboBox>(f, "cboServicios"), "EXPORTACION");
                         Assert.Equal(new[] { "Exportacion" }, Items(f, "cboIdOperacion"));
                         Choose(Field<ComboBox>(f, "cboServicios"), "IMPORTACION");

@@ -258,7 +258,7 @@ namespace Privenex.Tests
         /// </summary>
         private static void Classify(frmPresupuesto f)
         {
-            foreach (string name in new[] { "cboEstablecimientos", "cboServicios", "cboIdOperacion" })
+            foreach (string name in new[] { "cboEstablecimientos", "cboServicios", "cboIdOperacion", "cboVia", "cboMedioTransporte" })
             {
                 ComboBox combo = Field<ComboBox>(f, name);
                 if (combo.SelectedIndex == -1) combo.SelectedIndex = 0;

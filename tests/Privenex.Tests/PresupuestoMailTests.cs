@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -96,22 +95,21 @@ namespace Privenex.Tests
             using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
                 id = BudgetWithRows(list, "Desp " + carpeta, "Honorarios " + carpeta);
             // examples/App.config as start.sh writes it, read by a domain of its own; aiosmtpd as the README starts it.
-            string config = Path.GetTempFileName(), maildir = config + ".mail";
+            string config = Path.GetTempFileName();
             File.WriteAllText(config, File.ReadAllText(Path.Combine(Db.Root, "examples", "App.config")).Replace("{PORT}", Db.Port.ToString()));
             AppDomain example = AppDomain.CreateDomain("example", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-            using (Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox " + maildir) { UseShellExecute = false }))
+            using (BOSeguimientoTests.SmtpHost smtp = new BOSeguimientoTests.SmtpHost(2525))
+            {
                 try
                 {
-                    for (int i = 0; i < 50 && !smtp.HasExited; i++)
-                        try { using (new System.Net.Sockets.TcpClient("127.0.0.1", 2525)) break; }
-                        catch (System.Net.Sockets.SocketException) { System.Threading.Thread.Sleep(200); }
                     example.SetData("id", id);
                     example.DoCallBack(SendBudget);
                 }
-                finally { AppDomain.Unload(example); smtp.Kill(); }
-            string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(maildir, "new"))));
-            Assert.Contains("To: contacto@example.com", mail);
-            Assert.Contains("Desp " + carpeta, mail);
+                finally { AppDomain.Unload(example); }
+                string mail = Assert.Single(smtp.Mails());
+                Assert.Contains("To: contacto@example.com", mail);
+                Assert.Contains("Desp " + carpeta, mail);
+            }
         }
 
         // In the example's domain: 009's list logs in, and the editor's Enviar sends the budget.

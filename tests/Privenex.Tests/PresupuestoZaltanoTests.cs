@@ -150,6 +150,8 @@ namespace Privenex.Tests
                         Choose(Field<ComboBox>(f, "cboEstablecimientos"), "Privenex S.A.");
                         Choose(Field<ComboBox>(f, "cboServicios"), "IMPORTACION");
                         Choose(Field<ComboBox>(f, "cboIdOperacion"), "Importacion");
+                        Choose(Field<ComboBox>(f, "cboVia"), "AEREA");
+                        Choose(Field<ComboBox>(f, "cboMedioTransporte"), "AVION");
                         Key(f, Keys.F10);
                     })
                     .Run(() => Key(list, Keys.Insert));
