@@ -156,17 +156,7 @@ namespace Privenex.Tests
             try
             {
                 Factory.getLogin("Admin", "Admin");
-                decimal uid = UsuariosDA.UsuariosInsert(new Usuarios
-                {
-                    NivelId = 3, Grupoid = 2, UsuarioNombre = "Usuario " + smart, Email = smart + "@example.com", UsuarioSmartID = smart,
-                    UsuarioPassord = "clave", VencimientoPassword = new DateTime(2030, 1, 1), UsuarioSmtp = "", PasswordSmtp = "",
-                    SmtpServer = "127.0.0.1", SmtpPuerto = 2525, Creadopor = 1, Modificadopor = 1
-                });
-                AccesosPerfilesDA.AccesosPerfilesInsert(new AccesosPerfiles
-                {
-                    ModuloID = 106, ModuloAcceso = "1", Alta = "1", Baja = "1", Modificacion = "0", Consulta = "1", Autorizacion = "1",
-                    Usuarioid = uid, Creadopor = 1, Modificadopor = 1
-                });
+                UsersTests.NewUser(smart, 106, "0");
                 Assert.NotNull(Factory.getLogin(smart, "clave"));
                 using (Form form = new Form())
                 {

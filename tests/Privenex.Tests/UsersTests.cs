@@ -422,8 +422,8 @@ namespace Privenex.Tests
             return "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        /// <summary>A user with one access row (module 100, all rights) written through 005's DA.</summary>
-        private static Usuarios NewUser(string smart)
+        /// <summary>A user with one access row (module 100 unless given, all rights but the given modify right) written through 005's DA.</summary>
+        internal static Usuarios NewUser(string smart, int modulo = 100, string modificacion = "1")
         {
             Usuarios u = new Usuarios
             {
@@ -434,7 +434,7 @@ namespace Privenex.Tests
             decimal id = UsuariosDA.UsuariosInsert(u);
             AccesosPerfilesDA.AccesosPerfilesInsert(new AccesosPerfiles
             {
-                ModuloID = 100, ModuloAcceso = "1", Alta = "1", Modificacion = "1", Baja = "1", Consulta = "1", Autorizacion = "1", Usuarioid = id
+                ModuloID = modulo, ModuloAcceso = "1", Alta = "1", Modificacion = modificacion, Baja = "1", Consulta = "1", Autorizacion = "1", Usuarioid = id
             });
             return UsuariosDA.UsuariosSelectById(id);
         }
