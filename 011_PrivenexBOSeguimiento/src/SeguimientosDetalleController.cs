@@ -830,7 +830,7 @@ namespace Privenex.BO.Seguimiento
                                 // instance in the process and only compares day of month.
                                 dia = DateTime.Now.Day;
                                 Util.Log.MyLog.getLog().Debug("INI Emailer.doSendResumen()");
-                                List<ITareas> lstTask = SeguimientoTareasDA.SelectVencidasXEmail();
+                                List<ITareas> lstTask = SeguimientoTareasDA.SelectVencidasResumenXEmail(null);
                                 string mensajeMail = "";
                                 mensajeMail = "<html><body>";
                                 mensajeMail += "<table><tr>  " +

@@ -373,13 +373,15 @@ namespace Privenex.Tests
             {
                 using (SmtpHost smtp = new SmtpHost())
                 {
+                    ParametrosDA.ReloadParamentros();
+                    new Emailer().doSend();                                     // the task's own alert goes out first
+                    Assert.Equal(1, SeguimientoTareasDA.SeguimientoTareasSelectById(idTarea).SendMail);
                     new Emailer().doSendResumen();
-                    string mail = Assert.Single(smtp.Mails());
-                    Assert.Contains("Resumen diario de alertas", mail);
+                    string mail = Assert.Single(smtp.Mails(), m => m.Contains("Resumen diario de alertas"));
                     Assert.Contains("resumen@example.com", mail);
                     Assert.Contains(carpeta, mail);
                     new Emailer().doSendResumen();                              // once a day
-                    Assert.Single(smtp.Mails());
+                    Assert.Single(smtp.Mails(), m => m.Contains("Resumen diario de alertas"));
                 }
             }
             finally
