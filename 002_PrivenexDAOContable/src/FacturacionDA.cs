@@ -30,8 +30,8 @@ namespace Privenex.DAO.Contable
                         oCommand.CommandType = CommandType.StoredProcedure;
                         oCommand.CommandText = "proc_FacturacionInsert";
                         oCommand.CommandTimeout = 90;
-                        oCommand.Parameters.AddWithValue("@Carpeta", facturacion.Carpeta);
-                        oCommand.Parameters.AddWithValue("@Nombre", facturacion.Nombre);
+                        oCommand.Parameters.AddWithValue("@Carpeta", (object)facturacion.Carpeta ?? DBNull.Value);
+                        oCommand.Parameters.AddWithValue("@Nombre", (object)facturacion.Nombre ?? DBNull.Value);
                         // The procedure's RETURN value is read back through this parameter once
                         // the call completes.
                         SqlParameter returnp = oCommand.Parameters.Add("@Return", SqlDbType.Int);
@@ -75,8 +75,8 @@ namespace Privenex.DAO.Contable
                         oCommand.CommandType = CommandType.StoredProcedure;
                         oCommand.CommandText = "proc_FacturacionUpdate";
                         oCommand.CommandTimeout = 90;
-                        oCommand.Parameters.AddWithValue("@Carpeta", facturacion.Carpeta);
-                        oCommand.Parameters.AddWithValue("@Nombre", facturacion.Nombre);
+                        oCommand.Parameters.AddWithValue("@Carpeta", (object)facturacion.Carpeta ?? DBNull.Value);
+                        oCommand.Parameters.AddWithValue("@Nombre", (object)facturacion.Nombre ?? DBNull.Value);
 
                         // The count can be -1 when the procedure turns off row counting, so -1
                         // alone does not mark an error.
