@@ -502,7 +502,7 @@ namespace Privenex.Users.Frm
         {
             try
             {
-                Modulos _Modulos = ModulosDA.ModulosSelectById(_AccesosPerfiles.Generadorid);
+                Modulos _Modulos = ModulosDA.ModulosSelectById(_AccesosPerfiles.ModuloID);
                 if (_Modulos != null)
                 {
                     /**
@@ -573,14 +573,13 @@ namespace Privenex.Users.Frm
                 }
                 else
                 {
-                    Modulos _Modulos = ModulosDA.ModulosSelectById(_AccesosPerfiles.ModuloID);
-                    cboModuloID.SelectedIndex = cboModuloID.FindStringExact(_Modulos.ToString());
-                    chkModuloAcceso.Checked = _AccesosPerfiles.ModuloAcceso == "1" ? true : false;
-                    chkAlta.Checked = _AccesosPerfiles.Alta == "1" ? true : false;
-                    chkModificacion.Checked = _AccesosPerfiles.Modificacion == "1" ? true : false;
-                    chkBaja.Checked = _AccesosPerfiles.Baja == "1" ? true : false;
-                    chkConsulta.Checked = _AccesosPerfiles.Consulta == "1" ? true : false;
-                    chkAutorizacion.Checked = _AccesosPerfiles.Autorizacion == "1" ? true : false;
+                    cboModuloID.SelectedIndex = -1;
+                    chkModuloAcceso.Checked = false;
+                    chkAlta.Checked = false;
+                    chkModificacion.Checked = false;
+                    chkBaja.Checked = false;
+                    chkConsulta.Checked = false;
+                    chkAutorizacion.Checked = false;
                 }
             }
             catch (Exception ex) { MyLog.getLog().Error("frmAccesosPerfiles->frmLoad() error:" + ex.Message); MessageBox.Show(ex.Message, "frmAccesosPerfiles->frmLoad()"); }
