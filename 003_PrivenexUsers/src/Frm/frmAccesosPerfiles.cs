@@ -285,7 +285,8 @@ namespace Privenex.Users.Frm
 
                 case Privenex.Util.Crud.CRUD.DELETE:
                     frmDelete();
-                    frmClose();
+                    _parent.cancel(false);
+                    Close();
                     break;
 
                 // In SELECT mode the entry is built from the controls and nothing is written to
