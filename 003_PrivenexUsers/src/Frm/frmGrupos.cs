@@ -261,6 +261,7 @@ namespace Privenex.Users.Frm
                 case Keys.Insert: 
                 case Keys.Delete:                   
                 case Keys.F11:
+                    if (e.KeyCode != Keys.F11 && this.txtGrupoNombre.Focused && _modo != CRUD.Delete) break;
                     e.Handled = true;
                     frmEnter();
                    
@@ -557,7 +558,7 @@ namespace Privenex.Users.Frm
             {
                 MyLog.getLog().Error("frmGrupos->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmGrupos->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
