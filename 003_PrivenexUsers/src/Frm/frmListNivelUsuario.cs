@@ -76,7 +76,7 @@ namespace Privenex.Users.Frm
 
                 _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
             }
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            if (e.RowIndex > -1) _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
         }
 
         private int getTagFromSelectedRow()
