@@ -33,8 +33,11 @@ namespace Privenex.Users.Frm
                 NivelUsuarioDA.NivelUsuarioUpDate(_NivelUsuario);
 
                 // The finally block clears the cancel flag even when the save throws. This line
-                // also fails with an exception when no parent was set.
-                _formParent.setCancel(false);
+                // is skipped when no parent was set.
+                if (_formParent != null)
+                {
+                    _formParent.setCancel(false);
+                }
                 return 1;
             }
             catch (Exception ex)
