@@ -226,7 +226,7 @@ namespace Privenex.Users.Frm
 
         /// <summary>
         /// Toolbar and title must be set after setFormParent has set _modo. The record is fetched
-        /// only in EDIT and DELETE; INSERT and MODIFY start with empty fields.
+        /// in EDIT, MODIFY and DELETE; INSERT starts with empty fields.
         /// </summary>
         private void frmNivelUsuario_Load(object sender, EventArgs e)
         {
@@ -249,6 +249,7 @@ namespace Privenex.Users.Frm
                         frmLoad();
                     }
                     break;
+                case Privenex.Util.Crud.CRUD.MODIFY:
                 case Privenex.Util.Crud.CRUD.DELETE:
                     frmLoad();
                     break;
@@ -310,8 +311,9 @@ namespace Privenex.Users.Frm
         }
 
         /// <summary>
-        /// KeyPreview is on, so these keys reach the form even while a text box has focus. Insert,
-        /// Delete and F11 all route to the current mode's action, not to a fixed operation.
+        /// KeyPreview is on, so these keys reach the form even while a text box has focus. F11, and
+        /// Insert and Delete when no text box has focus or in DELETE mode, route to the current
+        /// mode's action, not to a fixed operation.
         /// </summary>
         private void frmNivelUsuario_KeyDown(object sender, KeyEventArgs e)
         {
@@ -324,6 +326,7 @@ namespace Privenex.Users.Frm
                 case Keys.Insert:
                 case Keys.Delete:
                 case Keys.F11:
+                    if (e.KeyCode != Keys.F11 && this.ActiveControl is TextBoxBase && _modo != Privenex.Util.Crud.CRUD.DELETE) break;
                     e.Handled = true;
                     frmEnter();
                     break;
@@ -370,16 +373,15 @@ namespace Privenex.Users.Frm
                     }
                     break;
                 case Privenex.Util.Crud.CRUD.DELETE:
-                    // Delete always closes through frmClose, which sets the parent's cancel flag
-                    // to true after frmDelete has set it to false. The parent therefore sees a
-                    // cancelled action after a delete.
+                    // Delete always closes the form and leaves the parent's cancel flag false,
+                    // so the parent sees a completed action after a delete.
                     frmDelete();
-                    frmClose();
+                    this._formParent.setCancel(false);
+                    this.Close();
                     break;
                 case Privenex.Util.Crud.CRUD.MODIFY:
-                    // MODIFY saves through frmInsert, so it creates a new record instead of
-                    // updating one.
-                    if (frmInsert() >= 0)
+                    // MODIFY saves through frmUpdate, so it updates the selected record.
+                    if (frmUpdate() >= 0)
                     {
                         this.Close();
                         this._formParent.setCancel(false);
