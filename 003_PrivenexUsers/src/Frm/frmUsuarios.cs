@@ -205,6 +205,13 @@ namespace Privenex.Users.Frm
                     llenarGrilla(dgvAccesosPerfiles, _dicAccesosPerfiles);
                     frmLoad();
                     break;
+                case CRUD.visualizar:
+                    myUsuariosEx = _parent.getSelectedObject() as UsuariosEx;
+                    _Usuarios = UsuariosDA.UsuariosSelectById(myUsuariosEx.Generadorid);
+                    frmLoad();
+                    loadModulos();
+                    llenarGrilla(dgvAccesosPerfiles, _dicAccesosPerfiles);
+                    break;
                 case CRUD.borrar:
                     btnModificarAccesosPerfiles.Visible = false;
                     myUsuariosEx = _parent.getSelectedObject() as UsuariosEx;
