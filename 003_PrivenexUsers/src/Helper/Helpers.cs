@@ -468,11 +468,11 @@ namespace Privenex.Users.Helper
                 return false;
 
             // Dashes are removed first, so 20-12345678-3 and 20123456783 are treated the same.
-            cuit = cuit.Replace("-", string.Empty);
+            cuit = cuit.Replace("-", string.Empty).Trim();
 
-            // Only the length is checked; letters or spaces inside the 11 characters reach the
+            // Surrounding spaces are ignored; the rest must be exactly 11 digits before the
             // digit calculation.
-            if (cuit.Trim().Length != 11) return false;
+            if (cuit.Length != 11 || !Regex.IsMatch(cuit, "^[0-9]{11}$")) return false;
 
             var digitoVerificador = CalcularDigitoCuit(cuit);
             var ultimoDigito = int.Parse(cuit.Substring(10));
