@@ -31,6 +31,11 @@ namespace DevExpress.XtraGrid
                 if (_mainView != null)
                     _mainView.OnMouseDown(new DXMouseEventArgs(e));
             };
+            Grid.CurrentCellChanged += delegate(object sender, EventArgs e)
+            {
+                if (_mainView != null)
+                    _mainView.OnFocusedRowChanged();
+            };
             Controls.Add(Grid);
         }
 

@@ -32,6 +32,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+    }
+
     public class CustomColumnDataEventArgs : EventArgs
     {
         internal CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, bool isGetData)
@@ -103,6 +109,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal abstract ExportTable GetExportTable();
         internal abstract void DataSourceChanged();
         internal abstract void OnMouseDown(DXMouseEventArgs e);
+        internal abstract void OnFocusedRowChanged();
     }
 }
 
@@ -173,6 +180,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event MouseEventHandler MouseDown;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
 
         public GridColumnCollection Columns { get; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
@@ -331,6 +339,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (MouseDown != null)
                 MouseDown(this, e);
+        }
+
+        internal override void OnFocusedRowChanged()
+        {
+            if (FocusedRowChanged != null)
+                FocusedRowChanged(this, new FocusedRowChangedEventArgs());
         }
 
         internal override void DataSourceChanged()

@@ -381,6 +381,7 @@ namespace Privenex.Seguimiento.Test
             // 
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
+            this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
             // 
             // frmListDemoras
             // 
@@ -563,6 +564,11 @@ namespace Privenex.Seguimiento.Test
         private void dgv_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             CellMouseClick(e, (DataGridView)sender);
+        }
+
+        private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            _selectedObject = gridView1.GetFocusedRow();
         }
         #endregion
 
