@@ -20,11 +20,13 @@ namespace Privenex.DAO.Seguimiento {
             if (servicio.ID == 2) {
                 nro = getNroCarpetaUnico(codigoEstablecimiento, 2);
                 anioIN = DateTime.Today.Year;
-                // Convert.ToInt32 throws here if the counter call returned "". This method has no
-                // catch, so the exception reaches the caller.
+                // An empty counter result is returned as "" before Convert.ToInt32 is reached,
+                // since this method has no catch.
+                if (nro == "") return "";
                 valor = anioIN.ToString() + "/" + Convert.ToInt32(nro).ToString().PadLeft(4, '0');
             } else {
                 nro = getNroCarpetaUnico(codigoEstablecimiento, 1);
+                if (nro == "") return "";
                 anioIN = DateTime.Today.Year - 2000;
                 valor = anioIN.ToString() + "/" + Convert.ToInt32(nro).ToString().PadLeft(4, '0');
             }
@@ -61,6 +63,7 @@ namespace Privenex.DAO.Seguimiento {
             int servicioId = servicio.ID;
             int anioIN = 0;
             nro = getNroCarpetaUnico(codigoEstablecimiento, servicioId);
+            if (nro == "") return "";
             anioIN = DateTime.Today.Year - 2000;
             Establecimientos establecimiento = SqlFactoryDA.getEstablecimientosDA().selectFirstBy(codigoEstablecimiento);
             switch (servicioId) {
@@ -301,13 +304,6 @@ namespace Privenex.DAO.Seguimiento {
 
                         dr = cmd.ExecuteReader();
 
-                        // The return code is read while the data reader is still open, before any
-                        // row is consumed.
-                        if (Convert.ToInt32(pRetorno.Value) > 0) {
-                            MyLog.getLog().Error("Carpeta->getNroCarpetaUnico() Error");
-                            return "";
-                        }
-
                         if (dr.Read()) {
                             if (!Convert.IsDBNull(dr["CodigoEstablecimiento"]))
                                 agencia = dr["CodigoEstablecimiento"].ToString();
@@ -317,6 +313,13 @@ namespace Privenex.DAO.Seguimiento {
                                 mes = Convert.ToInt32(dr["mes"]).ToString("00");
                             if (!Convert.IsDBNull(dr["GeneradorId"]))
                                 contador = Convert.ToInt32(dr["GeneradorId"]).ToString("000");
+                        }
+
+                        // The return code is only available once the data reader is closed.
+                        dr.Close();
+                        if (Convert.ToInt32(pRetorno.Value) > 0) {
+                            MyLog.getLog().Error("Carpeta->getNroCarpetaUnico() Error");
+                            return "";
                         }
                         string retorno;
                         if (servicio.ID == 2) {
