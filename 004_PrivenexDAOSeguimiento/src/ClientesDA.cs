@@ -23,7 +23,6 @@ public static class ClientesDA
 		public static string getMsgNoValidoSendMail(AgenteBO agente){
 			string ret="";
 			bool esNoValidoCarga=false;
-			esNoValidoCarga=true;
 			// Each missing field adds its label and a separator to this Spanish header, so the
 			// result lists every gap at once.
 			ret="para poder enviar el Presupuesto por eMail:\n ";
@@ -84,7 +83,6 @@ public static class ClientesDA
 		public static string getMsgNoValidoCarpeta(AgenteBO agente){
 			string ret="";
 			bool esNoValidoCarga=false;
-			esNoValidoCarga=true;
 			ret="para poder crear una Operación\n ";
 			if(agente!=null){
 				if( agente.Nombre.Trim().Length==0){					
