@@ -266,9 +266,13 @@ namespace Privenex.DAO.Seguimiento.DA {
 				cmd.Parameters.AddWithValue("@Descripcion", descripcion);
                 SqlParameter parameter = cmd.Parameters.Add("@Return", SqlDbType.Int);
                 parameter.Direction = ParameterDirection.ReturnValue;
-                // The procedure's return value is requested but never read, so this method returns
-                // the new object even when the insert reports failure.
+                // A positive return value from the procedure is treated as failure, as in insert,
+                // and yields null.
                 cmd.ExecuteNonQuery();
+                if (Convert.ToInt32(parameter.Value) > 0) {
+                    Logger.Error("Error");
+                    return null;
+                }
                 // The returned object is built from the arguments, not read back from the table,
                 // so it never reflects values set by the database.
                 Aduanas aduanas = new Aduanas();
