@@ -156,7 +156,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
             try
             {
-                // This runs the same procedure as insert, but the RETURN value is never checked.
+                // This runs the same procedure as insert; a positive RETURN value gives null.
                 // The returned Canal is built from the arguments, not read back from the database.
                 cmd = getSqlCommandSP("sp_CanalInsert");
 
@@ -168,6 +168,12 @@ namespace Privenex.DAO.Seguimiento.DA
                 o.Direction = System.Data.ParameterDirection.ReturnValue;
 
                 cmd.ExecuteNonQuery();
+
+                if (Convert.ToInt32(o.Value) > 0)
+                {
+                    Logger.Error("Error");
+                    return null;
+                }
 
                 Canal entity = new Canal();
 
