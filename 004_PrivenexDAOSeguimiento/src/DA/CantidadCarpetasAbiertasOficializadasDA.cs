@@ -23,8 +23,8 @@ namespace Privenex.DAO.Seguimiento.DA
             System.Data.SqlClient.SqlCommand cmd = null;
             try
             {
-                // Connection handling here is left to getSqlCommandSP and DaoBase; unlike the list
-                // methods below, this method has no finally block and calls no close helper.
+                // Connection handling here is left to getSqlCommandSP and DaoBase; like the list
+                // methods below, the finally block calls the close helpers.
                 cmd = getSqlCommandSP("Bo_ReporteCantidadOficializadasDetalle");
                 if (codigoEstablecimiento != null)
                     cmd.Parameters.AddWithValue("@CodigoEstablecimiento", codigoEstablecimiento);
@@ -48,6 +48,13 @@ namespace Privenex.DAO.Seguimiento.DA
                 // null, not for an empty table.
                 MyLog.getLog().Error("Error:" + ex.Message);
                 return null;
+            }
+            finally
+            {
+                closeConnection();
+                closeCmd(cmd);
+                if (da != null)
+                    da.Dispose();
             }
 
         }
@@ -82,6 +89,13 @@ namespace Privenex.DAO.Seguimiento.DA
             {
                 MyLog.getLog().Error("Error:" + ex.Message);
                 return null;
+            }
+            finally
+            {
+                closeConnection();
+                closeCmd(cmd);
+                if (da != null)
+                    da.Dispose();
             }
         }
         /// <summary>
