@@ -184,7 +184,7 @@ namespace Privenex.DAO.Seguimiento.DA
             SqlCommand cmd = null;
             try
             {
-                // Uses the same insert procedure as insert but ignores its return value.
+                // Uses the same insert procedure as insert and checks its return value the same way.
                 cmd = getSqlCommandSP("sp_SeguimientoServicio4Insert");
             
         	 cmd.Parameters.AddWithValue("@Id", id );    
@@ -246,6 +246,12 @@ namespace Privenex.DAO.Seguimiento.DA
 
             cmd.ExecuteNonQuery();
 
+            if (Convert.ToInt32(parReturn.Value) > 0)
+            {
+                Logger.Error("Error");
+                return null;
+            }
+
             // Built from the arguments, not re-read from the database, so values the procedure
             // sets or changes are not reflected here.
             SeguimientoServicio4 obj =  new SeguimientoServicio4();
@@ -284,7 +290,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 closeCmd(cmd);
                 checkOK();
             }
-            // Null means the insert threw; the error was passed to setError first.
+            // Reached only when the insert threw; the error was passed to setError first.
             return null;
         }
 
