@@ -126,6 +126,11 @@ namespace Privenex.DAO.Seguimiento.DA
                 spReturn.Direction = ParameterDirection.ReturnValue;
 
                 cmd.ExecuteNonQuery();
+                if (Convert.ToInt32(spReturn.Value) > 0)
+                {
+                    Logger.Error("Error");
+                    return null;
+                }
                 DemorasObservaciones demorasobservaciones = new DemorasObservaciones();
                 demorasobservaciones.Id = id;
                 demorasobservaciones.IdDemora = IdDemora;
