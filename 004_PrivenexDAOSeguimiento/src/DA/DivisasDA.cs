@@ -371,10 +371,15 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd.Parameters.AddWithValue("@ISOMoneda", isomoneda);
                 SqlParameter sqlParameter = cmd.Parameters.Add("@Return", SqlDbType.Int);
                 sqlParameter.Direction = ParameterDirection.ReturnValue;
-                // The procedure's return value is registered but never read. The returned object
-                // is built from the arguments, not read back from the database, so it exists even
-                // if the procedure rejected the row.
+                // A positive return value from the procedure means the row was rejected, and null
+                // is returned. Otherwise the returned object is built from the arguments, not read
+                // back from the database.
                 cmd.ExecuteNonQuery();
+                if (Convert.ToInt32(sqlParameter.Value) > 0)
+                {
+                    Logger.Error("Error");
+                    return null;
+                }
                 Divisas divisas = new Divisas();
                 divisas.ID = id;
                 divisas.Descripcion = descripcion;
