@@ -28,8 +28,8 @@ namespace Privenex.DAO.Seguimiento.DA
             {
                 cmd = getSqlCommandSP("sp_EstadosInsert");
                 cmd.Parameters.AddWithValue("@Id", estados.Id);
-                cmd.Parameters.AddWithValue("@Nombre", estados.Nombre);
-                cmd.Parameters.AddWithValue("@Descripcion", estados.Descripcion);
+                cmd.Parameters.AddWithValue("@Nombre", (object)estados.Nombre ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Descripcion", (object)estados.Descripcion ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@AplicaTemplate", estados.AplicaTemplate);
 				// Reading the RETURN status needs this ReturnValue parameter; it is never sent as
 				// an argument.
