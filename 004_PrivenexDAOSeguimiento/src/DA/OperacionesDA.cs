@@ -39,13 +39,13 @@ namespace Privenex.DAO.Seguimiento.DA
                 // back into the entity, so the caller's object carries the new key.
                 output_id.Direction = ParameterDirection.Output;
                 // parametros
-                sqlCommand.Parameters.AddWithValue("@Nombre", operaciones.Nombre);
-                sqlCommand.Parameters.AddWithValue("@Descripcion", operaciones.Descripcion);
+                sqlCommand.Parameters.AddWithValue("@Nombre", (object)operaciones.Nombre ?? DBNull.Value);
+                sqlCommand.Parameters.AddWithValue("@Descripcion", (object)operaciones.Descripcion ?? DBNull.Value);
                 sqlCommand.Parameters.AddWithValue("@Baja", operaciones.Baja);
                 sqlCommand.Parameters.AddWithValue("@IdServicio", operaciones.IdServicio);
-                sqlCommand.Parameters.AddWithValue("@Prefijo", operaciones.Prefijo);
-                sqlCommand.Parameters.AddWithValue("@Sufijo", operaciones.Sufijo);
-                sqlCommand.Parameters.AddWithValue("@ImpoExpo", operaciones.ImpoExpo);
+                sqlCommand.Parameters.AddWithValue("@Prefijo", (object)operaciones.Prefijo ?? DBNull.Value);
+                sqlCommand.Parameters.AddWithValue("@Sufijo", (object)operaciones.Sufijo ?? DBNull.Value);
+                sqlCommand.Parameters.AddWithValue("@ImpoExpo", (object)operaciones.ImpoExpo ?? DBNull.Value);
                 // return
                 SqlParameter retVal = sqlCommand.Parameters.Add("@Return", SqlDbType.Int);
                 // The return value can only be read after the command has run. It must be read
@@ -101,13 +101,13 @@ namespace Privenex.DAO.Seguimiento.DA
             {
                 sqlCommand = getSqlCommandSP("sp_OperacionesUpdate");
                 sqlCommand.Parameters.AddWithValue("@Id", operaciones.Id);
-                sqlCommand.Parameters.AddWithValue("@Nombre", operaciones.Nombre);
-                sqlCommand.Parameters.AddWithValue("@Descripcion", operaciones.Descripcion);
+                sqlCommand.Parameters.AddWithValue("@Nombre", (object)operaciones.Nombre ?? DBNull.Value);
+                sqlCommand.Parameters.AddWithValue("@Descripcion", (object)operaciones.Descripcion ?? DBNull.Value);
                 sqlCommand.Parameters.AddWithValue("@Baja", operaciones.Baja);
                 sqlCommand.Parameters.AddWithValue("@IdServicio", operaciones.IdServicio);
-                sqlCommand.Parameters.AddWithValue("@Prefijo", operaciones.Prefijo);
-                sqlCommand.Parameters.AddWithValue("@Sufijo", operaciones.Sufijo);
-                sqlCommand.Parameters.AddWithValue("@ImpoExpo", operaciones.ImpoExpo);
+                sqlCommand.Parameters.AddWithValue("@Prefijo", (object)operaciones.Prefijo ?? DBNull.Value);
+                sqlCommand.Parameters.AddWithValue("@Sufijo", (object)operaciones.Sufijo ?? DBNull.Value);
+                sqlCommand.Parameters.AddWithValue("@ImpoExpo", (object)operaciones.ImpoExpo ?? DBNull.Value);
                 // ExecuteNonQuery itself returns -1 when the procedure suppresses row counts. That
                 // -1 looks the same as the -1 returned from the catch path.
                 return sqlCommand.ExecuteNonQuery();
@@ -949,10 +949,8 @@ namespace Privenex.DAO.Seguimiento.DA
             {
                 sqlCommand = getSqlCommandSP("sp_OperacionesLoadDynamically");
                 sqlCommand.Parameters.AddWithValue("@Id", id);
-                // A C# null string in nombre or descripcion would be treated by SqlClient as a
-                // missing parameter, not as SQL NULL.
-                sqlCommand.Parameters.AddWithValue("@Nombre", nombre);
-                sqlCommand.Parameters.AddWithValue("@Descripcion", descripcion);
+                sqlCommand.Parameters.AddWithValue("@Nombre", (object)nombre ?? DBNull.Value);
+                sqlCommand.Parameters.AddWithValue("@Descripcion", (object)descripcion ?? DBNull.Value);
                 sqlCommand.Parameters.AddWithValue("@Baja", baja);
                 sqlCommand.Parameters.AddWithValue("@IdServicio", idservicio);
                 sqlCommand.Parameters.AddWithValue("@Prefijo", DBNull.Value);
