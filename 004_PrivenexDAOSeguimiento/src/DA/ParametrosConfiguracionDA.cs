@@ -63,8 +63,8 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 cmd = getSqlCommandText(qry);
                 cmd.Parameters.AddWithValue("@Nombre", p.Nombre);
-                cmd.Parameters.AddWithValue("@Valor", p.Valor);
-                cmd.Parameters.AddWithValue("@Descripcion", p.Descripcion);
+                cmd.Parameters.AddWithValue("@Valor", (object)p.Valor ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Descripcion", (object)p.Descripcion ?? DBNull.Value);
 
                 cmd.ExecuteNonQuery();
             }
