@@ -38,15 +38,15 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd.Parameters.AddWithValue("@Mercaderia", reintegros.Mercaderia);
                 cmd.Parameters.AddWithValue("@VuestraReferencia", reintegros.VuestraReferencia);
                 // AddWithValue with a null property value leaves the parameter without a value, so
-                // null fields are passed as they stand.
+                // null fields are passed as DBNull.
                 cmd.Parameters.AddWithValue("@FechaOficializacion", reintegros.FechaOficializacion);
-                cmd.Parameters.AddWithValue("@NumeroOficializacion", reintegros.NumeroOficializacion);
-                cmd.Parameters.AddWithValue("@EstadoOficializacion", reintegros.EstadoOficializacion);
-                cmd.Parameters.AddWithValue("@ObservacionReintegro", reintegros.ObservacionReintegro);
-                cmd.Parameters.AddWithValue("@MONTO", reintegros.MONTO);
-                cmd.Parameters.AddWithValue("@MONTO_BASE", reintegros.MONTO_BASE);
-                cmd.Parameters.AddWithValue("@COEFICIENTE_APLICADO", reintegros.COEFICIENTE_APLICADO);
-                cmd.Parameters.AddWithValue("@CODIGO_CONCEPTO", reintegros.CODIGO_CONCEPTO);
+                cmd.Parameters.AddWithValue("@NumeroOficializacion", (object)reintegros.NumeroOficializacion ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@EstadoOficializacion", (object)reintegros.EstadoOficializacion ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@ObservacionReintegro", (object)reintegros.ObservacionReintegro ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@MONTO", (object)reintegros.MONTO ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@MONTO_BASE", (object)reintegros.MONTO_BASE ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@COEFICIENTE_APLICADO", (object)reintegros.COEFICIENTE_APLICADO ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@CODIGO_CONCEPTO", (object)reintegros.CODIGO_CONCEPTO ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@IdEstadoReintegro", reintegros.IdEstadoReintegro);
                 
                 // The return value is only readable after execution, which is why it is inspected
@@ -95,13 +95,13 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd.Parameters.AddWithValue("@Mercaderia", reintegros.Mercaderia);
                 cmd.Parameters.AddWithValue("@VuestraReferencia", reintegros.VuestraReferencia);
                 cmd.Parameters.AddWithValue("@FechaOficializacion", reintegros.FechaOficializacion);
-                cmd.Parameters.AddWithValue("@NumeroOficializacion", reintegros.NumeroOficializacion);
-                cmd.Parameters.AddWithValue("@EstadoOficializacion", reintegros.EstadoOficializacion);
-                cmd.Parameters.AddWithValue("@ObservacionReintegro", reintegros.ObservacionReintegro);
-                cmd.Parameters.AddWithValue("@MONTO", reintegros.MONTO);
-                cmd.Parameters.AddWithValue("@MONTO_BASE", reintegros.MONTO_BASE);
-                cmd.Parameters.AddWithValue("@COEFICIENTE_APLICADO", reintegros.COEFICIENTE_APLICADO);
-                cmd.Parameters.AddWithValue("@CODIGO_CONCEPTO", reintegros.CODIGO_CONCEPTO);
+                cmd.Parameters.AddWithValue("@NumeroOficializacion", (object)reintegros.NumeroOficializacion ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@EstadoOficializacion", (object)reintegros.EstadoOficializacion ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@ObservacionReintegro", (object)reintegros.ObservacionReintegro ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@MONTO", (object)reintegros.MONTO ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@MONTO_BASE", (object)reintegros.MONTO_BASE ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@COEFICIENTE_APLICADO", (object)reintegros.COEFICIENTE_APLICADO ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@CODIGO_CONCEPTO", (object)reintegros.CODIGO_CONCEPTO ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@IdEstadoReintegro", reintegros.IdEstadoReintegro);              
 
                 return cmd.ExecuteNonQuery();
@@ -506,14 +506,14 @@ namespace Privenex.DAO.Seguimiento.DA
             try
             {
                 cmd = getSqlCommandSP("sp_ReintegrosSearch");
-                // Unlike search, a null texto is not converted to DBNull here.
-                cmd.Parameters.AddWithValue("@Carpeta",texto);
-                cmd.Parameters.AddWithValue("@Cliente",texto);
-                cmd.Parameters.AddWithValue("@VuestraReferencia", texto);
+                // As in search, a null texto is converted to DBNull here.
+                cmd.Parameters.AddWithValue("@Carpeta", (object)texto ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Cliente", (object)texto ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@VuestraReferencia", (object)texto ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@FechaOficializacionDesde", FechaDesde);
                 cmd.Parameters.AddWithValue("@FechaOficializacionHasta", FechaHasta);
-                cmd.Parameters.AddWithValue("@NumeroOficializacion",texto);
-                cmd.Parameters.AddWithValue("@ObservacionReintegro", texto);
+                cmd.Parameters.AddWithValue("@NumeroOficializacion", (object)texto ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@ObservacionReintegro", (object)texto ?? DBNull.Value);
                 if (IdEstadoReintegro != null)
                 {
                     cmd.Parameters.AddWithValue("@IdEstadoReintegro", IdEstadoReintegro.Value);
