@@ -144,23 +144,23 @@ public partial class SeguimientoGarantiasDatosDA : DaoBase
 			cmd.Parameters.AddWithValue("@Id", seguimientogarantiasdatos.Id);
 			cmd.Parameters.AddWithValue("@IdSeguimiento", seguimientogarantiasdatos.IdSeguimiento);
 			cmd.Parameters.AddWithValue("@NRO_LINEA", seguimientogarantiasdatos.NRO_LINEA);
-			cmd.Parameters.AddWithValue("@IdCompania", seguimientogarantiasdatos.IdCompania);
+			cmd.Parameters.AddWithValue("@IdCompania", (object)seguimientogarantiasdatos.IdCompania ?? DBNull.Value);
 			cmd.Parameters.AddWithValue("@InstBancaria", seguimientogarantiasdatos.InstBancaria);
 			cmd.Parameters.AddWithValue("@PriceList", seguimientogarantiasdatos.PriceList);
 			cmd.Parameters.AddWithValue("@Catalago", seguimientogarantiasdatos.Catalago);
 			cmd.Parameters.AddWithValue("@DeclaracionExpo", seguimientogarantiasdatos.DeclaracionExpo);
 			cmd.Parameters.AddWithValue("@Muestra", seguimientogarantiasdatos.Muestra);
 			cmd.Parameters.AddWithValue("@Parcial2", seguimientogarantiasdatos.Parcial2);
-			cmd.Parameters.AddWithValue("@FechaMemoAfip", seguimientogarantiasdatos.FechaMemoAfip);
-			cmd.Parameters.AddWithValue("@FechaPresentacionDescargo", seguimientogarantiasdatos.FechaPresentacionDescargo);
-			cmd.Parameters.AddWithValue("@IdTipoGarantia", seguimientogarantiasdatos.IdTipoGarantia);
-			cmd.Parameters.AddWithValue("@IdEstadoGarantia", seguimientogarantiasdatos.IdEstadoGarantia);
-			cmd.Parameters.AddWithValue("@FechaDeEntrega", seguimientogarantiasdatos.FechaDeEntrega);
-			cmd.Parameters.AddWithValue("@FechaDeCumplido", seguimientogarantiasdatos.FechaDeCumplido);
-			cmd.Parameters.AddWithValue("@Despacho", seguimientogarantiasdatos.Despacho);
+			cmd.Parameters.AddWithValue("@FechaMemoAfip", (object)seguimientogarantiasdatos.FechaMemoAfip ?? DBNull.Value);
+			cmd.Parameters.AddWithValue("@FechaPresentacionDescargo", (object)seguimientogarantiasdatos.FechaPresentacionDescargo ?? DBNull.Value);
+			cmd.Parameters.AddWithValue("@IdTipoGarantia", (object)seguimientogarantiasdatos.IdTipoGarantia ?? DBNull.Value);
+			cmd.Parameters.AddWithValue("@IdEstadoGarantia", (object)seguimientogarantiasdatos.IdEstadoGarantia ?? DBNull.Value);
+			cmd.Parameters.AddWithValue("@FechaDeEntrega", (object)seguimientogarantiasdatos.FechaDeEntrega ?? DBNull.Value);
+			cmd.Parameters.AddWithValue("@FechaDeCumplido", (object)seguimientogarantiasdatos.FechaDeCumplido ?? DBNull.Value);
+			cmd.Parameters.AddWithValue("@Despacho", (object)seguimientogarantiasdatos.Despacho ?? DBNull.Value);
 			
 			// From here on the dates use an explicit null check that maps an empty value to
-			// DBNull.Value. The fields above are handed to AddWithValue as they are.
+			// DBNull.Value. The nullable fields above map an empty value to DBNull.Value inline.
 			if(seguimientogarantiasdatos.FechaCreacion == null) { cmd.Parameters.AddWithValue("@FechaCreacion", DBNull.Value); } 
 			else{ cmd.Parameters.AddWithValue("@FechaCreacion", seguimientogarantiasdatos.FechaCreacion.Value); }
 			
