@@ -887,15 +887,15 @@ namespace Privenex.DAO.Seguimiento.DA
 
             try
             {
-                string sqlSelect = "SELECT * FROM SeguimientoOperaciones WHERE FechaOficializacion is null AND SubRegimen = @SubRegimen";
+                string sqlSelect = "SELECT * FROM SeguimientoOperaciones WHERE FechaOficializacion is null";
                 string andParentWhere = null;
                 if (parentId == 0)
                 {
-                     andParentWhere = " AND (SeguimientoEstado1.ParentId is null) ";
+                     andParentWhere = " AND (ParentId is null) ";
                 }
                 else
                 {
-                    andParentWhere = " AND (SeguimientoEstado1.ParentId = @ParentId) ";
+                    andParentWhere = " AND (ParentId = @ParentId) ";
                 }
                 string where = null;
                 if (subregimen == null)
@@ -904,7 +904,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 }
                 else
                 {
-                    where = " AND (IdSubRegimen = @IdSubRegimen)";
+                    where = " AND (SubRegimen = @SubRegimen)";
                 }
                 // Fragments are appended in a fixed order after the base WHERE, each starting with
                 // AND. Any new condition has to keep that leading AND.
@@ -918,7 +918,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 }
                 if (subregimen != null)
                 {
-                    cmd.Parameters.AddWithValue("@IdSubRegimen", subregimen);
+                    cmd.Parameters.AddWithValue("@SubRegimen", subregimen);
                 }
 
                 dr = cmd.ExecuteReader();
