@@ -138,7 +138,7 @@ namespace Privenex.DAO.Seguimiento.DA
         /// <summary>
         /// Inserts through the same procedure as insert. The returned object is built from the
         /// arguments, not read back, so any value the procedure assigns or alters is not reflected.
-        /// Returns null if the call throws.
+        /// Returns null if the call throws or the procedure returns a positive code.
         /// </summary>
         public SeguimientoServicio1 create(int id, String carpeta, String numerooficializacion, DateTime fechaoficializacion, DateTime fechacreacion, Decimal usuarioidcreacion, DateTime fechamodificacion, Decimal usuarioidmodificacion, Decimal grupoid, int block, Decimal userblock)
         {
@@ -159,11 +159,16 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd.Parameters.AddWithValue("@UserBlock", userblock);
 
 
-                // Registered so the procedure's RETURN is accepted, but its value is not inspected
-                // here.
+                // The procedure's RETURN value is read after execution. A positive value is logged
+                // and null is returned.
                 SqlParameter ReturnParameter = cmd.Parameters.Add("@Return", SqlDbType.Int);
                 ReturnParameter.Direction = ParameterDirection.ReturnValue;
                 cmd.ExecuteNonQuery();
+                if (Convert.ToInt32((ReturnParameter.Value)) > 0)
+                {
+                    Logger.Error("Error");
+                    return null;
+                }
                 SeguimientoServicio1 dblSeguimientoServicio1 = new SeguimientoServicio1();
                 dblSeguimientoServicio1.Id = id;
                 dblSeguimientoServicio1.Carpeta = carpeta;
