@@ -154,10 +154,14 @@ namespace Privenex.DAO.Seguimiento.DA
                             SqlParameter returnParameter = sqlCommand.Parameters.Add("@Return", SqlDbType.Int);
                             returnParameter.Direction = ParameterDirection.ReturnValue;
 	                          
-	                        	// The return code is captured but not inspected here. The method
-	                        	// returns the built entity whenever ExecuteNonQuery does not
-	                        	// throw, and null only after an exception.
+	                        	// A positive return code is logged and yields null, as does an
+	                        	// exception. Otherwise the method returns the built entity.
 	                        	sqlCommand.ExecuteNonQuery();
+                            if (Convert.ToInt32(returnParameter.Value) > 0)
+                            {
+                                Logger.Error("Error");
+                                return null;
+                            }
                             SeguimientoServicio3 seguimientoservicio3 = new SeguimientoServicio3();
                            			seguimientoservicio3.Id = id;
 			seguimientoservicio3.Carpeta = carpeta;
