@@ -81,13 +81,13 @@ namespace Privenex.DAO.Seguimiento.DA
                  if (IdSubRegimen == null)
                  {
                      mess = "DELETE FROM [TareasAcciones] WHERE " +
-                               "IdTarea = " + IdTarea.ToString() +
+                               (IdTarea.HasValue ? "IdTarea = " + IdTarea.Value.ToString() : "IdTarea is null") +
                                "         AND IdTipoAccion = " + IdTipoAccion.ToString() +
                                "         AND IdSubRegimen is null";
                  }
                  else {
                      mess = "DELETE FROM [TareasAcciones] WHERE " +
-                               "IdTarea = " + IdTarea.Value.ToString() +
+                               (IdTarea.HasValue ? "IdTarea = " + IdTarea.Value.ToString() : "IdTarea is null") +
                                "         AND IdTipoAccion = " + IdTipoAccion.ToString() +
                                "         AND IdSubRegimen  = @IdSubRegimen";
                  }
@@ -511,11 +511,11 @@ namespace Privenex.DAO.Seguimiento.DA
                 SqlParameter p_ID = c.Parameters.Add("@ID", SqlDbType.Int);
                 p_ID.Direction = ParameterDirection.Output;
                 
-                c.Parameters.AddWithValue("@IdTarea", tareasacciones.IdTarea);
+                c.Parameters.AddWithValue("@IdTarea", (object)tareasacciones.IdTarea ?? System.DBNull.Value);
                 c.Parameters.AddWithValue("@IdTipoAccion", tareasacciones.IdTipoAccion);
                 c.Parameters.AddWithValue("@IdAccion", tareasacciones.IdAccion);
                 c.Parameters.AddWithValue("@IdEstado", tareasacciones.IdEstado);
-                c.Parameters.AddWithValue("@IdSubRegimen", tareasacciones.IdSubRegimen);
+                c.Parameters.AddWithValue("@IdSubRegimen", (object)tareasacciones.IdSubRegimen ?? System.DBNull.Value);
 
                 // The procedure's RETURN value reports the outcome. Any positive value is treated
                 // as failure.
