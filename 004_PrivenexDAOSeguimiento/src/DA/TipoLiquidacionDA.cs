@@ -150,8 +150,8 @@ namespace Privenex.DAO.Seguimiento.DA
 			 SqlCommand cmd = null;
             try
             {	
-				// Runs the same procedure as insert, but its return code is never checked, so a
-				// rejected insert still yields the new object.
+				// Runs the same procedure as insert; a positive return code means the insert was
+				// rejected and no object is returned.
 				cmd = getSqlCommandSP("sp_TipoLiquidacionInsert");
 				cmd.Parameters.AddWithValue("@Codigo", codigo);
 				cmd.Parameters.AddWithValue("@Descripcion", descripcion);
@@ -161,6 +161,12 @@ namespace Privenex.DAO.Seguimiento.DA
 				// Execution 
 				cmd.ExecuteNonQuery();
 						
+				if (Convert.ToInt32(returnParam.Value) > 0)
+				{
+					Logger.Error("Error");
+					return null;
+				}
+
 				// The returned object is built from the arguments, not reread from the table, so
 				// any value the procedure sets is absent.
 				TipoLiquidacion tipoliquidacion = new TipoLiquidacion();
@@ -171,7 +177,7 @@ namespace Privenex.DAO.Seguimiento.DA
 			catch (Exception ex)
             {
 				setError(ex, _message);
-				// A null return means the call threw; it does not mean the row already existed.
+				// A null return means the call threw or the procedure rejected the insert.
 				return null;
             }
             finally
