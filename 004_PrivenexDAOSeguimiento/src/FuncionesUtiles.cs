@@ -28,8 +28,10 @@ namespace Privenex.DAO.Seguimiento
                 // database counts at least cantDiasHabiles working days in the range. For example,
                 // Monday minus 1 first tries Sunday, then Saturday, then Friday, and stops once
                 // the count reaches 1.
-                while (FuncionesUtiles.getDiasHabiles(fechaFinal, fechaInicial) < cantDiasHabiles)
+                bool error;
+                while (FuncionesUtiles.getDiasHabiles(fechaFinal, fechaInicial, out error) < cantDiasHabiles)
                 {
+                    if (error) return null;
                     fechaFinal = fechaFinal.AddDays(-1);
                 }
                 return fechaFinal;
@@ -54,8 +56,10 @@ namespace Privenex.DAO.Seguimiento
                 // Start from the calendar-day guess and step forward one day at a time until the
                 // range holds at least cantDiasHabiles working days. Each pass makes one database
                 // round trip, so a long run of non-working days costs one query per day.
-                while (FuncionesUtiles.getDiasHabiles(fechaInicial, fechaFinal) < cantDiasHabiles)
+                bool error;
+                while (FuncionesUtiles.getDiasHabiles(fechaInicial, fechaFinal, out error) < cantDiasHabiles)
                 {
+                    if (error) return null;
                     fechaFinal = fechaFinal.AddDays(1);
                 }
                 return fechaFinal;
@@ -74,7 +78,17 @@ namespace Privenex.DAO.Seguimiento
         /// </summary>
         public static Int32 getDiasHabiles(DateTime ini, DateTime fin)
         {
+            bool error;
+            return getDiasHabiles(ini, fin, out error);
+        }
 
+        /// <summary>
+        /// As getDiasHabiles, with error set when the count failed; a range without working days
+        /// also gives -1.
+        /// </summary>
+        private static Int32 getDiasHabiles(DateTime ini, DateTime fin, out bool error)
+        {
+            error = false;
             int dias = 0;
             SqlDataReader dr = null;
             try
@@ -114,8 +128,8 @@ namespace Privenex.DAO.Seguimiento
             {
                 MyLog.getLog().Error("Error:" + ex.Message);
                 MessageBox.Show(ex.Message, "ViasDA->ViasInsert");
-                // -1 marks failure and cannot be a real count. Callers comparing against a target
-                // count will see it as "not enough days".
+                // -1 marks failure, though a range without working days also counts -1.
+                error = true;
                 return -1;
             }
         }
