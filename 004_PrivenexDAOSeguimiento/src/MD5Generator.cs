@@ -36,7 +36,7 @@ namespace Privenex.DAO.Seguimiento
         public  static  string  getMD5(string AbsolutePath )
         {
  
-            Stream data = new FileStream(AbsolutePath, FileMode.Open);
+            Stream data = new FileStream(AbsolutePath, FileMode.Open, FileAccess.Read);
             long size = data.Length;
             byte[] bytestream = new byte[(int)size];
             data.Read(bytestream, 0, (int)size);
