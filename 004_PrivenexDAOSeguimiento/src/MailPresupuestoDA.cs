@@ -57,7 +57,7 @@ namespace Privenex.DAO.Seguimiento
                         // sends.
                         command.Parameters.AddWithValue("@IdPresupuesto", idPresupuesto);
                         command.Parameters.AddWithValue("@HtmlSend", htmlMail);
-                        command.Parameters.AddWithValue("@Enviado", 1);
+                        command.Parameters.AddWithValue("@Enviado", enviado);
                         command.Parameters.AddWithValue("@UsuarioIdCreacion", usuarioIdCreacion);
                         command.Parameters.AddWithValue("@GrupoId", grupoId);
 
