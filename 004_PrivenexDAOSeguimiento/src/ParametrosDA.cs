@@ -94,6 +94,10 @@ namespace Privenex.DAO.Seguimiento
 				  DataCommand.Parameters.AddWithValue("@CopiarDatosPadre", parametros.CopiarDatosPadre);
 				  DataCommand.Parameters.AddWithValue("@LabelCrearDefinitiva", parametros.LabelCrearDefinitiva);
 				  DataCommand.Parameters.AddWithValue("@TraerAutomaticamenteCaratulaSIM", parametros.TraerAutomaticamenteCaratulaSIM);
+				  foreach (SqlParameter p in DataCommand.Parameters)
+				  {
+				     if (p.Value == null) p.Value = DBNull.Value;
+				  }
 				  // The procedure's RETURN value is only available through a parameter whose
 				  // direction is ReturnValue. It is read after ExecuteNonQuery has completed.
 				  SqlParameter returnParameter = DataCommand.Parameters.Add("@Return", SqlDbType.Int);
@@ -197,6 +201,10 @@ namespace Privenex.DAO.Seguimiento
 				  DataCommand.Parameters.AddWithValue("@CopiarDatosPadre", parametros.CopiarDatosPadre);
 				  DataCommand.Parameters.AddWithValue("@LabelCrearDefinitiva", parametros.LabelCrearDefinitiva);
 				  DataCommand.Parameters.AddWithValue("@TraerAutomaticamenteCaratulaSIM", parametros.TraerAutomaticamenteCaratulaSIM);
+				  foreach (SqlParameter p in DataCommand.Parameters)
+				  {
+				     if (p.Value == null) p.Value = DBNull.Value;
+				  }
 				  return DataCommand.ExecuteNonQuery();
                }
             }
