@@ -28,7 +28,7 @@ namespace Privenex.DAO.Seguimiento
 
         /// <summary>
         /// Builds a message from the same five checks as esValidoParaCrearCarpeta, in the same
-        /// order. Each check that passes adds its field name to the text.
+        /// order. Each check that fails adds its field name to the text.
         /// </summary>
         public static string getMsgNoValidoCarpeta(Personas persona)
         {
@@ -37,27 +37,27 @@ namespace Privenex.DAO.Seguimiento
             bool valino = false;
             valino = true;
             valido = " \n para poder crear una Operación\n ";
-            if (persona.Apellido != "")
+            if (persona.Apellido == "")
             {
                 valido = valido + "Apellidos ";
                 valino = true;
             }
-            if (persona.Nombre != "")
+            if (persona.Nombre == "")
             {
                 valido = valido + ", Nombre ";
                 valino = true;
             }
-            if (persona.Cuit != "")
+            if (persona.Cuit == "")
             {
                 valido = valido + ", Cuit ";
                 valino = true;
             }
-            if (persona.Email != "")
+            if (persona.Email == "")
             {
                 valido = valido + ", Email ";
                 valino = true;
             }
-            if (persona.IdCondicionIva > 0)
+            if (persona.IdCondicionIva <= 0)
             {
                 valido = valido + ", CondicionIva ";
                 valino = true;
