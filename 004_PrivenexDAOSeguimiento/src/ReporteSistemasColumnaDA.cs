@@ -204,16 +204,16 @@ namespace Privenex.DAO.Seguimiento
 			else
 			{
 				// Both ids at -1 means nothing is selected, so all rows are returned. Otherwise
-				// getID is passed as idtabla and getID2 as visible. For example, getID()=5 and
-				// getID2()=-1 reads rows with IdTabla 5 and Visible -1; it does not read "any
-				// visibility".
+				// getID is passed as idtabla and getID2 as visible, with a getID2 of -1 sent as no
+				// visibility filter. For example, getID()=5 and getID2()=-1 reads rows with IdTabla
+				// 5 and any visibility.
 				if (form.getID() == -1 && form.getID2() == -1)
 				{
 					return SelectAll();
 				}
 			}
 
-			return SelectBy(form.getID(), form.getID2());
+			return SelectBy(form.getID(), form.getID2() == -1 ? (int?)null : form.getID2());
 
 
 		}
