@@ -390,7 +390,7 @@ namespace Privenex.DAO.Seguimiento
                         // above that names both parameters.
                         if (IdSubRegimen != null)
                         {
-                            cmd.Parameters.AddWithValue("@IdSubRegimen2", IdSubRegimen2);
+                            cmd.Parameters.AddWithValue("@IdSubRegimen2", (object)IdSubRegimen2 ?? DBNull.Value);
                         }
                         if (carpeta != null)
                         {
