@@ -2056,6 +2056,10 @@ namespace Privenex.DAO.Seguimiento
                             {
                                 seguimientopresupuesto.IdSubRegimen = dr["IdSubRegimen"].ToString();
                             }                        
+                            if (!Convert.IsDBNull(dr["TipoDeCambio2"]))
+                            {
+                                seguimientopresupuesto.TipoDeCambio2 = Convert.ToDecimal(dr["TipoDeCambio2"]);
+                            }
                             list.Add(seguimientopresupuesto);
                         }
 
