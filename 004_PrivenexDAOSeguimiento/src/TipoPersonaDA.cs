@@ -39,8 +39,8 @@ namespace Privenex.DAO.Seguimiento {
 					// a generated key back.
 					cmd.Parameters.AddWithValue("@Id",		tipopersona.Id);	
 					cmd.Parameters.AddWithValue("@NombreCorto",		tipopersona.NombreCorto);	
-					cmd.Parameters.AddWithValue("@Nombre",		tipopersona.Nombre);	
-					cmd.Parameters.AddWithValue("@Descripcion",		tipopersona.Descripcion);
+					cmd.Parameters.AddWithValue("@Nombre",		(object)tipopersona.Nombre ?? DBNull.Value);	
+					cmd.Parameters.AddWithValue("@Descripcion",		(object)tipopersona.Descripcion ?? DBNull.Value);
 					// The procedure's RETURN code decides the result. A positive code is logged
 					// and mapped to -1.
 					SqlParameter r= cmd.Parameters.Add("@Return", SqlDbType.Int); 
