@@ -37,8 +37,8 @@ namespace Privenex.DAO.Seguimiento
                         command.CommandText = "proc_TipoTareaInsert";
                         command.CommandTimeout = 90;
                         command.Parameters.AddWithValue("@Id", tipotarea.Id);
-                        command.Parameters.AddWithValue("@Nombre", tipotarea.Nombre);
-                        command.Parameters.AddWithValue("@Descripcion", tipotarea.Descripcion);
+                        command.Parameters.AddWithValue("@Nombre", (object)tipotarea.Nombre ?? DBNull.Value);
+                        command.Parameters.AddWithValue("@Descripcion", (object)tipotarea.Descripcion ?? DBNull.Value);
                         // Added with ReturnValue direction, so it carries the procedure's RETURN
                         // status, not a column value.
                         SqlParameter return_text = command.Parameters.Add("@Return", SqlDbType.Int);
@@ -84,8 +84,8 @@ namespace Privenex.DAO.Seguimiento
                         command.CommandText = "proc_TipoTareaUpdate";
                         command.CommandTimeout = 90;
                         command.Parameters.AddWithValue("@Id", tipotarea.Id);
-                        command.Parameters.AddWithValue("@Nombre", tipotarea.Nombre);
-                        command.Parameters.AddWithValue("@Descripcion", tipotarea.Descripcion);
+                        command.Parameters.AddWithValue("@Nombre", (object)tipotarea.Nombre ?? DBNull.Value);
+                        command.Parameters.AddWithValue("@Descripcion", (object)tipotarea.Descripcion ?? DBNull.Value);
                         // ExecuteNonQuery's count depends on the procedure's NOCOUNT setting, so
                         // -1 here does not always mean an exception.
                         return command.ExecuteNonQuery();
