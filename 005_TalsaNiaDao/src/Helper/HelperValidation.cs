@@ -206,8 +206,8 @@ namespace TalsaNia.Dao.Helper
 
             // Dashes are removed first so the formatted and plain forms both reach the
             // eleven-digit length check.
-            cuit = cuit.Replace("-", string.Empty);
-            if (cuit.Trim().Length != 11)
+            cuit = cuit.Replace("-", string.Empty).Trim();
+            if (cuit.Length != 11 || !Regex.IsMatch(cuit, @"^[0-9]{11}\z"))
                 return false;
 
             int calcularDigito = CalcularDigitoCuit(cuit);
