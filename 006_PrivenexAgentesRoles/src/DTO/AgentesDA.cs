@@ -1687,22 +1687,22 @@ namespace Privenex.AgentesRoles.DTO
                     cmd.Parameters.AddWithValue("@ModificadoEl", DateTime.Now);
                     cmd.Parameters.AddWithValue("@Tipo", "P. Juridica");
                     cmd.Parameters.AddWithValue("@Codigo", agentes.Codigo);
-                    // Unlike the other overload, null strings here are passed straight to
-                    // AddWithValue with no DBNull substitution.
-                    cmd.Parameters.AddWithValue("@Nombre", agentes.Nombre);
-                    cmd.Parameters.AddWithValue("@Direccion", agentes.Direccion);
-                    cmd.Parameters.AddWithValue("@Ciudad", agentes.Ciudad);
+                    // As in the other overload, null strings here are swapped for DBNull so the
+                    // procedure receives SQL NULL.
+                    cmd.Parameters.AddWithValue("@Nombre", (object)agentes.Nombre ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Direccion", (object)agentes.Direccion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Ciudad", (object)agentes.Ciudad ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Provincia", agentes.Id_Provincia);
-                    cmd.Parameters.AddWithValue("@Codigo_Postal", agentes.Codigo_Postal);
+                    cmd.Parameters.AddWithValue("@Codigo_Postal", (object)agentes.Codigo_Postal ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Pais", agentes.Id_Pais);
-                    cmd.Parameters.AddWithValue("@Telefonos", agentes.Telefonos);
-                    cmd.Parameters.AddWithValue("@Faxes", agentes.Faxes);
-                    cmd.Parameters.AddWithValue("@Celulares", agentes.Celulares);
-                    cmd.Parameters.AddWithValue("@Mails", agentes.Mails);
-                    cmd.Parameters.AddWithValue("@WebPage", agentes.WebPage);
-                    cmd.Parameters.AddWithValue("@Otros_Datos", agentes.Otros_Datos);
+                    cmd.Parameters.AddWithValue("@Telefonos", (object)agentes.Telefonos ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Faxes", (object)agentes.Faxes ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Celulares", (object)agentes.Celulares ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Mails", (object)agentes.Mails ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@WebPage", (object)agentes.WebPage ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Otros_Datos", (object)agentes.Otros_Datos ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Documento", agentes.Id_Documento);
-                    cmd.Parameters.AddWithValue("@Documento_Numero", agentes.Documento_Numero);
+                    cmd.Parameters.AddWithValue("@Documento_Numero", (object)agentes.Documento_Numero ?? DBNull.Value);
                     cmd.ExecuteNonQuery();
 
                     string RetControl = Convert.ToString(Control.Value);
