@@ -42,9 +42,8 @@ namespace Privenex.AgentesRoles.DTO
 
                             cmd.CommandText = strCadena;
 
-                            // Ten seconds also bounds the backup itself; a large database can
-                            // exceed it and land in the catch.
-                            cmd.CommandTimeout = 10;
+                            // No time limit is set, so a large database can finish its backup.
+                            cmd.CommandTimeout = 0;
 
                             cmd.ExecuteNonQuery();
 
