@@ -241,8 +241,8 @@ namespace Privenex.AgentesRoles.DTO
             }
         }
         /// <summary>
-        /// Passes all three filters straight through. A null cuit or nombre leaves that parameter
-        /// unsent, because AddWithValue sends nothing for null. Returns an empty list when no rows
+        /// Passes all three filters straight through. A null cuit or nombre is sent as DBNull, so
+        /// the parameter is still present. Returns an empty list when no rows
         /// match and null on an error.
         /// </summary>
         public static List<Despadu> SelectBy(
@@ -266,8 +266,8 @@ namespace Privenex.AgentesRoles.DTO
                         // id is always sent as a value, so 0 is passed through as 0 rather than as
                         // "no filter"; how 0 is treated depends on the procedure.
                         sqlCommand.Parameters.AddWithValue("@Id", id);
-                        sqlCommand.Parameters.AddWithValue("@Cuit", cuit);
-                        sqlCommand.Parameters.AddWithValue("@Nombre", nombre);
+                        sqlCommand.Parameters.AddWithValue("@Cuit", (object)cuit ?? DBNull.Value);
+                        sqlCommand.Parameters.AddWithValue("@Nombre", (object)nombre ?? DBNull.Value);
                         sqlDataReader = sqlCommand.ExecuteReader();
                         while (sqlDataReader.Read())
                         {
