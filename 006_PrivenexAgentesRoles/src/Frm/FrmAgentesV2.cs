@@ -264,8 +264,8 @@ namespace Privenex.AgentesRoles.Frm {
         }
         
         /// <summary>
-        /// F11 handler. Update closes on any frmUpdate result, because frmUpdate returns 1 even
-        /// after an error.
+        /// F11 handler. Update closes only when frmUpdate succeeds; after an error it returns -1 and
+        /// the form stays open.
         /// </summary>
         public void frmEnter() {
             switch (_modo) {

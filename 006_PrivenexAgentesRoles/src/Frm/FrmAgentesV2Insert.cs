@@ -123,9 +123,8 @@ namespace Privenex.AgentesRoles.Frm
             {
                 MyLog.getLog().Error("frmAgentes->frmUpdate() error:" + err.Message);
                 MessageBox.Show(err.Message, "frmAgentes->frmUpdate()");
-                // Returns 1 even on failure, so callers checking > 0 still go on to save the extra
-                // data.
-                return 1;
+                // Returns -1 on failure, so callers checking > 0 skip saving the extra data.
+                return -1;
             }
             finally
             {
