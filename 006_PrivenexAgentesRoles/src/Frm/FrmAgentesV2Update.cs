@@ -11,14 +11,17 @@ namespace Privenex.AgentesRoles.Frm
     {
         #region Delete
 
+        private bool _agenteBorradoOk;
+
         /// <summary>
-        /// The main record is deleted before the extra data, and the extra data delete still runs
-        /// when the main delete was refused or failed.
+        /// The main record is deleted before the extra data, and the extra data delete runs only
+        /// when the main delete succeeded.
         /// </summary>
         public void frmAgentesDelete()
         {
             frmDelete();
-            frmDeleteAgenteDatosAdicionales();
+            if (_agenteBorradoOk)
+                frmDeleteAgenteDatosAdicionales();
         }
 
         public void frmDeleteAgenteDatosAdicionales()
@@ -43,6 +46,7 @@ namespace Privenex.AgentesRoles.Frm
         {
             try
             {
+                _agenteBorradoOk = false;
                 // The history row is written before the delete, while the record can still be
                 // read, so a "B" row exists even when the delete is then refused.
                 InsertHistory(_id, "B");
@@ -53,6 +57,7 @@ namespace Privenex.AgentesRoles.Frm
                 {
                     MessageBox.Show("No se puede borrar el cliente seleccionado porque tiene movimientos en el sistema contable. \nBorre los movimientos y luego pruebe borrarlo nuevamente.", "Borrando Agente", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
+                else _agenteBorradoOk = true;
                 
             }
             catch(Exception err)
