@@ -168,7 +168,9 @@ namespace Privenex.AgentesRoles.Frm
 
                     if (frmAgentesUpdate())
                     {
-                        frmClose();
+                        Close();
+                        if (_parent != null)
+                            _parent.cancel(false);
 
                     }
                     break;
@@ -244,9 +246,16 @@ namespace Privenex.AgentesRoles.Frm
             switch (e.KeyCode)
             {
                 case Keys.Escape: frmClose(); e.Handled = true; break;
-                case Keys.F11:
+                case Keys.F11: frmEnter(); e.Handled = true; break;
                 case Keys.Insert:
-                case Keys.Delete: frmEnter(); e.Handled = true; break;
+                case Keys.Delete:
+                    // A text box keeps these keys, except Delete in Delete mode ("[DEL] Borrar y Salir").
+                    if (!(ActiveControl is TextBoxBase) || (e.KeyCode == Keys.Delete && _paramMode == CRUD.Delete))
+                    {
+                        frmEnter();
+                        e.Handled = true;
+                    }
+                    break;
 
             }
         }
