@@ -144,7 +144,7 @@ namespace Privenex.AgentesRoles.Frm
             {
                 Util.Log.MyLog.getLog().Error("frmAgentes->frmUpdate() error:" + oEx.Message);
                 System.Windows.Forms.MessageBox.Show(oEx.Message, "frmAgentes->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
@@ -417,13 +417,17 @@ namespace Privenex.AgentesRoles.Frm
         }
         /// <summary>
         /// The main record goes first; inside frmDelete the history row is written before the
-        /// delete. frmDelete returns nothing, so the additional data delete always follows it.
+        /// delete. frmDelete returns nothing, so the additional data delete follows it only when
+        /// frmDelete recorded that a row was removed.
         /// </summary>
         public void frmAgentesDelete()
         {
             frmDelete();
-            frmDeleteAgenteDatosAdicionales();
+            if (_agenteBorrado)
+                frmDeleteAgenteDatosAdicionales();
         }
+
+        private bool _agenteBorrado;
         public void frmDeleteAgenteDatosAdicionales()
         {
             try
@@ -452,10 +456,15 @@ namespace Privenex.AgentesRoles.Frm
         {
             try
             {
+                _agenteBorrado = false;
                 this.InsertHistory(this._Agentes.Generadorid, "B");
                 if (AgentesDA.DeleteByGeneradorId(_Agentes.Generadorid)<=0)
                 {
                     MessageBox.Show("No se puede borrar el cliente seleccionado porque tiene movimientos en el sistema contable. \nBorre los movimientos y luego pruebe borrarlo nuevamente.", "Borrando Agente", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                }
+                else
+                {
+                    _agenteBorrado = true;
                 }
             }
             catch (Exception oEx)
