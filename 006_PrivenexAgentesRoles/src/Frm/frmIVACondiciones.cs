@@ -528,7 +528,7 @@ namespace Privenex.AgentesRoles.Frm
 			} catch (Exception error) {
 				MyLog.getLog().Error("frmIVACondiciones->frmUpdate() error:" + error.Message);
 				MessageBox.Show(error.Message, "frmIVACondiciones->frmUpdate()");
-				return 1;
+				return -1;
 			} finally {
 				if (_formParent != null) {
 					_formParent.setCancel(false);
