@@ -378,6 +378,10 @@ namespace Privenex.AgentesRoles.Frm
             {
                 // CurrentCell may be null if no cell has focus, even when rows exist.
                 DataGridViewCell cell = dgv.CurrentCell;
+                if (cell == null)
+                {
+                    return -1;
+                }
 
                 return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }
