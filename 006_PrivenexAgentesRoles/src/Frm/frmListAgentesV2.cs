@@ -572,6 +572,12 @@ namespace Privenex.AgentesRoles.Frm
                     e.Handled = true;
                     break;
                 case Keys.Delete:
+                    // A text box with focus, such as the find panel's editor, keeps the key.
+                    Control focused = ActiveControl;
+                    while (focused is ContainerControl)
+                        focused = ((ContainerControl)focused).ActiveControl;
+                    if (focused is TextBoxBase)
+                        break;
                     frmDelete();
                     e.Handled = true;
                     break;
