@@ -108,8 +108,9 @@ namespace Privenex.AgentesRoles.Frm
                 }
 
             // Runs for every click, not only right clicks. A header click gives RowIndex -1, and
-            // indexing Rows with -1 throws.
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            // is skipped here.
+            if (e.RowIndex > -1)
+                _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
         }
 
         /// <summary>
