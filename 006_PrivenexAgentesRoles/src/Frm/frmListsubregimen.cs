@@ -119,8 +119,8 @@ namespace Privenex.AgentesRoles.Frm
             // so there is no empty new-row line at the end).
             int numBanancosCargados = 0;
             // The caller's ids joined into one string, each followed by a comma. For example,
-            // {"3","7"} gives "3,7,", and an entry whose id HelperString.InStr finds in it at a
-            // position above zero is not shown.
+            // {"3","7"} gives "3,7,", and an entry whose id HelperString.InStr finds in it between
+            // commas is not shown.
             String idsEncontrados = "";
             if (_listSeleccionados != null )
             {
@@ -135,7 +135,7 @@ namespace Privenex.AgentesRoles.Frm
                 foreach (subregimen st in _listsubregimen)
                 {
 
-                    if (!(HelperString.InStr(0, idsEncontrados, st.id,true) > 0))
+                    if (!(HelperString.InStr(0, "," + idsEncontrados, "," + st.id + ",", true) > 0))
                     {
                         dgv.Rows.Add();
                         dgv.Rows[numBanancosCargados].Tag = st;
@@ -390,10 +390,13 @@ namespace Privenex.AgentesRoles.Frm
                     break;
 
                 case Keys.Delete:
+                    if (txtBuscar.ContainsFocus) break;
                     frmDelete();
                     e.Handled = true;
                     break;
                 case Keys.Insert:
+                    // Only Shift or Ctrl with Insert (paste, copy) edits the search text.
+                    if (txtBuscar.ContainsFocus && e.Modifiers != Keys.None) break;
                     frmInsert();
                     e.Handled = true;
                     break;
@@ -436,9 +439,8 @@ namespace Privenex.AgentesRoles.Frm
                 {
                     if (e.ColumnIndex == 0)
                     {
-                        // Uses the current cell's row, not e.RowIndex; this relies on the clicked
-                        // row being the current one when the value is committed.
-                        out_subregimen = getTagFromSelectedRow();
+                        // Uses the changed row given by e.RowIndex.
+                        out_subregimen = (subregimen)dgv.Rows[e.RowIndex].Tag;
                         if (out_subregimen != null)
                         {
                             // The tick is copied onto the tagged subregimen object, so it is kept
