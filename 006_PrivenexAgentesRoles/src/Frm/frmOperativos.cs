@@ -238,8 +238,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -298,8 +298,8 @@ namespace Privenex.AgentesRoles.Frm
                     }
                     break;
                 case CRUD.UPDATE :
-                    // frmUpdate returns 1 on both success and error, so this branch always closes
-                    // the window.
+                    // frmUpdate returns 1 on success and -1 on error, so the window stays open
+                    // when the update fails.
                     if (frmUpdate() >= 0)
                     {
                         _formParent.setCancel(false);
@@ -351,8 +351,9 @@ namespace Privenex.AgentesRoles.Frm
                     break;
                 case Keys.Enter:
                    e.Handled = true;
-                   // Enter saves through frmUpdate in every mode and does not close the window.
-                   frmUpdate();
+                   // Enter saves through frmUpdate in UPDATE mode only and does not close the window.
+                   if (_modo == CRUD.UPDATE)
+                       frmUpdate();
                     break;
                 case Keys.Insert:
                     if (_modo == CRUD.INSERT)
@@ -430,7 +431,7 @@ namespace Privenex.AgentesRoles.Frm
             {
                 Privenex.Util.Log.MyLog.getLog().Error("frmOperativos->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmOperativos->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
