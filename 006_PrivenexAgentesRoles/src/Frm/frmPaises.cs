@@ -1108,15 +1108,14 @@ namespace Privenex.AgentesRoles.Frm
                             Close();
                         }
                     break;
-                // In delete mode the key deletes and then calls frmClose. frmDelete's finally
-                // leaves the flag false, but frmClose then sets it to true, so the parent ends up
-                // seeing "cancelled" even after the delete.
+                // In delete mode the key deletes and then closes the form. frmDelete's finally
+                // leaves the flag false, so the parent sees "not cancelled" after the delete.
                 case Keys.Delete:
                     if (_modo == CRUD.ELIMINAR)
                     {
                         frmDelete();
                         e.Handled = true;
-                        frmClose();
+                        Close();
                     }
                     break;
                 // F11 acts as the confirm key. What it does depends entirely on the mode; see
@@ -1161,11 +1160,11 @@ namespace Privenex.AgentesRoles.Frm
                         Close();
                     }
                     break;
-                // As with the Delete key, the parent's flag ends up true after a delete, because
-                // frmClose runs last.
+                // As with the Delete key, the parent's flag ends up false after a delete, because
+                // frmDelete's finally sets it last.
                 case CRUD.ELIMINAR:
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 // In search mode, confirming inserts a new record rather than updating one.
                 case CRUD.BUSCAR:
