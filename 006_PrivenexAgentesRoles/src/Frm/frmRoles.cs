@@ -41,7 +41,7 @@ namespace Privenex.AgentesRoles.Frm
             {
                 MyLog.getLog().Error("frmRoles->frmUpdate() error:" + err.Message);
                 MessageBox.Show(err.Message, "frmRoles->frmUpdate()");
-                return 1; // Valor de Retorno dela función.
+                return -1; // Valor de Retorno dela función.
             }
             finally
             {
@@ -426,8 +426,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void btnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void btnLoad_Click(object sender, EventArgs e)
