@@ -308,8 +308,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void btnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void btnLoad_Click(object sender, EventArgs e)
@@ -319,8 +319,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -367,10 +367,10 @@ namespace Privenex.AgentesRoles.Frm
                     }
                     break;
                 case CRUD.DELETE:
-                    // frmClose, unlike Close, also marks the parent as cancelled, and it only
-                    // closes when a parent is set.
+                    // Close, unlike frmClose, leaves the parent marked as not cancelled, as
+                    // frmDelete set it.
                     frmDelete();
-                    frmClose();
+                    this.Close();
                     break;
                 case CRUD.SEARCH:
                     if (frmInsert() >= 0)
@@ -415,7 +415,7 @@ namespace Privenex.AgentesRoles.Frm
                     {
                         frmDelete();
                         e.Handled = true;
-                        frmClose();
+                        this.Close();
                     }
                     break;
                 case Keys.F11:
