@@ -420,11 +420,10 @@ namespace Privenex.AgentesRoles.Frm
         {
             try
             {
-                // When frmLoad found no record, a blank object is used so the update still has
-                // values to send.
+                // When frmLoad found no record, nothing is sent.
                 if (_TiposDocumentosdeIdentidad == null)
                 {
-                    _TiposDocumentosdeIdentidad = new TiposDocumentosdeIdentidad();
+                    return -1;
                 }
 
                 _TiposDocumentosdeIdentidad.Generadorid = _id;
@@ -1337,7 +1336,7 @@ namespace Privenex.AgentesRoles.Frm
                     {
                         frmDelete();
                         e.Handled = true;
-                        frmClose();
+                        Close();
                     }
                     break;
                 case Keys.F11:
@@ -1384,10 +1383,10 @@ namespace Privenex.AgentesRoles.Frm
                     }
                     break;
                 // Delete has no result code, so the form closes even if the delete failed;
-                // frmClose then marks the operation as cancelled for the parent.
+                // the parent's cancel flag stays as frmDelete left it.
                 case CRUD.Delete:
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 // Select mode also inserts here, so F11 in Select creates a new record from the
                 // controls' current values.
