@@ -369,7 +369,10 @@ namespace Privenex.AgentesRoles.Frm
                     break;
                 case Keys.Return:
                     e.Handled = true;
-                    this.frmUpdate();
+                    if (_modo == CRUD.Update)
+                    {
+                        this.frmUpdate();
+                    }
                     break;
                 case Keys.Insert:
                     // Insert only acts in Insert mode. The parent is marked as not cancelled and
@@ -714,7 +717,7 @@ namespace Privenex.AgentesRoles.Frm
 			{
                 MyLog.getLog().Error("frmTransporte->frmUpdate() error:" + exc.Message);
 				MessageBox.Show(exc.Message, "frmTransporte->frmUpdate()");
-				return 1;
+				return -1;
 			}
             finally
             {
