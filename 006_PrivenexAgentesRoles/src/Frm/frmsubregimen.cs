@@ -408,10 +408,13 @@ namespace Privenex.AgentesRoles.Frm
             switch (e.KeyCode)
             {
                 // KeyPreview is on, so Return reaches this handler before the focused control. It
-                // saves through frmUpdate whatever the mode is.
+                // saves through frmUpdate only in Modificar mode.
                 case Keys.Return:
                     e.Handled = true;
-                    frmUpdate();
+                    if (_modo == CRUD.Modificar)
+                    {
+                        frmUpdate();
+                    }
                     break;
                 case Keys.Escape:
                     e.Handled = true;
