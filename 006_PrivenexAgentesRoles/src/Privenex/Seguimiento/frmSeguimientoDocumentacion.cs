@@ -191,7 +191,9 @@ namespace Privenex.Seguimiento
         private void llenarGrillaDocumentos(List<SeguimientoDocumentos> _listSeguimientoDocumentos, DataGridView dgv)
         {
             //cambio titulo pestaña
-            tabDocumentacion.TabPages["tpDocumentos"].Text = "Documentos (" + _listSeguimientoDocumentos.Count.ToString() + ")";
+            TabPage tpDocumentos = tabDocumentacion.TabPages["tpDocumentos"];
+            if (tpDocumentos != null)
+                tpDocumentos.Text = "Documentos (" + (_listSeguimientoDocumentos != null ? _listSeguimientoDocumentos.Count : 0).ToString() + ")";
 
             // Columns are cleared as well as rows, so each refresh rebuilds two columns instead of
             // adding more.
