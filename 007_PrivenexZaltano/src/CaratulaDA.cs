@@ -508,9 +508,8 @@ namespace Privenex.Zaltano
                         }
                         cmd.Parameters.AddWithValue("@DCKgNeto", 0);
                         cmd.Parameters.AddWithValue("@idempresa", caratula.Idempresa);
-                        // This value is not mapped to DBNull; a null reference here is passed as
-                        // is.
-                        cmd.Parameters.AddWithValue("@identificador_externo", caratula.IdentificadorExterno);
+                        // A null reference here is sent as SQL NULL.
+                        cmd.Parameters.AddWithValue("@identificador_externo", (object)caratula.IdentificadorExterno ?? DBNull.Value);
 
                         // The procedure's RETURN value is read through a ReturnValue parameter.
                         // Any value above 0 is treated as failure.
