@@ -141,12 +141,12 @@ namespace Privenex.Zaltano.DAL.DA
 
             sqlCmd.Parameters.AddWithValue("@TipoOperacion",  jbacaratula.TipoOperacion); 
 
-            // Unlike insert, the dates are passed as they are, with no DBNull mapping.
-            sqlCmd.Parameters.AddWithValue("@FechaCreacion",  jbacaratula.FechaCreacion); 
+            // An unset date (null or the minimum value) is passed as DBNull.
+            sqlCmd.Parameters.AddWithValue("@FechaCreacion",  jbacaratula.FechaCreacion == null || jbacaratula.FechaCreacion == DateTime.MinValue ? (object)DBNull.Value : jbacaratula.FechaCreacion); 
 
             sqlCmd.Parameters.AddWithValue("@Transferido",  jbacaratula.Transferido); 
 
-            sqlCmd.Parameters.AddWithValue("@FechaTransferencia",  jbacaratula.FechaTransferencia); 
+            sqlCmd.Parameters.AddWithValue("@FechaTransferencia",  jbacaratula.FechaTransferencia == null || jbacaratula.FechaTransferencia == DateTime.MinValue ? (object)DBNull.Value : jbacaratula.FechaTransferencia); 
 
             sqlCmd.Parameters.AddWithValue("@CodigoSubProducto",  jbacaratula.CodigoSubProducto); 
 
