@@ -598,8 +598,10 @@ InitializeComponent();
         }
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+            {
+                this.Close();
+            }
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -656,15 +658,21 @@ InitializeComponent();
                     break;
                 case Keys.Return:
                     e.Handled = true;
-                    frmUpdate();
+                    if (_paramMode == Privenex.Util.Crud.CRUD.UPDATE)
+                    {
+                        frmUpdate();
+                    }
                     break;
                 case Keys.Insert:
                     frmInsert();
                     e.Handled = true;
                     break;
                 case Keys.Delete:
-                    frmDelete();
-                    e.Handled = true;
+                    if (_paramMode == Privenex.Util.Crud.CRUD.DELETE)
+                    {
+                        frmDelete();
+                        e.Handled = true;
+                    }
                     break;
                 case Keys.F11:
                     e.Handled = true;
