@@ -13,7 +13,7 @@ namespace Privenex.Seguimiento.Presupuesto
         /// <summary>
         /// Saves the field values over the object the parent list has selected. If nothing is
         /// selected, a new entity is built from the fields and passed to update instead of insert.
-        /// The return value is 1 whether or not the save succeeded.
+        /// The return value is 1 on success and -1 if anything throws.
         /// </summary>
         public int frmUpdate()
         {
@@ -54,7 +54,7 @@ namespace Privenex.Seguimiento.Presupuesto
             {
                 Privenex.Util.Log.MyLog.getLog().Error("frmDivisas->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmDivisas->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
