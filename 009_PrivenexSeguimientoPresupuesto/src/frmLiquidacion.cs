@@ -93,8 +93,8 @@ namespace Privenex.Seguimiento.Presupuesto
                 cboTipoLiquidacion_Validating(null, null);
                 if (Validation.isValidForm(this.Controls, errorProvider1))
                 {
-                    // Codes must be unique. Finding a duplicate returns 0, which frmEnter treats
-                    // as success in insert mode.
+                    // Codes must be unique. Finding a duplicate returns -2, which keeps the
+                    // dialog open in insert mode.
                     if (!LiquidacionDA.ExistByCodigo(txtCodigo.Text))
                     {
                         Privenex.DAO.Seguimiento.Liquidacion r = new Privenex.DAO.Seguimiento.Liquidacion();
@@ -113,7 +113,7 @@ namespace Privenex.Seguimiento.Presupuesto
                         MessageBox.Show("El código de Liquidación ingresada existe. Seleccione otra.",
                                                     "Liquidaciones",
                                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                        return 0;
+                        return -2;
                     }
                 }
                 else
@@ -534,7 +534,7 @@ namespace Privenex.Seguimiento.Presupuesto
         public override void frmEnter()
         {
             // Each mode is tested in turn. A result of -1 (exception) or -2 (missing field or
-            // duplicate on update) keeps the dialog open so the user can correct the input. Any
+            // duplicate code) keeps the dialog open so the user can correct the input. Any
             // other result closes it.
             if (_modo == Privenex.Util.Crud.CRUD.INSERT)
             {
@@ -550,13 +550,13 @@ namespace Privenex.Seguimiento.Presupuesto
                 frmDelete();
                 this.Close();
             }
-            // In BASE mode the record is saved through frmInsert. The dialog closes only when the
-            // result is exactly 0, and it reports cancel to the parent.
+            // In BASE mode the record is saved through frmUpdate. The dialog closes when the
+            // save succeeds, and it reports not cancelled to the parent.
             if (_modo == Privenex.Util.Crud.CRUD.BASE)
             {
-                if (frmInsert() == 0)
+                if (frmUpdate() >= 0)
                 {
-                    _formParent.setCancel(true);
+                    _formParent.setCancel(false);
                     this.Close();
 
                 }
