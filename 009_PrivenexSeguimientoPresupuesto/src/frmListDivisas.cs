@@ -114,6 +114,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 int firstColumn = 0;
                 int firstRow = 0;
                 // A right click marks that row alone, so the following actions apply to it.
+                dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[0];
                 dgv.Rows[e.RowIndex].Selected = true;
 
                 // Calcular el ancho inicial de la posicion x del mouse
@@ -506,6 +507,7 @@ namespace Privenex.Seguimiento.Presupuesto
                     break;
                 
                 case Keys.Delete:
+                    if (txtBuscar.Focused) break;
                     frmDelete();
                     e.Handled = true;
                     break;
