@@ -591,7 +591,7 @@ namespace Privenex.Seguimiento.Presupuesto
                             }
                             // The HTML builder and template depend on the configured client
                             // number. Numbers listed with no builder leave the HTML null, and the
-                            // Replace below then throws into the catch at the end of this method.
+                            // user is told that no mail can be built for them.
                             // Clients 1287, 3899 and 759 named a builder of their own
                             // (getHtmlMailPeldevio) that part 011 does not hold; they take
                             // getHtmlMailFenrinex, the builder of the other clients with a
@@ -664,6 +664,16 @@ namespace Privenex.Seguimiento.Presupuesto
                                         _SeguimientoPresupuesto, _presupuestoconceptos,
                                         _presupuestoliquidacion, _presupuestoreferencias, _AppTemplateFile);
                                     break;
+                            }
+
+                            if (presupuestoXml == null)
+                            {
+                                MessageBox.Show("No hay un formato de mail de presupuesto para este cliente.",
+                                    "Presupuesto", MessageBoxButtons.OK,
+                                    MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                Cursor.Current = cursor_Old;
+                                btnEmail.Enabled = true;
+                                return;
                             }
 
                             string TAGLOGO = null;
