@@ -252,6 +252,11 @@ namespace Privenex.Seguimiento.Presupuesto
                 }
                 else
                 {
+                    // A quote never saved (still state -1) is only the row inserted at load.
+                    if (_SeguimientoPresupuesto != null && _SeguimientoPresupuesto.Estado == -1)
+                    {
+                        frmDelete();
+                    }
                     frmClose();
                 }
             }
