@@ -50,10 +50,10 @@ namespace Privenex.Seguimiento.Presupuesto
             btnInsert.Visible = false;
             btnDelete.Visible = false;
             btnUpdate.Visible = false;
-            // The reference box stays read-only in every mode. In Browse and Update it shows the
-            // loaded value, and in Insert it stays empty.
+            // The reference box is read-only in Browse, Update and Delete, where it shows the
+            // loaded value. In Insert it starts empty and is enabled after the mode switch below.
             txtReferencia.Enabled = false;
-            // The description is the only editable field, so it takes the initial focus.
+            // The description takes the initial focus.
             txtDescripcion.Focus();
             // Insert leaves both fields blank. Update and Delete fill them from the stored record.
             // Browse fills only the reference, taken from the parent's second ID.
@@ -80,6 +80,8 @@ namespace Privenex.Seguimiento.Presupuesto
                     }
                     break;
             }
+            // The loads above may switch the mode to Insert, so this is set after them.
+            txtReferencia.Enabled = (_modo == CRUD.Insert);
         }
         /// <summary> 
         /// Setea el Titulo y subTitulo del formulario.
