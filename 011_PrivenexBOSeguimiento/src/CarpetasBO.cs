@@ -30,10 +30,11 @@ namespace Privenex.BO.Seguimiento
 
             // Client 800 goes through the overload that returns a plain string. Every other client
             // goes through the detail overload and uses only its NroCapeta.
+            int codigoEstablecimiento = establecimiento != null ? establecimiento.Codigo : 0;
             if (Parametro.NroCliente == 800)
-                nroCarpeta = getNroCarpeta(establecimiento.Codigo, servicio, operacion);
+                nroCarpeta = getNroCarpeta(codigoEstablecimiento, servicio, operacion);
             else
-                nroCarpeta = getNroCarpetaDetalle(establecimiento.Codigo, servicio, operacion).NroCapeta;
+                nroCarpeta = getNroCarpetaDetalle(codigoEstablecimiento, servicio, operacion).NroCapeta;
 
             // Client 800 always gets the bare number. For every other client, affixes are added
             // only when the establishment is present.
