@@ -22,8 +22,7 @@ namespace Privenex.BO.Seguimiento
 
         #region getNroCarpeta
         /// <summary>
-        /// This overload reads establecimiento.Codigo before its null check, so a null branch
-        /// throws instead of skipping the affixes.
+        /// This overload skips the affixes when the branch is null.
         /// </summary>
         public static CarpetaEngine getNroCarpeta(Establecimientos establecimiento, Servicios servicio, Operaciones operacion)
         {
@@ -32,7 +31,7 @@ namespace Privenex.BO.Seguimiento
             string sufijoOperacion = "";
             string prefijoOperacion = "";
             
-            CarpetaEngine carpetaEngine = getNroCarpeta(establecimiento.Codigo, servicio, operacion);
+            CarpetaEngine carpetaEngine = getNroCarpeta(establecimiento != null ? establecimiento.Codigo : default(int), servicio, operacion);
 
             if (establecimiento != null)
             {
