@@ -243,7 +243,7 @@ namespace Privenex.BO.Seguimiento
         /// Fills the end-time combo with the slots strictly after HoraInicio, up to "11:45 p.m.",
         /// and selects the first one. "10:00 a.m." gives a first item of "10:15 a.m.", and a blank
         /// start gives "00:15 a.m.". Starting at "11:45 p.m." leaves the list empty, and then
-        /// setting SelectedIndex to 0 throws ArgumentOutOfRangeException.
+        /// nothing is selected.
         /// </summary>
         public static void LoadTimeComboDuracion(string HoraInicio, ComboBox duracion)
         {
@@ -277,7 +277,8 @@ namespace Privenex.BO.Seguimiento
                     duracion.Items.Add((str.Hour - 12).ToString("00") + ":" + str.Minute.ToString("00") + " p.m."); // Solo si es p.m.
                 }
             }
-            duracion.SelectedIndex=0;
+            if (duracion.Items.Count > 0)
+                duracion.SelectedIndex=0;
         }
 
         /// <summary>
