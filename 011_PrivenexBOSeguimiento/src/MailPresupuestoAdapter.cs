@@ -2143,8 +2143,8 @@ namespace Privenex.BO.Seguimiento
                 template.SetVariable("MonedaSeguro", "");
             template.SetVariable("Seguro", presupuesto.Seguro.ToString("F2"));
 
-            if (presupuesto.IdDivisasSeguro != null) {
-                Divisas divisaCosto = DAO.Seguimiento.Factory.SqlFactoryDA.getDivisasDA().selectById(presupuesto.IdDivisasSeguro);
+            if (presupuesto.IdDivisasCostos != null) {
+                Divisas divisaCosto = DAO.Seguimiento.Factory.SqlFactoryDA.getDivisasDA().selectById(presupuesto.IdDivisasCostos);
                 if (divisaCosto != null) {
                     if (divisaCosto.SimboloMoneda != null) {
                         template.SetVariable("MonedaCosto", divisaCosto.SimboloMoneda);
@@ -2326,8 +2326,8 @@ namespace Privenex.BO.Seguimiento
                 template.SetVariable("MonedaSeguro", "");
             template.SetVariable("Seguro", presupuesto.Seguro.ToString("F2"));
 
-            if (presupuesto.IdDivisasSeguro != null) {
-                Divisas divisaCosto = DAO.Seguimiento.Factory.SqlFactoryDA.getDivisasDA().selectById(presupuesto.IdDivisasSeguro);
+            if (presupuesto.IdDivisasCostos != null) {
+                Divisas divisaCosto = DAO.Seguimiento.Factory.SqlFactoryDA.getDivisasDA().selectById(presupuesto.IdDivisasCostos);
                 if (divisaCosto != null) {
                     if (divisaCosto.SimboloMoneda != null) {
                         template.SetVariable("MonedaCosto", divisaCosto.SimboloMoneda);
@@ -2455,9 +2455,8 @@ namespace Privenex.BO.Seguimiento
                             smtp = new SmtpClient(TalsaNia.Dao.Factory.getUsuarios().SmtpServer);
                             smtp.EnableSsl = (TalsaNia.Dao.Factory.getUsuarios().SmtpEnableSsl == 1) ? true : false;
                             if (smtp.EnableSsl) {
-                                // In the per-user branch, the port still comes from the global
-                                // parameters, not from the user record.
-                                smtp.Port = DAO.Seguimiento.ParametrosDA.Parametro.SmtpPuerto;
+                                // In the per-user branch, the port comes from the user record.
+                                smtp.Port = TalsaNia.Dao.Factory.getUsuarios().SmtpPuerto;
                             }
                             smtp.Credentials = new System.Net.NetworkCredential(TalsaNia.Dao.Factory.getUsuarios().UsuarioSmtp, TalsaNia.Dao.Factory.getUsuarios().PasswordSmtp);
                         }
@@ -3192,7 +3191,7 @@ namespace Privenex.BO.Seguimiento
                     smtp = new SmtpClient(TalsaNia.Dao.Factory.getUsuarios().SmtpServer);
                     smtp.EnableSsl = (TalsaNia.Dao.Factory.getUsuarios().SmtpEnableSsl == 1) ? true : false;
                     if (smtp.EnableSsl) {
-                        // Unlike the quote sender, this branch takes the port from the user's own
+                        // Like the quote sender, this branch takes the port from the user's own
                         // settings.
                         smtp.Port = TalsaNia.Dao.Factory.getUsuarios().SmtpPuerto;
                     }
