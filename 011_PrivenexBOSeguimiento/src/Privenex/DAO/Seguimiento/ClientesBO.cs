@@ -9,7 +9,7 @@ namespace Privenex.DAO.Seguimiento
     public static class ClientesBO
     {
         /// <summary>
-        /// Only the name is checked here, while the message below also lists CUIT, e-mail and VAT
+        /// Checks the same fields that the message below lists: name, CUIT, e-mail and VAT
         /// condition.
         /// </summary>
         public static Boolean esValidoSendMail(AgenteBO agenteBo)
@@ -20,6 +20,9 @@ namespace Privenex.DAO.Seguimiento
             {
                 // A null Nombre throws on Trim.
                 retorno = (agenteBo.Nombre.Trim() != "");
+                retorno = retorno && !String.IsNullOrWhiteSpace(agenteBo.Documento_Numero);
+                retorno = retorno && !String.IsNullOrWhiteSpace(agenteBo.Mails);
+                retorno = retorno && agenteBo.Id_CondIVA >= 0;
                 return retorno;
             }
             else
@@ -41,8 +44,8 @@ namespace Privenex.DAO.Seguimiento
             if (agente != null)
             {
                 if (agente.Nombre.Trim().Length == 0) { error += "Nombre,  "; bValid = true; }
-                if (agente.Documento_Numero.Trim().Length == 0) { error += "Cuit,  "; bValid = true; }
-                if (agente.Mails.Trim().Length == 0) { error += "Email, "; bValid = true; }
+                if (String.IsNullOrWhiteSpace(agente.Documento_Numero)) { error += "Cuit,  "; bValid = true; }
+                if (String.IsNullOrWhiteSpace(agente.Mails)) { error += "Email, "; bValid = true; }
                 if (agente.Id_CondIVA < 0) { error += "Condicion Iva, "; bValid = true; }
     
                 if (bValid)
