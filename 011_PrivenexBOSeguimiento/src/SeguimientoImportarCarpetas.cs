@@ -172,9 +172,8 @@ namespace Privenex.BO.Seguimiento
               {
                     oper = operaciones.Find(x => x.Descripcion == "EXPO");
 
-                    // Unlike the import counters, this call passes the operation's own Id rather
-                    // than its IdServicio.
-                    conexp = CarpetaDA.getContadorCarpetaInterno(Carpeta, CodigoEstablecimiento, oper.Id);
+                    // Like the import counters, this call passes the operation's IdServicio.
+                    conexp = CarpetaDA.getContadorCarpetaInterno(Carpeta, CodigoEstablecimiento, oper.IdServicio);
 
                     Carpeta = Carpeta + "-" + conexp.ToString().PadLeft(2, '0');
               }
