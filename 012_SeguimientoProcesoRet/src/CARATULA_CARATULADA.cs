@@ -47,8 +47,8 @@ namespace SeguimientoProcesoRet
                         // value is used by every method in this class.
                         command.CommandTimeout = 90;
                         // AddWithValue infers each SQL type from the runtime value of the
-                        // property. A null property value is not converted to DBNull here, so the
-                        // parameter names must match the procedure's parameters exactly.
+                        // property. A null property value is converted to DBNull after the list
+                        // below. The parameter names must match the procedure's parameters exactly.
                         command.Parameters.AddWithValue("@DESPACHO", caratula_caratula.DESPACHO);
                         command.Parameters.AddWithValue("@DESTINACION", caratula_caratula.DESTINACION);
                         command.Parameters.AddWithValue("@DECLARACION_SUMARIA", caratula_caratula.DECLARACION_SUMARIA);
@@ -123,6 +123,8 @@ namespace SeguimientoProcesoRet
                         command.Parameters.AddWithValue("@INDICADOR_PROPIO", caratula_caratula.INDICADOR_PROPIO);
                         command.Parameters.AddWithValue("@MOTIVO_GARANTIA", caratula_caratula.MOTIVO_GARANTIA);
                         command.Parameters.AddWithValue("@COEFICIENTE", caratula_caratula.COEFICIENTE);
+                        foreach (SqlParameter parameter in command.Parameters)
+                            if (parameter.Value == null) parameter.Value = DBNull.Value;
 
                         // A ReturnValue parameter is only filled after ExecuteNonQuery has
                         // finished. It must be added before execution so that the RETURN value of
@@ -268,6 +270,8 @@ namespace SeguimientoProcesoRet
                         command.Parameters.AddWithValue("@INDICADOR_PROPIO", caratula_caratula.INDICADOR_PROPIO);
                         command.Parameters.AddWithValue("@MOTIVO_GARANTIA", caratula_caratula.MOTIVO_GARANTIA);
                         command.Parameters.AddWithValue("@COEFICIENTE", caratula_caratula.COEFICIENTE);
+                        foreach (SqlParameter parameter in command.Parameters)
+                            if (parameter.Value == null) parameter.Value = DBNull.Value;
 
                         // The result is the affected-row count, not the procedure's RETURN value.
                         // No return parameter is added in this method.
