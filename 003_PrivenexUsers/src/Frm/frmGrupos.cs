@@ -297,9 +297,9 @@ namespace Privenex.Users.Frm
                     { _formParent.setCancel(false); this.Close(); }
                     break;
                 case CRUD.Delete:
-                    // frmDelete's finally clears the parent's cancel flag, then frmClose sets it
-                    // to true again. The parent sees true after a delete.
-                    frmDelete(); frmClose();
+                    // Delete always closes the form and leaves the parent's cancel flag false, so
+                    // the parent sees a completed action after a delete.
+                    frmDelete(); _formParent.setCancel(false); this.Close();
                     break;
                 case CRUD.Search:
                     if ((frmInsert()) >= 0) { this.Close(); _formParent.setCancel(false); }   ///se une por 1:1
@@ -551,7 +551,7 @@ namespace Privenex.Users.Frm
                 _Grupos.Modificadoel = DateTime.Now;
                 _Grupos.GrupoNombre = this.txtGrupoNombre.Text;
                 GruposDA.GruposUpDate(_Grupos);
-                this._formParent.setCancel(false);
+                if (this._formParent != null) this._formParent.setCancel(false);
                 return 1;
             }
             catch (Exception ex)
