@@ -156,7 +156,7 @@ namespace Privenex.Users.Frm
 				ModulosDA.ModulosUpDate(_Modulos);
 				// Tells the parent the edit was not cancelled. The finally block repeats this on
 				// every exit, including failures.
-				_parent.cancel(false);
+				if (_parent != null) _parent.cancel(false);
 				return 1;
 			}
 			catch (Exception ex)
@@ -536,9 +536,11 @@ namespace Privenex.Users.Frm
                     break;
                 case Keys.Insert:
                 case Keys.Delete:
-                // Insert, Delete and F11 all confirm the current mode. The mode decides the
-                // action, not the key pressed.
+                // Insert, Delete and F11 all confirm the current mode; Insert and Delete edit the
+                // text instead while a text box has focus, except in DELETE mode. The mode decides
+                // the action, not the key pressed.
                 case Keys.F11:
+                    if (e.KeyCode != Keys.F11 && this.ActiveControl is TextBoxBase && _paramMode != CRUD.DELETE) break;
                     e.Handled = true; //the pressed key won't bubble up
                     frmEnter();
                     break;
@@ -578,9 +580,10 @@ namespace Privenex.Users.Frm
                     break;
                 case CRUD.DELETE:  //btnDelete Click
                     frmDelete();
-                    // frmClose sets the parent's cancel flag to true after frmDelete has set it to
-                    // false, so the parent sees this as cancelled.
-                    frmClose();
+                    // The parent's cancel flag is left false, so the parent sees a completed
+                    // action after a delete.
+                    _parent.cancel(false);
+                    Close();
                     break;
                 case CRUD.SELECT:
                     // SELECT mode confirms by inserting a new record.
