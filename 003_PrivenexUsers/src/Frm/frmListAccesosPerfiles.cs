@@ -105,9 +105,9 @@ namespace Privenex.Users.Frm
 
 
         }
-        // Runs for every button, so a header click (RowIndex -1) indexes Rows[-1] and throws
-        // ArgumentOutOfRangeException.
-        _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+        // Runs for every button; a header click (RowIndex -1) leaves _index as it was.
+        if (e.RowIndex > -1)
+            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
         return;
     }
 
