@@ -56,9 +56,10 @@ namespace Privenex.Users.Frm
 
                 _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
             }
-            // The Tag of the clicked row is read whatever the mouse button. On a header click,
-            // RowIndex is -1, so the Rows lookup throws.
-            _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
+            // The Tag of the clicked row is read whatever the mouse button. A header click
+            // (RowIndex -1) leaves _index as it was.
+            if (e.RowIndex > -1)
+                _index = Convert.ToInt32(dgv.Rows[e.RowIndex].Tag);
         }
 
         private UsuariosEx getTagFromSelectedRow()
