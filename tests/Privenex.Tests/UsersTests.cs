@@ -310,6 +310,33 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void User_level_Delete_and_Insert_keys_edit_the_text_and_Delete_deletes_in_delete_mode()
+        {
+            string name = Login("Admin", "Admin") + "key";
+            NivelUsuarioDA.NivelUsuarioInsert(new NivelUsuario { Nivel = "8", Descripcion = name });
+            frmListNivelUsuario list = new frmListNivelUsuario();
+            list.setFormParent(new Caller(), CRUD.READ);
+            List<string> messages = new Driver()
+                .Then<frmListNivelUsuario>(l => { PickRow(l, name); Press(l, "strBtnOpen"); })
+                .Then<frmNivelUsuario>(f =>
+                {
+                    TextBox text = Field<TextBox>(f, "txtDescripcion");
+                    f.ActiveControl = text;
+                    text.Text = name + "x";
+                    Key(f, Keys.Delete);
+                    Key(f, Keys.Insert);
+                    Assert.True(f.Visible);
+                    Key(f, Keys.Escape);
+                })
+                .Then<frmListNivelUsuario>(l => { Assert.Contains(name, GridTexts(l, 2)); PickRow(l, name); Press(l, "strBtnDelete"); })
+                .Then<frmNivelUsuario>(f => { f.ActiveControl = Field<TextBox>(f, "txtDescripcion"); Key(f, Keys.Delete); })
+                .Then<frmListNivelUsuario>(l => { Assert.DoesNotContain(name, GridTexts(l, 2)); Key(l, Keys.Escape); })
+                .Run(() => list.ShowDialog());
+            Assert.DoesNotContain(NivelUsuarioDA.SelectAll(), n => n.Descripcion != null && n.Descripcion.StartsWith(name));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
         public void Access_profiles_list_shows_the_rows_and_edits_one()
         {
             string smart = Login("Admin", "Admin") + "acc";
