@@ -43,6 +43,7 @@ namespace Privenex.DAO.Seguimiento {
             string nro = null;
             int anioIN = 0;
             nro = getNroCarpetaUnico(codigoEstablecimiento, servicio.ID);
+            if (nro == "") return "";
             anioIN = DateTime.Today.Year - 2000;
 
             Establecimientos establecimiento = SqlFactoryDA.getEstablecimientosDA().selectFirstBy(codigoEstablecimiento);
