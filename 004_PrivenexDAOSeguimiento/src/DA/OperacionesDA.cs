@@ -886,8 +886,8 @@ namespace Privenex.DAO.Seguimiento.DA
                 SqlParameter output_id = sqlCommand.Parameters.Add("@Id", SqlDbType.Int);
                 output_id.Direction = ParameterDirection.Output;
                 // parámetros
-                sqlCommand.Parameters.AddWithValue("@Nombre", nombre);
-                sqlCommand.Parameters.AddWithValue("@Descripcion", descripcion);
+                sqlCommand.Parameters.AddWithValue("@Nombre", (object)nombre ?? DBNull.Value);
+                sqlCommand.Parameters.AddWithValue("@Descripcion", (object)descripcion ?? DBNull.Value);
                 sqlCommand.Parameters.AddWithValue("@Baja", baja);
                 sqlCommand.Parameters.AddWithValue("@IdServicio", idservicio);
                 sqlCommand.Parameters.AddWithValue("@Prefijo", DBNull.Value);
