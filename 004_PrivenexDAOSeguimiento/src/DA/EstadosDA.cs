@@ -67,8 +67,8 @@ namespace Privenex.DAO.Seguimiento.DA
             {
                 cmd = getSqlCommandSP("sp_EstadosUpdate");
                 cmd.Parameters.AddWithValue("@Id", estados.Id);
-                cmd.Parameters.AddWithValue("@Nombre", estados.Nombre);
-                cmd.Parameters.AddWithValue("@Descripcion", estados.Descripcion);
+                cmd.Parameters.AddWithValue("@Nombre", (object)estados.Nombre ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Descripcion", (object)estados.Descripcion ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@AplicaTemplate", estados.AplicaTemplate);
                 return cmd.ExecuteNonQuery();
             }
@@ -119,8 +119,8 @@ namespace Privenex.DAO.Seguimiento.DA
             {
                 cmd = getSqlCommandSP("sp_EstadosInsert");
 				cmd.Parameters.AddWithValue("@Id", id);
-				cmd.Parameters.AddWithValue("@Nombre", nombre);
-				cmd.Parameters.AddWithValue("@Descripcion", descripcion);
+				cmd.Parameters.AddWithValue("@Nombre", (object)nombre ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@Descripcion", (object)descripcion ?? DBNull.Value);
 				cmd.Parameters.AddWithValue("@AplicaTemplate", aplicatemplate);
 				SqlParameter retVal = cmd.Parameters.Add("@Return", System.Data.SqlDbType.Int);
 				retVal.Direction = System.Data.ParameterDirection.ReturnValue;
