@@ -109,7 +109,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
 		/// <summary>
 		/// On success, returns an object built from the arguments, not reread from the database.
-		/// The RETURN status is never checked, so only an exception produces null.
+		/// A positive RETURN status or an exception produces null.
 		/// </summary>
 		public Estados create(Int32 id, string nombre, string descripcion, Int32 aplicatemplate)
         {
@@ -125,6 +125,10 @@ namespace Privenex.DAO.Seguimiento.DA
 				SqlParameter retVal = cmd.Parameters.Add("@Return", System.Data.SqlDbType.Int);
 				retVal.Direction = System.Data.ParameterDirection.ReturnValue;
 				cmd.ExecuteNonQuery();
+				if( Convert.ToInt32(retVal.Value) >0 ){
+		            Logger.Error("Error");
+					return null;
+				}
 				Estados estados = new Estados();
 				estados.Id = id;
 				estados.Nombre = nombre;
