@@ -91,7 +91,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 "@Valor , [Descripcion] = @Descripcion WHERE [Nombre] = @Nombre ";
 
                 cmd = getSqlCommandText(qry);
-                cmd.Parameters.AddWithValue("@Valor", p.Valor);
+                cmd.Parameters.AddWithValue("@Valor", (object)p.Valor ?? DBNull.Value);
                 // A null Descripcion is sent as DBNull.Value because AddWithValue cannot send a
                 // null parameter value.
                 if(p.Descripcion == null)
