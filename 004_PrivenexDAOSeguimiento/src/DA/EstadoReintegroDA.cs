@@ -121,9 +121,8 @@ namespace Privenex.DAO.Seguimiento.DA
           }
 
 			/// <summary>
-			/// Builds the returned object from the arguments, not from the database, and ignores
-			/// the procedure's return value, so a procedure-reported failure still yields an
-			/// object. Returns null only when an exception is thrown.
+			/// Builds the returned object from the arguments, not from the database. Returns null
+			/// when the procedure's return value is positive or an exception is thrown.
 			/// </summary>
 			public EstadoReintegro create(int id,string nombre,string descripcion,string estadoafip)
 			{
@@ -138,6 +137,11 @@ namespace Privenex.DAO.Seguimiento.DA
 					SqlParameter par = cmd.Parameters.Add("@Return",SqlDbType.Int);
 					par.Direction = ParameterDirection.ReturnValue;
 					cmd.ExecuteNonQuery();
+					if(Convert.ToInt32(par.Value) >0)
+					{
+						Logger.Error("Error");
+						return null;
+					}
 					EstadoReintegro estadoreintegro = new EstadoReintegro();
 					estadoreintegro.ID = id;
 					estadoreintegro.Nombre = nombre;
