@@ -166,10 +166,14 @@ namespace Privenex.DAO.Seguimiento.DA
  		scmd.Parameters.AddWithValue("@IdEstadoProcesoRet", idestadoprocesoret);
 		scmd.Parameters.AddWithValue("@Equivalencia", equivalencia);
 				    
-                // Registered but not inspected before the object is returned.
                 SqlParameter param = scmd.Parameters.Add("@Return", System.Data.SqlDbType.Int);
                 param.Direction = System.Data.ParameterDirection.ReturnValue;
                 scmd.ExecuteNonQuery();
+                if (Convert.ToInt32(param.Value) > 0)
+                {
+                    Privenex.Util.Log.Logger.Error("Error");
+                    return null;
+                }
                 
                 // The object mirrors the arguments; nothing produced by the procedure is read
                 // back.
@@ -195,7 +199,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 checkOK();
             }
 			
-            // Null means the insert threw.
+            // Reached only when the insert threw.
             return null;
 
         }
