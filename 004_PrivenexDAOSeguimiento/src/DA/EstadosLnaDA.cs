@@ -120,8 +120,8 @@ namespace Privenex.DAO.Seguimiento.DA
 
 
         /// <summary>
-        /// Inserts through sp_EstadosLnaInsert and returns an object echoing the arguments. The
-        /// RETURN value is not examined. Returns null if the call throws.
+        /// Inserts through sp_EstadosLnaInsert and returns an object echoing the arguments.
+        /// Returns null if the RETURN value is positive or the call throws.
         /// </summary>
         public EstadosLna create(int id, String nombre, String descripcion, int permitenuevalna)
         {
@@ -137,6 +137,11 @@ namespace Privenex.DAO.Seguimiento.DA
                 SqlParameter ReturnParameter = cmd.Parameters.Add("@Return", SqlDbType.Int);
                 ReturnParameter.Direction = ParameterDirection.ReturnValue;
                 cmd.ExecuteNonQuery();
+                if (Convert.ToInt32(ReturnParameter.Value) > 0)
+                {
+                    Logger.Error("Error");
+                    return null;
+                }
                 EstadosLna dblEstadosLna = new EstadosLna();
                 dblEstadosLna.Id = id;
                 dblEstadosLna.Nombre = nombre;
