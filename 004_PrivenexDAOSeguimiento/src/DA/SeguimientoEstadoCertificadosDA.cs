@@ -152,9 +152,12 @@ namespace Privenex.DAO.Seguimiento.DA
 				p1.Direction = ParameterDirection.ReturnValue;
 				
 				cmd.ExecuteNonQuery ();
+				if (Convert.ToInt32 (p1.Value) > 0) {
+					Util.Log.Logger.Error("Error");
+					return null;
+				}
 				
-				// The returned bean echoes the arguments. It is not re-read from the database, and
-				// the @Return value is not consulted before building it.
+				// The returned bean echoes the arguments. It is not re-read from the database.
 				SeguimientoEstadoCertificados bean = new SeguimientoEstadoCertificados();
 				
 				bean.Id = id;
@@ -175,8 +178,8 @@ namespace Privenex.DAO.Seguimiento.DA
 				
 			} catch (Exception ex) {
 				this.setError (ex, _message);
-				// A null result means the insert raised an exception. That error has already been
-				// recorded by setError.
+				// Here a null result means the insert raised an exception. That error has already
+				// been recorded by setError.
 				return null;
 			}
 			finally {
