@@ -167,10 +167,9 @@ namespace Privenex.DAO.Seguimiento.DA
         } 
 
 		/// <summary>
-		/// Sends the values to the insert procedure and, if no exception is thrown, returns an
-		/// entity built from the arguments instead of one reread from the database. The return
-		/// status is requested but never read, so a procedure that signals failure through RETURN
-		/// still yields an object here. An exception yields null.
+		/// Sends the values to the insert procedure and returns an entity built from the arguments
+		/// instead of one reread from the database. A positive return status or an exception
+		/// yields null.
 		/// </summary>
 		public SeguimientoEstadoDjai create(Int32 id, string carpeta, string djai, Int32 estadodjai, string descripcion, DateTime fechacreacion, decimal usuarioidcreacion, DateTime fechamodificacion, decimal usuarioidmodificacion, decimal grupoid, Int32 block, decimal userblock, DateTime fechaoficializacion, DateTime fechaaprobacion)
         {
@@ -196,6 +195,10 @@ namespace Privenex.DAO.Seguimiento.DA
 				SqlParameter retVal = cmd.Parameters.Add("@Return", System.Data.SqlDbType.Int);
 				retVal.Direction = System.Data.ParameterDirection.ReturnValue;
 				cmd.ExecuteNonQuery();
+				if( Convert.ToInt32(retVal.Value) >0 ){
+		            Logger.Error("Error");
+					return null;
+				}
 				SeguimientoEstadoDjai seguimientoestadodjai = new SeguimientoEstadoDjai();
 				seguimientoestadodjai.Id = id;
 				seguimientoestadodjai.Carpeta = carpeta;
