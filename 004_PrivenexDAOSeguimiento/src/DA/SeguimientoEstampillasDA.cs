@@ -144,9 +144,8 @@ namespace Privenex.DAO.Seguimiento.DA
 		
 		/// <summary>
 		/// Inserts a record through the same stored procedure as insert and returns an entity built
-		/// from the arguments. The stored procedure's return value is read into a parameter but is
-		/// not checked here, so a non-exception failure reported by the procedure still produces an
-		/// entity. The entity is null only when an exception was thrown.
+		/// from the arguments. The entity is null when the stored procedure's return value is
+		/// positive or an exception was thrown.
 		/// </summary>
 		public SeguimientoEstampillas create(
      		int id,
@@ -193,6 +192,11 @@ namespace Privenex.DAO.Seguimiento.DA
 		
 				parameterReturn.Direction = System.Data.ParameterDirection.ReturnValue;
 				command.ExecuteNonQuery();
+				if (Convert.ToInt32(parameterReturn.Value) > 0)
+				{
+					Logger.Error("Error");
+					return null;
+				}
                 SeguimientoEstampillas seguimientoestampillas = new SeguimientoEstampillas();
 				seguimientoestampillas.Id=id;
 				seguimientoestampillas.Carpeta=carpeta;
