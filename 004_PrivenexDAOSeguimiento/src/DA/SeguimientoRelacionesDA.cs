@@ -526,9 +526,8 @@ namespace Privenex.DAO.Seguimiento.DA
 		
 		      /// <summary>
 		      /// Inserts the link and returns a new entity built from the arguments, not read back
-		      /// from the database. Unlike insert, the procedure's return value is collected but
-		      /// never checked, so any non-exception outcome counts as success. Returns null only
-		      /// on exception.
+		      /// from the database. As in insert, a positive return value from the procedure counts
+		      /// as failure. Returns null on failure or exception.
 		      /// </summary>
 		      public SeguimientoRelaciones create(int parentid, int idseguimiento)
 		  {
@@ -541,6 +540,8 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 SqlParameter myReturn = cmd.Parameters.Add("@Return", SqlDbType.Int); myReturn.Direction = ParameterDirection.ReturnValue;
                 cmd.ExecuteNonQuery();
+                if(Convert.ToInt32(myReturn.Value) > 0)
+                { Logger.Error("Error");  return null;}
 				
 				SeguimientoRelaciones seguimientorelaciones = new SeguimientoRelaciones();
 				seguimientorelaciones.ParentId = parentid;
