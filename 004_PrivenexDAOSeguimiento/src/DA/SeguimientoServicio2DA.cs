@@ -202,13 +202,16 @@ namespace Privenex.DAO.Seguimiento.DA
 		scmd.Parameters.AddWithValue("@Block", block);
 		scmd.Parameters.AddWithValue("@UserBlock", userblock);
 				    
-                // The RETURN value is registered here but is not examined before the object is
-                // built below.
                 SqlParameter param = scmd.Parameters.Add("@Return", System.Data.SqlDbType.Int);
                 param.Direction = System.Data.ParameterDirection.ReturnValue;
-                // Any SQL error jumps to the catch block, so an object is returned only when the
-                // procedure ran without throwing.
+                // Any SQL error jumps to the catch block, and a positive RETURN value gives null,
+                // so an object is returned only when the procedure succeeded.
                 scmd.ExecuteNonQuery();
+                if (Convert.ToInt32(param.Value) > 0)
+                {
+                    Privenex.Util.Log.Logger.Error("Error");
+                    return null;
+                }
                 
                 // The returned object echoes the input arguments. Values set inside the procedure,
                 // such as generated keys or defaults, are not read back.
@@ -240,7 +243,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 checkOK();
             }
 			
-            // A null result means the insert threw.
+            // Reached only when the insert threw.
             return null;
 
         }
