@@ -178,8 +178,7 @@ namespace Privenex.DAO.Seguimiento.DA
         /// <returns>Objeto SeguimientoServicio5 llenado con el registro</returns>		
         public SeguimientoServicio5 create(int id, string carpeta, string numerooficializacion, DateTime fechaoficializacion, DateTime fechacreacion, decimal usuarioidcreacion, DateTime fechamodificacion, decimal usuarioidmodificacion, decimal grupoid, int block, decimal userblock)
         {
-            // Same procedure as insert, but the status in @Return is never read, so the object is
-            // returned whenever the call does not throw.
+            // Same procedure as insert, and the same check of the status in @Return.
             SqlCommand cmd = null;
 
 
@@ -204,6 +203,12 @@ namespace Privenex.DAO.Seguimiento.DA
                 p.Direction = ParameterDirection.ReturnValue;
 
                 cmd.ExecuteNonQuery();
+
+                if (Convert.ToInt32(p.Value) > 0)
+                {
+                    Logger.Error("Error");
+                    return null;
+                }
 
                 // The returned object is rebuilt from the arguments rather than read back from the
                 // database, so values filled in by the procedure are not shown.
@@ -232,7 +237,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 checkOK();
             }
 
-            // Returns null only after an exception has been passed to setError.
+            // Reached only after an exception has been passed to setError.
             return null;
         }
 
