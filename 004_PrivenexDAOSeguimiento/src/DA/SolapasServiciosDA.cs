@@ -128,8 +128,8 @@ namespace Privenex.DAO.Seguimiento.DA
 		///</summary>
 		public SolapasServicios create(string solapaseguimiento,int idservicio,int visible,int orden,int solapaDefault)
 		{
-			// Unlike insert, this ignores the procedure's return value and builds the entity from
-			// the arguments, so a non-null result does not prove that a row was stored.
+			// As in insert, a positive return value from the procedure counts as failure; the
+			// entity is built from the arguments.
 			SqlCommand cmd=null;
 			try 
 			{
@@ -142,6 +142,11 @@ namespace Privenex.DAO.Seguimiento.DA
 				SqlParameter retorno = cmd.Parameters.Add("@Return",System.Data.SqlDbType.Int);
 				retorno.Direction = ParameterDirection.ReturnValue;
 				cmd.ExecuteNonQuery();
+				if(Convert.ToInt32(retorno.Value) > 0)
+				{
+					Privenex.Util.Log.Logger.Error("Error");
+					return null;
+				}
 				SolapasServicios solapasserivicios = new SolapasServicios();
 				solapasserivicios.SolapaSeguimiento = solapaseguimiento;
 				solapasserivicios.IdServicio = idservicio;
@@ -162,8 +167,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				checkOK();
 				
 			}
-			// Null is the only failure signal, returned after the error has been passed to
-			// setError.
+			// Reached after the error has been passed to setError.
 			return null;
 		}
 
