@@ -570,6 +570,19 @@ namespace Privenex.Tests
             });
         }
 
+        [Fact]
+        public void Operations_not_yet_officialised_are_listed_by_parent_and_sub_regime()
+        {
+            Db.Ready();
+            int id = NewFolderRow(U("P"), null, 1);
+            SeguimientoEstado1 s = SeguimientoEstado1DA.SeguimientoEstado1SelectById(id);
+            s.IdSubRegimen = "IC05";
+            SeguimientoEstado1DA.SeguimientoEstado1UpDate(s);
+            Privenex.DAO.Seguimiento.DA.SeguimientoOperacionesDA da = SqlFactoryDA.getSeguimientoOperacionesDA();
+            Assert.Contains(da.SelectByParentIdOficializadas(0, "IC05"), o => o.Id == id);
+            Assert.DoesNotContain(da.SelectByParentIdOficializadas(0, "IC04"), o => o.Id == id);
+        }
+
         // ---- rules ----
 
         [Fact]
