@@ -772,9 +772,6 @@ namespace Privenex.DAO.Seguimiento.DA
             
             try
             {
-                // This first command is replaced in both branches below, so the query that
-                // actually runs is chosen by fechaIni.HasValue.
-                cmd = getSqlCommandText( "SELECT * FROM SeguimientoOperaciones WHERE  Despacho IS NULL and estado not in (5,6,7,8) and FechaCreacion > @FechaINI ");
                 if (fechaIni.HasValue)
                 {
                     cmd = getSqlCommandText("SELECT * FROM SeguimientoOperaciones WHERE  Despacho IS NULL and estado not in (5,6,7,8) and FechaCreacion > @FechaINI ");
