@@ -593,22 +593,21 @@ namespace TalsaNia.Dao
                     // whatever the entity holds.
                     cmd.Parameters.AddWithValue("@Tipo", "P. Juridica");
                     cmd.Parameters.AddWithValue("@Codigo", agentes.Codigo);
-                    // Unlike the other insert path, string fields are passed without a null check.
-                    // This overload expects the caller to fill them.
-                    cmd.Parameters.AddWithValue("@Nombre", agentes.Nombre);
-                    cmd.Parameters.AddWithValue("@Direccion", agentes.Direccion);
-                    cmd.Parameters.AddWithValue("@Ciudad", agentes.Ciudad);
+                    // As in the other insert path, null strings are sent as DBNull.
+                    cmd.Parameters.AddWithValue("@Nombre", (object)agentes.Nombre ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Direccion", (object)agentes.Direccion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Ciudad", (object)agentes.Ciudad ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Provincia", agentes.Id_Provincia);
-                    cmd.Parameters.AddWithValue("@Codigo_Postal", agentes.Codigo_Postal);
+                    cmd.Parameters.AddWithValue("@Codigo_Postal", (object)agentes.Codigo_Postal ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Pais", agentes.Id_Pais);
-                    cmd.Parameters.AddWithValue("@Telefonos", agentes.Telefonos);
-                    cmd.Parameters.AddWithValue("@Faxes", agentes.Faxes);
-                    cmd.Parameters.AddWithValue("@Celulares", agentes.Celulares);
-                    cmd.Parameters.AddWithValue("@Mails", agentes.Mails);
-                    cmd.Parameters.AddWithValue("@WebPage", agentes.WebPage);
-                    cmd.Parameters.AddWithValue("@Otros_Datos", agentes.Otros_Datos);
+                    cmd.Parameters.AddWithValue("@Telefonos", (object)agentes.Telefonos ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Faxes", (object)agentes.Faxes ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Celulares", (object)agentes.Celulares ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Mails", (object)agentes.Mails ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@WebPage", (object)agentes.WebPage ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Otros_Datos", (object)agentes.Otros_Datos ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Documento", agentes.Id_Documento);
-                    cmd.Parameters.AddWithValue("@Documento_Numero", agentes.Documento_Numero);
+                    cmd.Parameters.AddWithValue("@Documento_Numero", (object)agentes.Documento_Numero ?? DBNull.Value);
                     
                     cmd.ExecuteNonQuery();
 
@@ -888,41 +887,40 @@ namespace TalsaNia.Dao
                     cmd.CommandText = "proc_AgentesInsert";
                     cmd.CommandTimeout = 90;
 
-                    // Null string properties here are passed to AddWithValue unchanged, with no
-                    // DBNull conversion.
+                    // Null string properties are sent as DBNull.
                     cmd.Parameters.AddWithValue("@Generadorid", agentes.Generadorid);
                     cmd.Parameters.AddWithValue("@Creadopor", agentes.Creadopor);
                     cmd.Parameters.AddWithValue("@Creadoel", agentes.Creadoel);
                     cmd.Parameters.AddWithValue("@Modificadopor", agentes.Modificadopor);
                     cmd.Parameters.AddWithValue("@Modificadoel", agentes.Modificadoel);
                     cmd.Parameters.AddWithValue("@Codigo", agentes.Codigo);
-                    cmd.Parameters.AddWithValue("@Nombre", agentes.Nombre);
-                    cmd.Parameters.AddWithValue("@Tipo", agentes.Tipo);
-                    cmd.Parameters.AddWithValue("@Direccion", agentes.Direccion);
-                    cmd.Parameters.AddWithValue("@Ciudad", agentes.Ciudad);
+                    cmd.Parameters.AddWithValue("@Nombre", (object)agentes.Nombre ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Tipo", (object)agentes.Tipo ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Direccion", (object)agentes.Direccion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Ciudad", (object)agentes.Ciudad ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Provincia", agentes.Id_Provincia);
-                    cmd.Parameters.AddWithValue("@Codigo_Postal", agentes.Codigo_Postal);
+                    cmd.Parameters.AddWithValue("@Codigo_Postal", (object)agentes.Codigo_Postal ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Pais", agentes.Id_Pais);
-                    cmd.Parameters.AddWithValue("@Telefonos", agentes.Telefonos);
-                    cmd.Parameters.AddWithValue("@Faxes", agentes.Faxes);
-                    cmd.Parameters.AddWithValue("@Celulares", agentes.Celulares);
-                    cmd.Parameters.AddWithValue("@Mails", agentes.Mails);
-                    cmd.Parameters.AddWithValue("@WebPage", agentes.WebPage);
-                    cmd.Parameters.AddWithValue("@Otros_Datos", agentes.Otros_Datos);
+                    cmd.Parameters.AddWithValue("@Telefonos", (object)agentes.Telefonos ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Faxes", (object)agentes.Faxes ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Celulares", (object)agentes.Celulares ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Mails", (object)agentes.Mails ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@WebPage", (object)agentes.WebPage ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Otros_Datos", (object)agentes.Otros_Datos ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Documento", agentes.Id_Documento);
-                    cmd.Parameters.AddWithValue("@Documento_Numero", agentes.Documento_Numero);
+                    cmd.Parameters.AddWithValue("@Documento_Numero", (object)agentes.Documento_Numero ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_CondIVA", agentes.Id_CondIVA);
                     cmd.Parameters.AddWithValue("@Id_Cond_Vta", agentes.Id_Cond_Vta);
                     cmd.Parameters.AddWithValue("@Id_Cond_Comercial", agentes.Id_Cond_Comercial);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SRA", agentes.Cod_Centro_TE_SRA);
-                    cmd.Parameters.AddWithValue("@Cod_IETS", agentes.Cod_IETS);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SENASA", agentes.Cod_Centro_TE_SENASA);
-                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SRA", agentes.Cod_Banco_Semen_SRA);
-                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SENASA", agentes.Cod_Banco_Semen_SENASA);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_IA", agentes.Cod_Centro_IA);
-                    cmd.Parameters.AddWithValue("@Cod_CABIA", agentes.Cod_CABIA);
-                    cmd.Parameters.AddWithValue("@IB_Situacion", agentes.IB_Situacion);
-                    cmd.Parameters.AddWithValue("@Jurisdiccion", agentes.Jurisdiccion);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SRA", (object)agentes.Cod_Centro_TE_SRA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_IETS", (object)agentes.Cod_IETS ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SENASA", (object)agentes.Cod_Centro_TE_SENASA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SRA", (object)agentes.Cod_Banco_Semen_SRA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SENASA", (object)agentes.Cod_Banco_Semen_SENASA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_IA", (object)agentes.Cod_Centro_IA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_CABIA", (object)agentes.Cod_CABIA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@IB_Situacion", (object)agentes.IB_Situacion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Jurisdiccion", (object)agentes.Jurisdiccion ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@InsRg830", agentes.InsRg830);
                     cmd.Parameters.AddWithValue("@Id_Regimen_IG", agentes.Id_Regimen_IG);
                     cmd.Parameters.AddWithValue("@Id_Servicio_Fijo", agentes.Id_Servicio_Fijo);
