@@ -20,9 +20,7 @@ namespace Privenex.AgentesRoles.DTO
         /// <summary>
         /// Calls proc_AgentesInsert with every column of the entity and reads the procedure's
         /// integer return value. A return value above zero is logged and turned into -1, and -1 is
-        /// also what the catch block returns. Because AddWithValue infers each SQL type from the
-        /// CLR value, a string property left null produces a parameter with no value rather than
-        /// SQL NULL.
+        /// also what the catch block returns. A string property left null is sent as SQL NULL.
         /// </summary>
         public static int AgentesInsert(Agentes agentes)
         {
@@ -51,33 +49,33 @@ namespace Privenex.AgentesRoles.DTO
                     cmd.Parameters.AddWithValue("@Modificadopor", agentes.Modificadopor);
                     cmd.Parameters.AddWithValue("@Modificadoel", agentes.Modificadoel);
                     cmd.Parameters.AddWithValue("@Codigo", agentes.Codigo);
-                    cmd.Parameters.AddWithValue("@Nombre", agentes.Nombre);
-                    cmd.Parameters.AddWithValue("@Tipo", agentes.Tipo);
-                    cmd.Parameters.AddWithValue("@Direccion", agentes.Direccion);
-                    cmd.Parameters.AddWithValue("@Ciudad", agentes.Ciudad);
+                    cmd.Parameters.AddWithValue("@Nombre", (object)agentes.Nombre ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Tipo", (object)agentes.Tipo ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Direccion", (object)agentes.Direccion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Ciudad", (object)agentes.Ciudad ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Provincia", agentes.Id_Provincia);
-                    cmd.Parameters.AddWithValue("@Codigo_Postal", agentes.Codigo_Postal);
+                    cmd.Parameters.AddWithValue("@Codigo_Postal", (object)agentes.Codigo_Postal ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Pais", agentes.Id_Pais);
-                    cmd.Parameters.AddWithValue("@Telefonos", agentes.Telefonos);
-                    cmd.Parameters.AddWithValue("@Faxes", agentes.Faxes);
-                    cmd.Parameters.AddWithValue("@Celulares", agentes.Celulares);
-                    cmd.Parameters.AddWithValue("@Mails", agentes.Mails);
-                    cmd.Parameters.AddWithValue("@WebPage", agentes.WebPage);
-                    cmd.Parameters.AddWithValue("@Otros_Datos", agentes.Otros_Datos);
+                    cmd.Parameters.AddWithValue("@Telefonos", (object)agentes.Telefonos ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Faxes", (object)agentes.Faxes ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Celulares", (object)agentes.Celulares ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Mails", (object)agentes.Mails ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@WebPage", (object)agentes.WebPage ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Otros_Datos", (object)agentes.Otros_Datos ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Documento", agentes.Id_Documento);
-                    cmd.Parameters.AddWithValue("@Documento_Numero", agentes.Documento_Numero);
+                    cmd.Parameters.AddWithValue("@Documento_Numero", (object)agentes.Documento_Numero ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_CondIVA", agentes.Id_CondIVA);
                     cmd.Parameters.AddWithValue("@Id_Cond_Vta", agentes.Id_Cond_Vta);
                     cmd.Parameters.AddWithValue("@Id_Cond_Comercial", agentes.Id_Cond_Comercial);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SRA", agentes.Cod_Centro_TE_SRA);
-                    cmd.Parameters.AddWithValue("@Cod_IETS", agentes.Cod_IETS);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SENASA", agentes.Cod_Centro_TE_SENASA);
-                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SRA", agentes.Cod_Banco_Semen_SRA);
-                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SENASA", agentes.Cod_Banco_Semen_SENASA);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_IA", agentes.Cod_Centro_IA);
-                    cmd.Parameters.AddWithValue("@Cod_CABIA", agentes.Cod_CABIA);
-                    cmd.Parameters.AddWithValue("@IB_Situacion", agentes.IB_Situacion);
-                    cmd.Parameters.AddWithValue("@Jurisdiccion", agentes.Jurisdiccion);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SRA", (object)agentes.Cod_Centro_TE_SRA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_IETS", (object)agentes.Cod_IETS ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SENASA", (object)agentes.Cod_Centro_TE_SENASA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SRA", (object)agentes.Cod_Banco_Semen_SRA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SENASA", (object)agentes.Cod_Banco_Semen_SENASA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_IA", (object)agentes.Cod_Centro_IA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_CABIA", (object)agentes.Cod_CABIA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@IB_Situacion", (object)agentes.IB_Situacion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Jurisdiccion", (object)agentes.Jurisdiccion ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@InsRg830", agentes.InsRg830);
                     cmd.Parameters.AddWithValue("@Id_Regimen_IG", agentes.Id_Regimen_IG);
                     cmd.Parameters.AddWithValue("@Id_Servicio_Fijo", agentes.Id_Servicio_Fijo);
@@ -145,33 +143,33 @@ namespace Privenex.AgentesRoles.DTO
                     cmd.Parameters.AddWithValue("@Modificadopor", agentes.Modificadopor);
                     cmd.Parameters.AddWithValue("@Modificadoel", agentes.Modificadoel);
                     cmd.Parameters.AddWithValue("@Codigo", agentes.Codigo);
-                    cmd.Parameters.AddWithValue("@Nombre", agentes.Nombre);
-                    cmd.Parameters.AddWithValue("@Tipo", agentes.Tipo);
-                    cmd.Parameters.AddWithValue("@Direccion", agentes.Direccion);
-                    cmd.Parameters.AddWithValue("@Ciudad", agentes.Ciudad);
+                    cmd.Parameters.AddWithValue("@Nombre", (object)agentes.Nombre ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Tipo", (object)agentes.Tipo ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Direccion", (object)agentes.Direccion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Ciudad", (object)agentes.Ciudad ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Provincia", agentes.Id_Provincia);
-                    cmd.Parameters.AddWithValue("@Codigo_Postal", agentes.Codigo_Postal);
+                    cmd.Parameters.AddWithValue("@Codigo_Postal", (object)agentes.Codigo_Postal ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Pais", agentes.Id_Pais);
-                    cmd.Parameters.AddWithValue("@Telefonos", agentes.Telefonos);
-                    cmd.Parameters.AddWithValue("@Faxes", agentes.Faxes);
-                    cmd.Parameters.AddWithValue("@Celulares", agentes.Celulares);
-                    cmd.Parameters.AddWithValue("@Mails", agentes.Mails);
-                    cmd.Parameters.AddWithValue("@WebPage", agentes.WebPage);
-                    cmd.Parameters.AddWithValue("@Otros_Datos", agentes.Otros_Datos);
+                    cmd.Parameters.AddWithValue("@Telefonos", (object)agentes.Telefonos ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Faxes", (object)agentes.Faxes ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Celulares", (object)agentes.Celulares ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Mails", (object)agentes.Mails ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@WebPage", (object)agentes.WebPage ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Otros_Datos", (object)agentes.Otros_Datos ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Documento", agentes.Id_Documento);
-                    cmd.Parameters.AddWithValue("@Documento_Numero", agentes.Documento_Numero);
+                    cmd.Parameters.AddWithValue("@Documento_Numero", (object)agentes.Documento_Numero ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_CondIVA", agentes.Id_CondIVA);
                     cmd.Parameters.AddWithValue("@Id_Cond_Vta", agentes.Id_Cond_Vta);
                     cmd.Parameters.AddWithValue("@Id_Cond_Comercial", agentes.Id_Cond_Comercial);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SRA", agentes.Cod_Centro_TE_SRA);
-                    cmd.Parameters.AddWithValue("@Cod_IETS", agentes.Cod_IETS);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SENASA", agentes.Cod_Centro_TE_SENASA);
-                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SRA", agentes.Cod_Banco_Semen_SRA);
-                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SENASA", agentes.Cod_Banco_Semen_SENASA);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_IA", agentes.Cod_Centro_IA);
-                    cmd.Parameters.AddWithValue("@Cod_CABIA", agentes.Cod_CABIA);
-                    cmd.Parameters.AddWithValue("@IB_Situacion", agentes.IB_Situacion);
-                    cmd.Parameters.AddWithValue("@Jurisdiccion", agentes.Jurisdiccion);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SRA", (object)agentes.Cod_Centro_TE_SRA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_IETS", (object)agentes.Cod_IETS ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SENASA", (object)agentes.Cod_Centro_TE_SENASA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SRA", (object)agentes.Cod_Banco_Semen_SRA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SENASA", (object)agentes.Cod_Banco_Semen_SENASA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_IA", (object)agentes.Cod_Centro_IA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_CABIA", (object)agentes.Cod_CABIA ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@IB_Situacion", (object)agentes.IB_Situacion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Jurisdiccion", (object)agentes.Jurisdiccion ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@InsRg830", agentes.InsRg830);
                     cmd.Parameters.AddWithValue("@Id_Regimen_IG", agentes.Id_Regimen_IG);
                     cmd.Parameters.AddWithValue("@Id_Servicio_Fijo", agentes.Id_Servicio_Fijo);
@@ -220,7 +218,7 @@ namespace Privenex.AgentesRoles.DTO
         /// <summary>
         /// Passes one filter value per column to proc_AgentesLoadDynamically and maps every
         /// returned row. Value-type arguments such as decimal and DateTime are always sent as real
-        /// values. Only a null string reference reaches the procedure without a value.
+        /// values; a null string is sent as SQL NULL.
         /// </summary>
         public static List<Agentes> SelectBy(decimal generadorid, decimal creadopor, DateTime creadoel, decimal modificadopor, DateTime modificadoel, decimal codigo, string nombre, string tipo, string direccion, string ciudad, decimal id_provincia, string codigo_postal, decimal id_pais, string telefonos, string faxes, string celulares, string mails, string webpage, string otros_datos, decimal id_documento, string documento_numero, decimal id_condiva, decimal id_cond_vta, decimal id_cond_comercial, string cod_centro_te_sra, string cod_iets, string cod_centro_te_senasa, string cod_banco_semen_sra, string cod_banco_semen_senasa, string cod_centro_ia, string cod_cabia, string ib_situacion, string jurisdiccion, decimal insrg830, decimal id_regimen_ig, decimal id_servicio_fijo, decimal precio_servicio_fijo, decimal id_servicio_calculado, decimal porcentaje_servicio_calculado, decimal tipo_calculo_servicio_calculado, decimal modo_rendicion_terceros, decimal id_servicio_fijo_b, decimal precio_servicio_fijo_b, decimal id_moneda_precio_minimo, decimal id_cliente_privenex, decimal id_cliente_externo, decimal nrocliente_delcliente, string estadoactivosn)
         {
@@ -246,33 +244,33 @@ namespace Privenex.AgentesRoles.DTO
                     cmd.Parameters.AddWithValue("@Modificadopor", modificadopor);
                     cmd.Parameters.AddWithValue("@Modificadoel", modificadoel);
                     cmd.Parameters.AddWithValue("@Codigo", codigo);
-                    cmd.Parameters.AddWithValue("@Nombre", nombre);
-                    cmd.Parameters.AddWithValue("@Tipo", tipo);
-                    cmd.Parameters.AddWithValue("@Direccion", direccion);
-                    cmd.Parameters.AddWithValue("@Ciudad", ciudad);
+                    cmd.Parameters.AddWithValue("@Nombre", (object)nombre ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Tipo", (object)tipo ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Direccion", (object)direccion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Ciudad", (object)ciudad ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Provincia", id_provincia);
-                    cmd.Parameters.AddWithValue("@Codigo_Postal", codigo_postal);
+                    cmd.Parameters.AddWithValue("@Codigo_Postal", (object)codigo_postal ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Pais", id_pais);
-                    cmd.Parameters.AddWithValue("@Telefonos", telefonos);
-                    cmd.Parameters.AddWithValue("@Faxes", faxes);
-                    cmd.Parameters.AddWithValue("@Celulares", celulares);
-                    cmd.Parameters.AddWithValue("@Mails", mails);
-                    cmd.Parameters.AddWithValue("@WebPage", webpage);
-                    cmd.Parameters.AddWithValue("@Otros_Datos", otros_datos);
+                    cmd.Parameters.AddWithValue("@Telefonos", (object)telefonos ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Faxes", (object)faxes ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Celulares", (object)celulares ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Mails", (object)mails ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@WebPage", (object)webpage ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Otros_Datos", (object)otros_datos ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_Documento", id_documento);
-                    cmd.Parameters.AddWithValue("@Documento_Numero", documento_numero);
+                    cmd.Parameters.AddWithValue("@Documento_Numero", (object)documento_numero ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Id_CondIVA", id_condiva);
                     cmd.Parameters.AddWithValue("@Id_Cond_Vta", id_cond_vta);
                     cmd.Parameters.AddWithValue("@Id_Cond_Comercial", id_cond_comercial);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SRA", cod_centro_te_sra);
-                    cmd.Parameters.AddWithValue("@Cod_IETS", cod_iets);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SENASA", cod_centro_te_senasa);
-                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SRA", cod_banco_semen_sra);
-                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SENASA", cod_banco_semen_senasa);
-                    cmd.Parameters.AddWithValue("@Cod_Centro_IA", cod_centro_ia);
-                    cmd.Parameters.AddWithValue("@Cod_CABIA", cod_cabia);
-                    cmd.Parameters.AddWithValue("@IB_Situacion", ib_situacion);
-                    cmd.Parameters.AddWithValue("@Jurisdiccion", jurisdiccion);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SRA", (object)cod_centro_te_sra ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_IETS", (object)cod_iets ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_TE_SENASA", (object)cod_centro_te_senasa ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SRA", (object)cod_banco_semen_sra ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Banco_Semen_SENASA", (object)cod_banco_semen_senasa ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_Centro_IA", (object)cod_centro_ia ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Cod_CABIA", (object)cod_cabia ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@IB_Situacion", (object)ib_situacion ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Jurisdiccion", (object)jurisdiccion ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@InsRg830", insrg830);
                     cmd.Parameters.AddWithValue("@Id_Regimen_IG", id_regimen_ig);
                     cmd.Parameters.AddWithValue("@Id_Servicio_Fijo", id_servicio_fijo);
@@ -289,7 +287,7 @@ namespace Privenex.AgentesRoles.DTO
                     // parameter and the result column spelled the same way.
                     cmd.Parameters.AddWithValue("@Id_CLiente_Externo", id_cliente_externo);
                     cmd.Parameters.AddWithValue("@NroCliente_DelCliente", nrocliente_delcliente);
-                    cmd.Parameters.AddWithValue("@EstadoActivoSN", estadoactivosn);
+                    cmd.Parameters.AddWithValue("@EstadoActivoSN", (object)estadoactivosn ?? DBNull.Value);
                     dr = cmd.ExecuteReader();
                     // The result set must contain every column read below. The reader indexer
                     // throws IndexOutOfRangeException for a missing column name, and that throw
