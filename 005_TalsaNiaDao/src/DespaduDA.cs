@@ -283,11 +283,11 @@ namespace TalsaNia.Dao
 					        // on every call.
 					        cmd.Parameters.AddWithValue("@Id", id);
 					              
-					        cmd.Parameters.AddWithValue("@Cuit", cuit);
+					        cmd.Parameters.AddWithValue("@Cuit", (object)cuit ?? DBNull.Value);
 
 	        				
 					              
-					        cmd.Parameters.AddWithValue("@Nombre", nombre);
+					        cmd.Parameters.AddWithValue("@Nombre", (object)nombre ?? DBNull.Value);
 
 	        				    
 					        dr = cmd.ExecuteReader();
