@@ -46,9 +46,8 @@ namespace TalsaNia.Dao
                         // The database name comes from a second connection object that is never
                         // opened; only its Database property is read.
                         cmd.Parameters.AddWithValue("@DbName", Configuracion.Connection.Database);
-                        // A 90 second limit applies to the backup, so a large database can time
-                        // out.
-                        cmd.CommandTimeout = 90;
+                        // No time limit is set, so a large database can finish its backup.
+                        cmd.CommandTimeout = 0;
                         cmd.ExecuteNonQuery();
                         return true;
                     }
