@@ -378,7 +378,6 @@ namespace Privenex.AgentesRoles.Frm
                     break;
 
                 case CRUD.Select:
-                    // frmUpdate returns 1 even after an error, so this branch always closes.
                     if (frmUpdate() >= 0)
                     {
                         _formParent.setCancel(false);
@@ -435,7 +434,7 @@ namespace Privenex.AgentesRoles.Frm
 
         /// <summary>
         /// Copies the text boxes onto the record read by frmLoad, so its Id and other loaded values
-        /// go along unchanged. Returns 1 on failure as well as on success, after showing the error.
+        /// go along unchanged. Returns 1 on success and -1 on failure, after showing the error.
         /// </summary>
         public int frmUpdate()
         {
@@ -456,7 +455,7 @@ namespace Privenex.AgentesRoles.Frm
             {
                 MyLog.getLog().Error("frmDespadu->frmUpdate() error:" + eError.Message);
                 MessageBox.Show(eError.Message, "frmDespadu->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
