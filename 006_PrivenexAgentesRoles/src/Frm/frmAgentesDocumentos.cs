@@ -318,7 +318,7 @@ namespace Privenex.AgentesRoles.Frm
         
         /// <summary>
         /// Expects the parent's selected object to be an AgentesDocumentos. Returns 0 on success
-        /// and 1 on any exception, after logging it and showing it.
+        /// and -1 on any exception, after logging it and showing it.
         /// </summary>
         public int frmUpdate()
         {
@@ -347,7 +347,7 @@ namespace Privenex.AgentesRoles.Frm
             {
                 Privenex.Util.Log.MyLog.getLog().Error("frmSeguimientoDocumentos->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmSeguimientoDocumentos->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
