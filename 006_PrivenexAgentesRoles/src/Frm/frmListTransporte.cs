@@ -88,7 +88,7 @@ namespace Privenex.AgentesRoles.Frm
         /// </summary>
         private int getTagFromSelectedRow()
         {
-            if (dgv.RowCount > 0)
+            if (dgv.RowCount > 0 && dgv.CurrentCell != null)
             {
                 int retorno;
                 // Uses CurrentCell rather than SelectedRows, so keyboard moves are followed too.
