@@ -369,9 +369,9 @@ namespace Privenex.AgentesRoles.Frm
         //devuelve el tag de la fila seleccionada.
         private int getTagFromSelectedRow()
         {
-            // With no rows there is no current cell, so -1 is returned. Callers treat any value
-            // not above zero as no selection.
-            if (dgv.RowCount > 0)
+            // With no rows or no current cell, -1 is returned. Callers treat any value not above
+            // zero as no selection.
+            if (dgv.RowCount > 0 && dgv.CurrentCell != null)
             {
                 int codigo;
                 DataGridViewCell c;
