@@ -95,7 +95,7 @@ namespace Privenex.AgentesRoles.Frm
         private int getTagFromSelectedRow()
         {
 
-            if (dgv.RowCount > 0)
+            if (dgv.RowCount > 0 && dgv.CurrentCell != null)
             {
                 int _wTag;
                 DataGridViewCell cell = dgv.CurrentCell;
