@@ -152,6 +152,67 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Agentes_V2_Delete_key_deletes_from_the_list_and_in_delete_mode_but_not_while_editing_a_field()
+        {
+            Db.Ready();
+            TalsaNia.Dao.Factory.getLoginByAdmin();
+            string name = "Agente V2 " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Agentes ag = new Agentes
+            {
+                Nombre = name, Id_Provincia = 2, Id_Pais = 1, Id_Documento = 1, Id_CondIVA = 1,
+                Documento_Numero = "30" + new Random().Next(100000000, 999999999), Creadoel = DateTime.Now, Modificadoel = DateTime.Now
+            };
+            Assert.Equal("", AgentesDA.AgentesInsert(ag, 0));
+            Roles_AutorizadosDA.Roles_AutorizadosInsert(new Roles_Autorizados { Id_Agente = ag.Generadorid, Id_Rol = 2 });
+            new Driver()
+                .Then<frmListAgentesV2>(l => { FocusRow(l, "Nombre", name); Key(l, Keys.F6); })
+                .Then<frmAgentesV2>(f =>
+                {
+                    TextBox nombre = Field<TextBox>(f, "txtNombre");
+                    nombre.Focus();
+                    nombre.Text = name + " editado";
+                    Key(f, Keys.Delete);
+                    Key(f, Keys.Escape);
+                })
+                .Then<frmListAgentesV2>(l =>
+                {
+                    // Delete while editing the name neither saved nor closed the edit.
+                    Assert.Equal(name, AgentesDA.AgentesSelectById(ag.Generadorid).Nombre);
+                    FocusRow(l, "Nombre", name);
+                    Field<Control>(l, "gridControl1").Controls[0].Focus();
+                    Key(l, Keys.Delete);
+                })
+                .Then<frmAgentesV2>(f => { Field<TextBox>(f, "txtNombre").Focus(); Key(f, Keys.Delete); })
+                .Then<frmListAgentesV2>(l => Key(l, Keys.Escape))
+                .Run(() => new CRUDAgentes().AgentesABM_V2());
+            Assert.Null(AgentesDA.AgentesSelectById(ag.Generadorid));
+        }
+
+        [Fact]
+        public void Condicion_Iva_edit_with_a_non_numeric_code_shows_the_error_and_stays_open_on_F11()
+        {
+            Db.Ready();
+            string row = IVACondicionesDA.SelectAll()[0].Condicion;
+            bool openAfterF11 = false;
+            using (frmMain main = Main())
+            {
+                List<string> messages = new Driver()
+                    .Then<frmListIVACondiciones>(l => { PickRow(l, row); Press(l, "strBtnOpen"); })
+                    .Then<frmIVACondiciones>(f =>
+                    {
+                        Field<TextBox>(f, "txtCodigoAfip").Text = "9x";
+                        Key(f, Keys.F11);
+                        openAfterF11 = f.Visible;
+                        Leave(f);
+                    })
+                    .Then<frmListIVACondiciones>(l => Press(l, "strBtnSalir"))
+                    .Run(() => Btn(main, "btnCondicionIva").PerformClick());
+                Assert.Contains(messages, m => m.Contains("frmIVACondiciones->frmUpdate()"));
+                Assert.True(openAfterF11, "the form closed after a failed save");
+            }
+        }
+
+        [Fact]
         public void Paises_list_adds_edits_and_deletes_a_country()
         {
             Db.Ready();

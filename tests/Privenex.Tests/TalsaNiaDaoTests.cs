@@ -349,6 +349,7 @@ namespace Privenex.Tests
         {
             Assert.True(HelperValidation.isValidCuit("30712345671"));
             Assert.True(HelperValidation.isValidCuit("20123456786"));
+            Assert.True(HelperValidation.isValidCuit(" 20123456786"));
             Assert.True(HelperValidation.isValidEmail("a@example.com"));
             Assert.True(HelperValidation.isValidEmailOptativo(""));
             Assert.True(HelperValidation.isValidNumeric("12.5"));
@@ -443,6 +444,7 @@ namespace Privenex.Tests
         public void A_wrong_cuit_check_digit_a_bad_mail_and_a_bad_number_are_refused()
         {
             Assert.False(HelperValidation.isValidCuit("30712345672"));
+            Assert.False(HelperValidation.isValidCuit("2O123456786"));
             Assert.False(HelperValidation.isValidEmail("a@"));
             Assert.False(HelperValidation.isValidInteguer("1x"));
             Assert.False(HelperValidation.isValidPositiveNumeric("0"));
