@@ -1038,10 +1038,10 @@ namespace Privenex.AgentesRoles.Frm
         }
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            // The form closes whatever the insert returned. Errors have already been shown in a
-            // message box.
-            Close();
+            // The form closes only when the insert returned zero or more. Errors have already
+            // been shown in a message box.
+            if (frmInsert() >= 0)
+                Close();
         }
         private void strBtnDelete_Click(object sender, EventArgs e)
         {
@@ -1055,8 +1055,8 @@ namespace Privenex.AgentesRoles.Frm
         }
         private void btnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
         private void btnLoad_Click(object sender, EventArgs e)
         {
@@ -1065,8 +1065,8 @@ namespace Privenex.AgentesRoles.Frm
         }
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
