@@ -296,13 +296,13 @@ namespace Privenex.AgentesRoles.Frm
         }
 
         /// <summary>
-        /// The toolbar and button handlers close the form whatever the CRUD result is. The keyboard
-        /// paths check the result first.
+        /// The insert and modify handlers close the form only on a result of 0 or more, as the
+        /// keyboard paths do.
         /// </summary>
         private void strBtnInsert_Click(object sender, System.EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
         }
 
         private void strBtnDelete_Click(object sender, System.EventArgs e)
@@ -319,8 +319,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void btnInsert_Click(object sender, System.EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
         }
 
         private void btnLoad_Click(object sender, System.EventArgs e)
@@ -330,8 +330,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void btnUpdate_Click(object sender, System.EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+                this.Close();
         }
 
         private void btnDelete_Click(object sender, System.EventArgs e)
