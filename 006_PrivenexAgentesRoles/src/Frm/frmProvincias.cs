@@ -388,7 +388,7 @@ namespace Privenex.AgentesRoles.Frm
 					{
 						frmDelete();
 						e.Handled = true;
-						frmClose();
+						this.Close();
 					}
 					break;
 
@@ -415,7 +415,7 @@ namespace Privenex.AgentesRoles.Frm
 
         /// <summary>
         /// Each mode runs its own action. INSERT and READONLY close only on a result of 0 or more,
-        /// while DELETE always closes through frmClose.
+        /// while DELETE always closes, leaving the parent's cancel flag as frmDelete set it.
         /// </summary>
         public void frmEnter()
 		{
@@ -439,7 +439,7 @@ namespace Privenex.AgentesRoles.Frm
 
 				case CRUD.DELETE:
 					frmDelete();
-					frmClose();
+					this.Close();
 					break;
 
 				case CRUD.UPDATE:
