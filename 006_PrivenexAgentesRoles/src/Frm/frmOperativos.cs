@@ -397,8 +397,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+                this.Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
