@@ -307,10 +307,9 @@ namespace Privenex.AgentesRoles.Frm
                     }
                     break;
                 case CRUD.DELETE:
-                    // frmClose runs after frmDelete and sets the parent's cancel flag to true
-                    // last. The parent therefore sees true after a delete from this path.
+                    // Close leaves the parent's cancel flag as frmDelete set it.
                     frmDelete();
-                    frmClose();
+                    this.Close();
                     break;
                 case CRUD.CREATE_FROM:
                     if (frmInsert() >= 0)
@@ -375,7 +374,7 @@ namespace Privenex.AgentesRoles.Frm
                     {
                         frmDelete();
                         e.Handled = true;
-                        frmClose();
+                        this.Close();
                     }
                     break;
                 case  Keys.F11:
