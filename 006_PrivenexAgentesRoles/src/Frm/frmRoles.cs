@@ -407,8 +407,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -437,8 +437,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
