@@ -486,10 +486,10 @@ namespace Privenex.AgentesRoles.Frm
                     if (_modo == CRUD.delete)
                     {
                         // frmDelete clears the parent's cancel flag in its finally block, and
-                        // frmClose then sets it back to true before closing.
+                        // Close leaves it so.
                         frmDelete();
                         e.Handled = true;
-                        frmClose();
+                        Close();
                     }
                     break;
                 case Keys.F11:
@@ -532,7 +532,7 @@ namespace Privenex.AgentesRoles.Frm
                     break;
                 case CRUD.delete:
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 case CRUD.save:
                     if (frmInsert() >= 0)
