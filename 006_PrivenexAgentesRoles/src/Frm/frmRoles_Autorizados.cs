@@ -290,8 +290,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
