@@ -1241,8 +1241,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -1267,8 +1267,8 @@ namespace Privenex.AgentesRoles.Frm
         /// </summary>
         private void btnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void btnLoad_Click(object sender, EventArgs e)
@@ -1278,8 +1278,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
