@@ -303,8 +303,8 @@ namespace Privenex.AgentesRoles.Frm
 
 		private void strBtnInsert_Click(object sender, System.EventArgs e)
 		{
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
 		}
 
         private void strBtnDelete_Click(object sender, System.EventArgs e)
@@ -412,8 +412,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnUpdate_Click(object sender, System.EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
