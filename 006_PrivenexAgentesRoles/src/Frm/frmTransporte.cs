@@ -395,7 +395,7 @@ namespace Privenex.AgentesRoles.Frm
                     {
                         frmDelete();
                         e.Handled = true;
-                        frmClose();
+                        Close();
                     }
                     break;
                 case Keys.F11:
@@ -422,7 +422,8 @@ namespace Privenex.AgentesRoles.Frm
 
         /// <summary>
         /// Runs the main action for the current mode. In Insert and Update the dialog closes only
-        /// on a result of zero or more. In Delete it always closes through frmClose.
+        /// on a result of zero or more. In Delete it always closes, leaving the parent's cancel
+        /// flag as frmDelete set it.
         /// </summary>
         public void frmEnter()
         {
@@ -444,7 +445,7 @@ namespace Privenex.AgentesRoles.Frm
                     break;
                 case CRUD.Delete:
                     this.frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 case CRUD.Find:
                     // In Find mode this path also calls frmInsert.
