@@ -453,14 +453,14 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
