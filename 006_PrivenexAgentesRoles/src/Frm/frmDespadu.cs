@@ -253,13 +253,12 @@ namespace Privenex.AgentesRoles.Frm
         }
 
         /// <summary>
-        /// Closes whatever frmInsert returned, unlike F11 and the Insert key, which stay open on
-        /// -1.
+        /// Like F11 and the Insert key, stays open when frmInsert returns -1.
         /// </summary>
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -361,8 +360,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+                Close();
         }
 
         public void frmEnter()
