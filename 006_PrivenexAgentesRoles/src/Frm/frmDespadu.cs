@@ -297,8 +297,7 @@ namespace Privenex.AgentesRoles.Frm
         }
 
         /// <summary>
-        /// Does nothing when no parent was set. After a delete, this setCancel(true) comes after
-        /// frmDelete's setCancel(false), so the parent reads cancel true.
+        /// Does nothing when no parent was set.
         /// </summary>
         public void frmClose()
         {
@@ -339,7 +338,7 @@ namespace Privenex.AgentesRoles.Frm
                     {
                         frmDelete();
                         e.Handled = true;
-                        frmClose();
+                        Close();
                     }
                     break;
                 case Keys.F11:
@@ -386,7 +385,7 @@ namespace Privenex.AgentesRoles.Frm
 
                 case CRUD.Update:
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
 
                 // Nothing is loaded in Copiar, so this adds whatever was typed as a new record.
