@@ -207,8 +207,8 @@ namespace Privenex.AgentesRoles.Frm
         #region strBtnEvents
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            this.Close();
+            if (frmInsert() >= 0)
+                this.Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -313,8 +313,8 @@ namespace Privenex.AgentesRoles.Frm
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+                this.Close();
         }
         #endregion strBtnEvents2
 
