@@ -183,6 +183,57 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Enter_in_frmOperativos_insert_mode_leaves_the_selected_record_alone()
+        {
+            Db.Ready();
+            Factory.getLoginByAdmin();
+            string nombre = "Operativo " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id = OperativosDA.OperativosInsert(new Operativos { Nombre = nombre });
+            try
+            {
+                // The list hands its selected row's id to the detail form, also when it adds.
+                Privenex.AgentesRoles.CRUDAgentes parent = new Privenex.AgentesRoles.CRUDAgentes();
+                parent.setIndex(id);
+                using (Privenex.AgentesRoles.Frm.frmOperativos f = new Privenex.AgentesRoles.Frm.frmOperativos())
+                {
+                    f.setFormParent(parent, CRUD.INSERT);
+                    Ui.Show(f);
+                    Ui.Field<TextBox>(f, "txtNombre").Text = "Nuevo " + nombre;
+                    Ui.Key(f, Keys.Enter);
+                    f.Close();
+                }
+                Assert.Equal(nombre, OperativosDA.OperativosSelectById(id).Nombre);
+            }
+            finally
+            {
+                OperativosDA.OperativosDeleteById(id);
+            }
+        }
+
+        [Fact]
+        public void frmsubregimen_keeps_the_entered_data_when_its_insert_fails()
+        {
+            Db.Ready();
+            Factory.getLoginByAdmin();
+            using (DialogCloser closer = new DialogCloser())
+            using (Privenex.AgentesRoles.Frm.frmsubregimen f = new Privenex.AgentesRoles.Frm.frmsubregimen())
+            {
+                f.setFormParent(null, CRUD.INSERT);
+                f.Show();
+                Application.DoEvents();
+                // IC04 is already stored: the insert fails and says so.
+                Ui.Field<TextBox>(f, "txtid").Text = "IC04";
+                Ui.Field<TextBox>(f, "txtdescripcion").Text = "Otra descripcion";
+                Ui.Press(f, "strBtnInsert");
+                Assert.NotEmpty(closer.Closed);
+                Assert.True(f.Visible);
+                Assert.Equal("Otra descripcion", Ui.Field<TextBox>(f, "txtdescripcion").Text);
+                f.Close();
+            }
+            Assert.Equal("IMPORTACION A CONSUMO", subregimenDA.subregimenSelectById("IC04").descripcion);
+        }
+
+        [Fact]
         public void Without_a_module_every_right_is_refused()
         {
             Db.Ready();
