@@ -210,13 +210,16 @@ namespace Privenex.Tests
                 List<string> shown = new Driver()
                     .Then<frmLiquidacion>(f =>
                     {
-                        // No type: the form stays open; a repeated code: refused, nothing stored.
+                        // No type: the form stays open; a repeated code: refused, the form stays
+                        // open, nothing stored.
                         Field<TextBox>(f, "txtCodigo").Text = codigo;
                         Field<TextBox>(f, "txtDescripcion").Text = "Otra";
                         Key(f, Keys.F11);
                         Assert.True(f.Visible);
                         Field<ComboBox>(f, "cboTipoLiquidacion").SelectedIndex = 0;
                         Key(f, Keys.F11);
+                        Assert.True(f.Visible);
+                        Key(f, Keys.Escape);
                     })
                     .Run(() => Press(list, "strBtnInsert"));
                 Assert.Contains(shown, m => m.Contains("Debe complentar el campo resaltado"));
