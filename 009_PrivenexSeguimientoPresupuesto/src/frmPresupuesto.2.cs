@@ -56,6 +56,10 @@ namespace Privenex.Seguimiento.Presupuesto
                             e.Cancel = true;
                         }
                     }
+                    else if (_SeguimientoPresupuesto != null && _SeguimientoPresupuesto.Estado == -1)
+                    {
+                        frmDelete();
+                    }
                 }
                 if (_modo == CRUD.LOAD)
                 {
