@@ -152,6 +152,28 @@ namespace Privenex.Tests
             Assert.DoesNotContain(SeguimientoPresupuestoDA.SelectAll(), p => p.Despachante == despachante);
         }
 
+        [Fact]
+        public void A_new_budget_left_unsaved_is_marked_deleted()
+        {
+            Db.Ready();
+            using (frmSeguimientoListPresupuesto list = OpenList(NewCarpeta()))
+            {
+                // The form stores a new budget as it opens. Left with Escape, or closed from its
+                // window, and No to saving, that budget is marked deleted (Estado 5).
+                List<int> ids = new List<int>();
+                new Driver()
+                    .Then<frmPresupuesto>(f => { ids.Add(Field<SeguimientoPresupuesto>(f, "_SeguimientoPresupuesto").Id); Key(f, Keys.Escape); })
+                    .Answer("No")
+                    .Run(() => Press(list, "strBtnInsert"));
+                new Driver()
+                    .Then<frmPresupuesto>(f => { ids.Add(Field<SeguimientoPresupuesto>(f, "_SeguimientoPresupuesto").Id); f.Close(); })
+                    .Answer("No")
+                    .Run(() => Press(list, "strBtnInsert"));
+                Assert.Equal(2, ids.Distinct().Count());
+                Assert.All(ids, id => Assert.Equal(5, SeguimientoPresupuestoDA.SeguimientoPresupuestoSelectById(id).Estado));
+            }
+        }
+
         /// <summary>
         /// Inserts a budget through the list: typing the client opens 006's agent list, whose pick
         /// fills client, e-mail and Cuit; the save also wants the exchange rate, the broker and an
