@@ -152,6 +152,36 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void A_new_budget_mailed_and_then_left_with_No_stays_stored()
+        {
+            Db.Ready();
+            string carpeta = NewCarpeta();
+            string despachante = "Desp " + carpeta;
+            using (BOSeguimientoTests.SmtpHost smtp = new BOSeguimientoTests.SmtpHost())
+            using (frmSeguimientoListPresupuesto list = OpenList(carpeta))
+            {
+                // Mailing saves the new budget; No on leaving the form afterwards keeps it.
+                new Driver()
+                    .Then<frmPresupuesto>(f => { Field<TextBox>(f, "txtCliente").Text = "C"; })
+                    .Then<Privenex.AgentesRoles.Frm.frmListAgentes>(l => { PickRow(l, "Cliente de Ejemplo SA"); Press(l, "strBtnSelect"); })
+                    .Then<frmPresupuesto>(f =>
+                    {
+                        Field<TextBox>(f, "txtTipoDeCambio").Text = "1";
+                        Field<TextBox>(f, "txtDespachante").Text = despachante;
+                        ComboBox est = Field<ComboBox>(f, "cboEstablecimientos");
+                        if (est.SelectedIndex == -1) est.SelectedIndex = 0;
+                        Press(f, "strBtnEmailGo");
+                    })
+                    .Then<frmPreviewPresupuesto>(p => { Press(p, "strBtnSendPresupuesto"); })
+                    .Then<frmPresupuesto>(f => Key(f, Keys.Escape))
+                    .Answer("Yes", "No")
+                    .Run(() => Press(list, "strBtnInsert"));
+                Assert.Single(smtp.Mails());
+                Assert.Equal(15, SeguimientoPresupuestoDA.SelectAll().Single(p => p.Despachante == despachante).Estado);
+            }
+        }
+
+        [Fact]
         public void Sent_mail_opens_from_the_list_with_header_rows_and_totals()
         {
             Db.Ready();
