@@ -688,8 +688,10 @@ InitializeComponent();
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            this.Close();
+            if (frmUpdate() >= 0)
+            {
+                this.Close();
+            }
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
