@@ -229,6 +229,36 @@ namespace Privenex.Tests
             }
         }
 
+        [Fact]
+        public void Divisas_edit_with_a_rate_that_is_no_number_stays_open_with_the_input()
+        {
+            Db.Ready();
+            string id = "E" + Guid.NewGuid().ToString("N").Substring(0, 2).ToUpper();
+            Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getDivisasDA().insert(new Privenex.DAO.Seguimiento.Entities.Divisas { ID = id, Descripcion = "Moneda " + id, Cambio = 1 });
+            using (frmListDivisas list = new frmListDivisas())
+            {
+                Show(list);
+                PickRow(list, id);
+                // A rate that is no number: the error is shown and the form stays open; corrected,
+                // F11 saves the edits.
+                List<string> shown = new Driver()
+                    .Then<frmDivisas>(f =>
+                    {
+                        Field<TextBox>(f, "txtDescripcion").Text = "Editada " + id;
+                        Field<TextBox>(f, "txtCambio").Text = "x";
+                        Key(f, Keys.F11);
+                        Assert.True(f.Visible);
+                        Field<TextBox>(f, "txtCambio").Text = "2";
+                        Key(f, Keys.F11);
+                    })
+                    .Run(() => Press(list, "strBtnOpen"));
+                Assert.Contains(shown, m => m.Contains("frmDivisas->frmUpdate()"));
+                Privenex.DAO.Seguimiento.Entities.Divisas stored = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getDivisasDA().selectById(id);
+                Assert.Equal("Editada " + id, stored.Descripcion);
+                Assert.Equal(2m, stored.Cambio);
+            }
+        }
+
         // ---- helpers ----
 
         /// <summary>
