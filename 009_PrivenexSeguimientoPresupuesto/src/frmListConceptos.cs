@@ -406,6 +406,8 @@ namespace Privenex.Seguimiento.Presupuesto
                 // Delete opens the delete dialog for the focused row; with no row focused nothing
                 // happens.
                 case Keys.Delete:
+                    // In a text box, such as the grid's find box, the key edits the text.
+                    if (this.ActiveControl is TextBoxBase) break;
                     this.frmDelete();
                     e.Handled = true;
                     break;
