@@ -186,6 +186,8 @@ namespace Privenex.Seguimiento.Presupuesto
                     e.Handled = true;
                     break;
                 case Keys.Delete:
+                    // In a text box, such as the grid's find box, the key edits the text.
+                    if (ActiveControl is TextBoxBase) break;
                     frmDelete();
                     e.Handled = true;
                     break;
