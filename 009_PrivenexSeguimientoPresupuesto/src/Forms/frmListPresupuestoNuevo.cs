@@ -110,6 +110,8 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
                     frmClose();
                     break;
                 case Keys.Delete:
+                    // In a text box, such as the grid's find box, the key edits the text.
+                    if (ActiveControl is TextBoxBase) break;
                     e.Handled = true;
                     frmDelete();
                     break;
