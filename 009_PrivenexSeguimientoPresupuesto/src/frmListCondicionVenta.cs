@@ -367,6 +367,7 @@ namespace Privenex.Seguimiento.Presupuesto{
                     break;
 
                 case Keys.Delete:
+                    if (txtBuscar.Focused) break;
                     frmDelete();
                     e.Handled = true;
                     break;
