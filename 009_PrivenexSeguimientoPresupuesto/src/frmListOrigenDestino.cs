@@ -296,6 +296,7 @@ namespace Privenex.Seguimiento.Presupuesto
                     e.Handled = true;
                     break;
                 case Keys.Delete:
+                    if (this.txtBuscar.Focused) break;
                     this.frmDelete();
                     e.Handled = true;
                     break;
