@@ -242,8 +242,7 @@ namespace Privenex.Seguimiento.Presupuesto
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            this.frmInsert(); 
-            this.Close();
+            if (this.frmInsert() >= 0) { this.Close(); }
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -301,15 +300,13 @@ namespace Privenex.Seguimiento.Presupuesto
 
                 this._parent.cancel(false);
 
-                // Both this path and the catch return 1, so the >= 0 check in frmEnter passes
-                // whether or not the update succeeded.
                 return 1;
             }
             catch (Exception ex)
             {
                 MyLog.getLog().Error("frmCondicionVenta->frmUpdate() error:" + ex.Message);
                 MessageBox.Show(ex.Message, "frmCondicionVenta->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {
@@ -723,13 +720,16 @@ namespace Privenex.Seguimiento.Presupuesto
                     e.Handled = true;
                     break;
                 case Keys.Delete:
-                    this.frmDelete();
-                    e.Handled = true;
+                    if (this._paramMode == CRUD.delete)
+                    {
+                        this.frmDelete();
+                        e.Handled = true;
+                    }
                     break;
-                // Return is handled here too, so it saves instead of moving focus.
+                // Return is handled here too, so in update mode it saves instead of moving focus.
                 case Keys.Return:
                     e.Handled = true;
-                    this.frmUpdate();
+                    if (this._paramMode == CRUD.update) { this.frmUpdate(); }
                     break;
                 case Keys.F11:
                     e.Handled = true;
@@ -747,7 +747,7 @@ namespace Privenex.Seguimiento.Presupuesto
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            this.frmUpdate(); this.Close();
+            if (this.frmUpdate() >= 0) { this.Close(); }
         }
 
         private void strBtnSelect_Click(object sender, EventArgs e)
