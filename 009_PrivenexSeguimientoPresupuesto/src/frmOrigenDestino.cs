@@ -222,8 +222,10 @@ public partial class frmOrigenDestino : Form, IParameters
 
         private void strBtnInsert_Click(object sender, EventArgs e)
         {
-            frmInsert();
-            Close();
+            if (frmInsert() >= 0)
+            {
+                Close();
+            }
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e)
@@ -276,8 +278,7 @@ public partial class frmOrigenDestino : Form, IParameters
         private void frmOrigenDestino_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is set in the designer, so the form gets these keys before the focused
-            // text box does. Pressing Delete or Insert while typing therefore also runs the
-            // matching action.
+            // text box does. Pressing Insert while typing therefore also runs the insert.
             switch (e.KeyCode)
             {
                 case Keys.Escape:
@@ -290,11 +291,17 @@ public partial class frmOrigenDestino : Form, IParameters
                     break;
                 case Keys.Enter:
                     e.Handled = true;
-                    frmUpdate();
+                    if (_paramMode == CRUD.Update)
+                    {
+                        frmUpdate();
+                    }
                     break;
                 case Keys.Delete:
-                    frmDelete();
-                    e.Handled = true;
+                    if (_paramMode == CRUD.Delete)
+                    {
+                        frmDelete();
+                        e.Handled = true;
+                    }
                     break;
                 case Keys.F11:
                     e.Handled = true;
@@ -311,8 +318,10 @@ public partial class frmOrigenDestino : Form, IParameters
 
         private void strBtnUpdate_Click(object sender, EventArgs e)
         {
-            frmUpdate();
-            Close();
+            if (frmUpdate() >= 0)
+            {
+                Close();
+            }
         }
 
         /// <summary>
@@ -402,7 +411,7 @@ public partial class frmOrigenDestino : Form, IParameters
                 }
             }
             // Reached only after an exception was logged and shown.
-            return 1;
+            return -1;
         }
 
         public int frmInsert()
