@@ -230,7 +230,7 @@ namespace Privenex.Tests
         }
 
         [Fact]
-        public void Divisas_edit_with_a_rate_that_is_no_number_stays_open_with_the_input()
+        public void Divisas_edit_keeps_the_record_on_Delete_and_the_input_on_a_rate_that_is_no_number()
         {
             Db.Ready();
             string id = "E" + Guid.NewGuid().ToString("N").Substring(0, 2).ToUpper();
@@ -239,11 +239,12 @@ namespace Privenex.Tests
             {
                 Show(list);
                 PickRow(list, id);
-                // A rate that is no number: the error is shown and the form stays open; corrected,
-                // F11 saves the edits.
+                // Delete while editing is left to the text box. A rate that is no number: the error
+                // is shown and the form stays open; corrected, F11 saves the edits.
                 List<string> shown = new Driver()
                     .Then<frmDivisas>(f =>
                     {
+                        Key(f, Keys.Delete);
                         Field<TextBox>(f, "txtDescripcion").Text = "Editada " + id;
                         Field<TextBox>(f, "txtCambio").Text = "x";
                         Key(f, Keys.F11);
