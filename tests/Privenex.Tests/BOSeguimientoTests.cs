@@ -549,6 +549,19 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void A_stored_client_without_e_mail_is_not_valid_to_send_the_budget_and_the_message_names_the_e_mail()
+        {
+            Db.Ready();
+            string cuit = ImportBatchTests.Cuit();
+            Assert.Equal(0, TalsaNia.Dao.AgentesDA.AgentesInsert(new TalsaNia.Dao.Agentes
+            { Nombre = Unique("Cliente "), Tipo = "C", Documento_Numero = cuit, Creadoel = DateTime.Now, Modificadoel = DateTime.Now }));
+            AgenteBO cliente = new AgentesDABO().selectById(TalsaNia.Dao.AgentesDA.SelectByCuit(cuit).Generadorid);
+
+            Assert.False(ClientesBO.esValidoSendMail(cliente));
+            Assert.Contains("Email", ClientesBO.getMsgNoValidoSendMail(cliente));
+        }
+
+        [Fact]
         public void Dispatch_grid_lists_the_folders_of_a_DJAI_with_their_FOB_and_the_balance()
         {
             Db.Ready();
