@@ -153,7 +153,7 @@ namespace Privenex.Zaltano
                         cmd.CommandType = System.Data.CommandType.Text;
                         cmd.CommandText = "UPDATE [dbo].[caratula] SET [identificador_externo] = @identificador_externo WHERE interno = @interno";
                         cmd.CommandTimeout = 90;
-                        cmd.Parameters.AddWithValue("@identificador_externo", VuestraReferencia);
+                        cmd.Parameters.AddWithValue("@identificador_externo", (object)VuestraReferencia ?? DBNull.Value);
                         cmd.Parameters.AddWithValue("@interno", interno);
                         cmd.ExecuteNonQuery();
                     }
