@@ -52,6 +52,8 @@ namespace Privenex.Zaltano.DAL.DA
                 cmd.Parameters.AddWithValue("@EnvioCatalogo", avisoshistoricos.EnvioCatalogo);
                 cmd.Parameters.AddWithValue("@ReciboCatalogo", avisoshistoricos.ReciboCatalogo);
                 cmd.Parameters.AddWithValue("@Estado", avisoshistoricos.Estado);
+                foreach (SqlParameter parameter in cmd.Parameters)
+                    if (parameter.Value == null) parameter.Value = DBNull.Value;
 
                 // The return value is the procedure's status, not a row count: any positive value
                 // is treated as failure, so the output id is not trusted in that case.
@@ -264,6 +266,8 @@ namespace Privenex.Zaltano.DAL.DA
                 cmd.Parameters.AddWithValue("@EnvioCatalogo", avisoshistoricos.EnvioCatalogo);
                 cmd.Parameters.AddWithValue("@ReciboCatalogo", avisoshistoricos.ReciboCatalogo);
                 cmd.Parameters.AddWithValue("@Estado", avisoshistoricos.Estado);
+                foreach (SqlParameter parameter in cmd.Parameters)
+                    if (parameter.Value == null) parameter.Value = DBNull.Value;
                 return cmd.ExecuteNonQuery();
             }
             catch(Exception ex)
