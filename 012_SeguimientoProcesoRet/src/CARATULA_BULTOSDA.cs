@@ -44,6 +44,8 @@ namespace SeguimientoProcesoRet
                         cmd.Parameters.AddWithValue("@CANTIDAD_DECLARADA", caratula_bultos.CANTIDAD_DECLARADA);
                         cmd.Parameters.AddWithValue("@CANTIDAD_DISPONIBLE", caratula_bultos.CANTIDAD_DISPONIBLE);
                         cmd.Parameters.AddWithValue("@IDN_DESPACHO", caratula_bultos.IDN_DESPACHO);
+                        foreach (SqlParameter parameter in cmd.Parameters)
+                            if (parameter.Value == null) parameter.Value = DBNull.Value;
                         // Without a parameter with direction ReturnValue the procedure's RETURN
                         // value would not be readable after execution.
                         SqlParameter objRet = cmd.Parameters.Add("@Return", SqlDbType.Int);
@@ -97,6 +99,8 @@ namespace SeguimientoProcesoRet
                         cmd.Parameters.AddWithValue("@CANTIDAD_DECLARADA", caratula_bultos.CANTIDAD_DECLARADA);
                         cmd.Parameters.AddWithValue("@CANTIDAD_DISPONIBLE", caratula_bultos.CANTIDAD_DISPONIBLE);
                         cmd.Parameters.AddWithValue("@IDN_DESPACHO", caratula_bultos.IDN_DESPACHO);
+                        foreach (SqlParameter parameter in cmd.Parameters)
+                            if (parameter.Value == null) parameter.Value = DBNull.Value;
                         
 
                         // If the procedure runs with NOCOUNT on, ExecuteNonQuery returns -1 and
