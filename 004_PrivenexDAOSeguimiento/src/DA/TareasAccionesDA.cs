@@ -557,11 +557,11 @@ namespace Privenex.DAO.Seguimiento.DA
             {
                 c = getSqlCommandSP("sp_TareasAccionesUpdate");
                 c.Parameters.AddWithValue("@ID", tareasacciones.ID);
-                c.Parameters.AddWithValue("@IdTarea", tareasacciones.IdTarea);
+                c.Parameters.AddWithValue("@IdTarea", (object)tareasacciones.IdTarea ?? System.DBNull.Value);
                 c.Parameters.AddWithValue("@IdTipoAccion", tareasacciones.IdTipoAccion);
                 c.Parameters.AddWithValue("@IdAccion", tareasacciones.IdAccion);
                 c.Parameters.AddWithValue("@IdEstado", tareasacciones.IdEstado);
-                c.Parameters.AddWithValue("@IdSubRegimen", tareasacciones.IdSubRegimen);
+                c.Parameters.AddWithValue("@IdSubRegimen", (object)tareasacciones.IdSubRegimen ?? System.DBNull.Value);
                 return c.ExecuteNonQuery();
             }
             catch (Exception em)
@@ -1569,7 +1569,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 c.Parameters.AddWithValue("@IdTipoAccion", idtipoaccion);
                 c.Parameters.AddWithValue("@IdAccion", idaccion);
                 c.Parameters.AddWithValue("@IdEstado", idestado);
-                c.Parameters.AddWithValue("@IdSubRegimen", idsubregimen);
+                c.Parameters.AddWithValue("@IdSubRegimen", (object)idsubregimen ?? System.DBNull.Value);
                 SqlParameter ret = c.Parameters.Add("@Return", SqlDbType.Int);
                 ret.Direction = ParameterDirection.ReturnValue;
                 c.ExecuteNonQuery();
