@@ -82,8 +82,8 @@ namespace Privenex.DAO.Seguimiento {
 					cmd.CommandTimeout=90;	
 					cmd.Parameters.AddWithValue("@Id",		tipopersona.Id);	
 					cmd.Parameters.AddWithValue("@NombreCorto",		tipopersona.NombreCorto);	
-					cmd.Parameters.AddWithValue("@Nombre",		tipopersona.Nombre);	
-					cmd.Parameters.AddWithValue("@Descripcion",		tipopersona.Descripcion);
+					cmd.Parameters.AddWithValue("@Nombre",		(object)tipopersona.Nombre ?? DBNull.Value);	
+					cmd.Parameters.AddWithValue("@Descripcion",		(object)tipopersona.Descripcion ?? DBNull.Value);
 					// This returns the affected-row count, so 0 means no row matched the Id and -1
 					// means an exception.
 					return cmd.ExecuteNonQuery();	
