@@ -233,6 +233,17 @@ namespace Privenex.Tests
             Assert.False(da.existeTareaDisparoOficializacion(accion, 4, "TODOS"));
         }
 
+        [Fact]
+        public void TareasAcciones_link_without_a_task_is_deleted_by_task_id_null()
+        {
+            Db.Ready();
+            TareasAccionesDA da = SqlFactoryDA.getTareasAccionesDA();
+            int tipo = Next();
+            da.insert(new TareasAcciones { IdTarea = null, IdTipoAccion = tipo, IdAccion = 0, IdEstado = 0, IdSubRegimen = "IC04" });
+            Assert.Equal(1, da.deleteAcciones((int?)null, tipo, "IC04"));
+            Assert.Empty(da.selectAccion(tipo, "IC04"));
+        }
+
         // ---- Job 10: import of folders from the customs system ----
 
         [Fact]
@@ -765,6 +776,16 @@ namespace Privenex.Tests
             SeguimientoEstadoDjai djai = new SeguimientoEstadoDjai { Id = id, Carpeta = "c", FechaCreacion = D, FechaModificacion = D };
             Assert.NotEqual(-1, SqlFactoryDA.getSeguimientoEstadoDjaiDA().insert(djai));
             Assert.Equal(-1, SqlFactoryDA.getSeguimientoEstadoDjaiDA().insert(djai));
+        }
+
+        [Fact]
+        public void Budgets_of_a_group_by_state_keep_the_second_exchange_rate()
+        {
+            Db.Ready();
+            int estado = Next();
+            Exec("INSERT INTO SeguimientoPresupuesto (Estado, GrupoId, TipoDeCambio, TipoDeCambio2) VALUES (@Estado, 1, 900.5, 1200.25)", "@Estado", estado);
+            Privenex.DAO.Seguimiento.SeguimientoPresupuesto p = Privenex.DAO.Seguimiento.SeguimientoPresupuestoDA.SelectBy(estado, 1m).Single();
+            Assert.Equal(1200.25m, p.TipoDeCambio2);
         }
     }
 }
