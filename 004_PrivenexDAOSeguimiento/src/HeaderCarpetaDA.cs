@@ -24,65 +24,65 @@ namespace Privenex.DAO.Seguimiento
                 // this class.
                 using (SqlConnection conn = Configuracion.Connection)
                 {
-                    using (SqlCommand conmand = new SqlCommand())
+                    using (SqlCommand command = new SqlCommand())
                     {
                         conn.Open();
-                        conmand.Connection = conn;
-                        conmand.CommandType = CommandType.StoredProcedure;
-                        conmand.CommandText = "proc_PresupuestoInsert";
+                        command.Connection = conn;
+                        command.CommandType = CommandType.StoredProcedure;
+                        command.CommandText = "proc_PresupuestoInsert";
                         // Allows 90 seconds for the procedure before ADO.NET raises a timeout.
                         // That timeout lands in the catch block like any other error.
-                        conmand.CommandTimeout = 90;
+                        command.CommandTimeout = 90;
 					//Parametros
-                        SqlParameter param_Id = conmand.Parameters.Add("@Id", SqlDbType.Int);
+                        SqlParameter param_Id = command.Parameters.Add("@Id", SqlDbType.Int);
                         // The procedure fills @Id with the key it generated. It can only be read
                         // from param_Id once ExecuteNonQuery has finished.
                         param_Id.Direction = ParameterDirection.Output;
-                        conmand.Parameters.AddWithValue("@IdOperacion", presupuesto.IdOperacion);
-                        conmand.Parameters.AddWithValue("@Despachante", presupuesto.Despachante);
-                        conmand.Parameters.AddWithValue("@IdCliente", presupuesto.IdCliente);
-                        conmand.Parameters.AddWithValue("@Cliente", presupuesto.Cliente);
-                        conmand.Parameters.AddWithValue("@eMail", presupuesto.eMail);
-                        conmand.Parameters.AddWithValue("@Cuit", presupuesto.Cuit);
-                        conmand.Parameters.AddWithValue("@VendedorComprador", presupuesto.VendedorComprador);
-                        conmand.Parameters.AddWithValue("@Mercaderia", presupuesto.Mercaderia);
-                        conmand.Parameters.AddWithValue("@Descripcion", presupuesto.Descripcion);
-                        conmand.Parameters.AddWithValue("@OrigenDestino", presupuesto.OrigenDestino);
-                        conmand.Parameters.AddWithValue("@Aduana", presupuesto.Aduana);
-                        conmand.Parameters.AddWithValue("@Contacto", presupuesto.Contacto);
-                        conmand.Parameters.AddWithValue("@Telefono", presupuesto.Telefono);
-                        conmand.Parameters.AddWithValue("@IdCondicionVenta", presupuesto.IdCondicionVenta);
-                        conmand.Parameters.AddWithValue("@Costos", presupuesto.Costos);
-                        conmand.Parameters.AddWithValue("@IdDivisasCostos", presupuesto.IdDivisasCostos);
-                        conmand.Parameters.AddWithValue("@PaseDolarCostos", presupuesto.PaseDolarCostos);
-                        conmand.Parameters.AddWithValue("@Seguro", presupuesto.Seguro);
-                        conmand.Parameters.AddWithValue("@IdDivisasSeguro", presupuesto.IdDivisasSeguro);
-                        conmand.Parameters.AddWithValue("@PaseDolarSeguro", presupuesto.PaseDolarSeguro);
-                        conmand.Parameters.AddWithValue("@Flete", presupuesto.Flete);
-                        conmand.Parameters.AddWithValue("@IdDivisaFlete", presupuesto.IdDivisaFlete);
-                        conmand.Parameters.AddWithValue("@PaseDolarFlete", presupuesto.PaseDolarFlete);
-                        conmand.Parameters.AddWithValue("@BaseImponible", presupuesto.BaseImponible);
-                        conmand.Parameters.AddWithValue("@BaseIva", presupuesto.BaseIva);
-                        conmand.Parameters.AddWithValue("@AjusteIncluir", presupuesto.AjusteIncluir);
-                        conmand.Parameters.AddWithValue("@AjusteDeducir", presupuesto.AjusteDeducir);
-                        conmand.Parameters.AddWithValue("@Via", presupuesto.Via);
-                        conmand.Parameters.AddWithValue("@MedioTransporte", presupuesto.MedioTransporte);
-                        conmand.Parameters.AddWithValue("@FechaArribo", presupuesto.FechaArribo);
-                        conmand.Parameters.AddWithValue("@Giro", presupuesto.Giro);
-                        conmand.Parameters.AddWithValue("@TipoDeCambio", presupuesto.TipoDeCambio);
-                        conmand.Parameters.AddWithValue("@Estado", presupuesto.Estado);
-                        conmand.Parameters.AddWithValue("@FechaCreacion", presupuesto.FechaCreacion);
-                        conmand.Parameters.AddWithValue("@UsuarioIdCreacion", presupuesto.UsuarioIdCreacion);
-                        conmand.Parameters.AddWithValue("@FechaModificado", presupuesto.FechaModificado);
-                        conmand.Parameters.AddWithValue("@UsuarioIdModificacion", presupuesto.UsuarioIdModificacion);
-                        conmand.Parameters.AddWithValue("@GrupoId", presupuesto.GrupoId);
-                        conmand.Parameters.AddWithValue("@VuestraReferencia", presupuesto.VuestraReferencia);
+                        command.Parameters.AddWithValue("@IdOperacion", presupuesto.IdOperacion);
+                        command.Parameters.AddWithValue("@Despachante", presupuesto.Despachante);
+                        command.Parameters.AddWithValue("@IdCliente", presupuesto.IdCliente);
+                        command.Parameters.AddWithValue("@Cliente", presupuesto.Cliente);
+                        command.Parameters.AddWithValue("@eMail", presupuesto.eMail);
+                        command.Parameters.AddWithValue("@Cuit", presupuesto.Cuit);
+                        command.Parameters.AddWithValue("@VendedorComprador", presupuesto.VendedorComprador);
+                        command.Parameters.AddWithValue("@Mercaderia", presupuesto.Mercaderia);
+                        command.Parameters.AddWithValue("@Descripcion", presupuesto.Descripcion);
+                        command.Parameters.AddWithValue("@OrigenDestino", presupuesto.OrigenDestino);
+                        command.Parameters.AddWithValue("@Aduana", presupuesto.Aduana);
+                        command.Parameters.AddWithValue("@Contacto", presupuesto.Contacto);
+                        command.Parameters.AddWithValue("@Telefono", presupuesto.Telefono);
+                        command.Parameters.AddWithValue("@IdCondicionVenta", presupuesto.IdCondicionVenta);
+                        command.Parameters.AddWithValue("@Costos", presupuesto.Costos);
+                        command.Parameters.AddWithValue("@IdDivisasCostos", presupuesto.IdDivisasCostos);
+                        command.Parameters.AddWithValue("@PaseDolarCostos", presupuesto.PaseDolarCostos);
+                        command.Parameters.AddWithValue("@Seguro", presupuesto.Seguro);
+                        command.Parameters.AddWithValue("@IdDivisasSeguro", presupuesto.IdDivisasSeguro);
+                        command.Parameters.AddWithValue("@PaseDolarSeguro", presupuesto.PaseDolarSeguro);
+                        command.Parameters.AddWithValue("@Flete", presupuesto.Flete);
+                        command.Parameters.AddWithValue("@IdDivisaFlete", presupuesto.IdDivisaFlete);
+                        command.Parameters.AddWithValue("@PaseDolarFlete", presupuesto.PaseDolarFlete);
+                        command.Parameters.AddWithValue("@BaseImponible", presupuesto.BaseImponible);
+                        command.Parameters.AddWithValue("@BaseIva", presupuesto.BaseIva);
+                        command.Parameters.AddWithValue("@AjusteIncluir", presupuesto.AjusteIncluir);
+                        command.Parameters.AddWithValue("@AjusteDeducir", presupuesto.AjusteDeducir);
+                        command.Parameters.AddWithValue("@Via", presupuesto.Via);
+                        command.Parameters.AddWithValue("@MedioTransporte", presupuesto.MedioTransporte);
+                        command.Parameters.AddWithValue("@FechaArribo", presupuesto.FechaArribo);
+                        command.Parameters.AddWithValue("@Giro", presupuesto.Giro);
+                        command.Parameters.AddWithValue("@TipoDeCambio", presupuesto.TipoDeCambio);
+                        command.Parameters.AddWithValue("@Estado", presupuesto.Estado);
+                        command.Parameters.AddWithValue("@FechaCreacion", presupuesto.FechaCreacion);
+                        command.Parameters.AddWithValue("@UsuarioIdCreacion", presupuesto.UsuarioIdCreacion);
+                        command.Parameters.AddWithValue("@FechaModificado", presupuesto.FechaModificado);
+                        command.Parameters.AddWithValue("@UsuarioIdModificacion", presupuesto.UsuarioIdModificacion);
+                        command.Parameters.AddWithValue("@GrupoId", presupuesto.GrupoId);
+                        command.Parameters.AddWithValue("@VuestraReferencia", presupuesto.VuestraReferencia);
 
                         // Captures the procedure's RETURN value. A value above zero is treated as
                         // a failure. Zero or a negative value counts as success.
-                        SqlParameter param_ret = conmand.Parameters.Add("@Return", System.Data.SqlDbType.Int);
+                        SqlParameter param_ret = command.Parameters.Add("@Return", System.Data.SqlDbType.Int);
                         param_ret.Direction = ParameterDirection.ReturnValue;
-                        conmand.ExecuteNonQuery();
+                        command.ExecuteNonQuery();
 
                         // The return code has to be checked before reading @Id, because on a
                         // failed insert @Id may be empty, and Convert.ToInt32 of DBNull would
@@ -120,56 +120,56 @@ namespace Privenex.DAO.Seguimiento
             {
                 using (SqlConnection conn = Configuracion.Connection)
                 {
-                    using (SqlCommand conmand = new SqlCommand())
+                    using (SqlCommand command = new SqlCommand())
                     {
                         conn.Open();
-                        conmand.Connection = conn;
-                        conmand.CommandType = CommandType.StoredProcedure;
-                        conmand.CommandText = "proc_PresupuestoUpdate";
-                        conmand.CommandTimeout = 90;
+                        command.Connection = conn;
+                        command.CommandType = CommandType.StoredProcedure;
+                        command.CommandText = "proc_PresupuestoUpdate";
+                        command.CommandTimeout = 90;
 					//Parametros
-                        conmand.Parameters.AddWithValue("@Id", presupuesto.Id);
-                        conmand.Parameters.AddWithValue("@IdOperacion", presupuesto.IdOperacion);
-                        conmand.Parameters.AddWithValue("@Despachante", presupuesto.Despachante);
-                        conmand.Parameters.AddWithValue("@IdCliente", presupuesto.IdCliente);
-                        conmand.Parameters.AddWithValue("@Cliente", presupuesto.Cliente);
-                        conmand.Parameters.AddWithValue("@eMail", presupuesto.eMail);
-                        conmand.Parameters.AddWithValue("@Cuit", presupuesto.Cuit);
-                        conmand.Parameters.AddWithValue("@VendedorComprador", presupuesto.VendedorComprador);
-                        conmand.Parameters.AddWithValue("@Mercaderia", presupuesto.Mercaderia);
-                        conmand.Parameters.AddWithValue("@Descripcion", presupuesto.Descripcion);
-                        conmand.Parameters.AddWithValue("@OrigenDestino", presupuesto.OrigenDestino);
-                        conmand.Parameters.AddWithValue("@Aduana", presupuesto.Aduana);
-                        conmand.Parameters.AddWithValue("@Contacto", presupuesto.Contacto);
-                        conmand.Parameters.AddWithValue("@Telefono", presupuesto.Telefono);
-                        conmand.Parameters.AddWithValue("@IdCondicionVenta", presupuesto.IdCondicionVenta);
-                        conmand.Parameters.AddWithValue("@Costos", presupuesto.Costos);
-                        conmand.Parameters.AddWithValue("@IdDivisasCostos", presupuesto.IdDivisasCostos);
-                        conmand.Parameters.AddWithValue("@PaseDolarCostos", presupuesto.PaseDolarCostos);
-                        conmand.Parameters.AddWithValue("@Seguro", presupuesto.Seguro);
-                        conmand.Parameters.AddWithValue("@IdDivisasSeguro", presupuesto.IdDivisasSeguro);
-                        conmand.Parameters.AddWithValue("@PaseDolarSeguro", presupuesto.PaseDolarSeguro);
-                        conmand.Parameters.AddWithValue("@Flete", presupuesto.Flete);
-                        conmand.Parameters.AddWithValue("@IdDivisaFlete", presupuesto.IdDivisaFlete);
-                        conmand.Parameters.AddWithValue("@PaseDolarFlete", presupuesto.PaseDolarFlete);
-                        conmand.Parameters.AddWithValue("@BaseImponible", presupuesto.BaseImponible);
-                        conmand.Parameters.AddWithValue("@BaseIva", presupuesto.BaseIva);
-                        conmand.Parameters.AddWithValue("@AjusteIncluir", presupuesto.AjusteIncluir);
-                        conmand.Parameters.AddWithValue("@AjusteDeducir", presupuesto.AjusteDeducir);
-                        conmand.Parameters.AddWithValue("@Via", presupuesto.Via);
-                        conmand.Parameters.AddWithValue("@MedioTransporte", presupuesto.MedioTransporte);
-                        conmand.Parameters.AddWithValue("@FechaArribo", presupuesto.FechaArribo);
-                        conmand.Parameters.AddWithValue("@Giro", presupuesto.Giro);
-                        conmand.Parameters.AddWithValue("@TipoDeCambio", presupuesto.TipoDeCambio);
-                        conmand.Parameters.AddWithValue("@Estado", presupuesto.Estado);
-                        conmand.Parameters.AddWithValue("@FechaCreacion", presupuesto.FechaCreacion);
-                        conmand.Parameters.AddWithValue("@UsuarioIdCreacion", presupuesto.UsuarioIdCreacion);
-                        conmand.Parameters.AddWithValue("@FechaModificado", presupuesto.FechaModificado);
-                        conmand.Parameters.AddWithValue("@UsuarioIdModificacion", presupuesto.UsuarioIdModificacion);
-                        conmand.Parameters.AddWithValue("@GrupoId", presupuesto.GrupoId);
-                        conmand.Parameters.AddWithValue("@VuestraReferencia", presupuesto.VuestraReferencia);
+                        command.Parameters.AddWithValue("@Id", presupuesto.Id);
+                        command.Parameters.AddWithValue("@IdOperacion", presupuesto.IdOperacion);
+                        command.Parameters.AddWithValue("@Despachante", presupuesto.Despachante);
+                        command.Parameters.AddWithValue("@IdCliente", presupuesto.IdCliente);
+                        command.Parameters.AddWithValue("@Cliente", presupuesto.Cliente);
+                        command.Parameters.AddWithValue("@eMail", presupuesto.eMail);
+                        command.Parameters.AddWithValue("@Cuit", presupuesto.Cuit);
+                        command.Parameters.AddWithValue("@VendedorComprador", presupuesto.VendedorComprador);
+                        command.Parameters.AddWithValue("@Mercaderia", presupuesto.Mercaderia);
+                        command.Parameters.AddWithValue("@Descripcion", presupuesto.Descripcion);
+                        command.Parameters.AddWithValue("@OrigenDestino", presupuesto.OrigenDestino);
+                        command.Parameters.AddWithValue("@Aduana", presupuesto.Aduana);
+                        command.Parameters.AddWithValue("@Contacto", presupuesto.Contacto);
+                        command.Parameters.AddWithValue("@Telefono", presupuesto.Telefono);
+                        command.Parameters.AddWithValue("@IdCondicionVenta", presupuesto.IdCondicionVenta);
+                        command.Parameters.AddWithValue("@Costos", presupuesto.Costos);
+                        command.Parameters.AddWithValue("@IdDivisasCostos", presupuesto.IdDivisasCostos);
+                        command.Parameters.AddWithValue("@PaseDolarCostos", presupuesto.PaseDolarCostos);
+                        command.Parameters.AddWithValue("@Seguro", presupuesto.Seguro);
+                        command.Parameters.AddWithValue("@IdDivisasSeguro", presupuesto.IdDivisasSeguro);
+                        command.Parameters.AddWithValue("@PaseDolarSeguro", presupuesto.PaseDolarSeguro);
+                        command.Parameters.AddWithValue("@Flete", presupuesto.Flete);
+                        command.Parameters.AddWithValue("@IdDivisaFlete", presupuesto.IdDivisaFlete);
+                        command.Parameters.AddWithValue("@PaseDolarFlete", presupuesto.PaseDolarFlete);
+                        command.Parameters.AddWithValue("@BaseImponible", presupuesto.BaseImponible);
+                        command.Parameters.AddWithValue("@BaseIva", presupuesto.BaseIva);
+                        command.Parameters.AddWithValue("@AjusteIncluir", presupuesto.AjusteIncluir);
+                        command.Parameters.AddWithValue("@AjusteDeducir", presupuesto.AjusteDeducir);
+                        command.Parameters.AddWithValue("@Via", presupuesto.Via);
+                        command.Parameters.AddWithValue("@MedioTransporte", presupuesto.MedioTransporte);
+                        command.Parameters.AddWithValue("@FechaArribo", presupuesto.FechaArribo);
+                        command.Parameters.AddWithValue("@Giro", presupuesto.Giro);
+                        command.Parameters.AddWithValue("@TipoDeCambio", presupuesto.TipoDeCambio);
+                        command.Parameters.AddWithValue("@Estado", presupuesto.Estado);
+                        command.Parameters.AddWithValue("@FechaCreacion", presupuesto.FechaCreacion);
+                        command.Parameters.AddWithValue("@UsuarioIdCreacion", presupuesto.UsuarioIdCreacion);
+                        command.Parameters.AddWithValue("@FechaModificado", presupuesto.FechaModificado);
+                        command.Parameters.AddWithValue("@UsuarioIdModificacion", presupuesto.UsuarioIdModificacion);
+                        command.Parameters.AddWithValue("@GrupoId", presupuesto.GrupoId);
+                        command.Parameters.AddWithValue("@VuestraReferencia", presupuesto.VuestraReferencia);
 
-                        return conmand.ExecuteNonQuery();
+                        return command.ExecuteNonQuery();
                     }
                 }
             }
@@ -217,55 +217,55 @@ namespace Privenex.DAO.Seguimiento
                 {
                     using (SqlConnection conn = Configuracion.Connection)
                     {
-                        using (SqlCommand conmand = new SqlCommand())
+                        using (SqlCommand command = new SqlCommand())
                         {
                             conn.Open();
                             List<SeguimientoPresupuesto> ens = new List<SeguimientoPresupuesto>();
-                            conmand.Connection = conn;
-                            conmand.CommandType = CommandType.StoredProcedure;
-                            conmand.CommandText = "proc_PresupuestoLoadDynamically";
-                            conmand.CommandTimeout = 90;
+                            command.Connection = conn;
+                            command.CommandType = CommandType.StoredProcedure;
+                            command.CommandText = "proc_PresupuestoLoadDynamically";
+                            command.CommandTimeout = 90;
                             //Parametros
-                            conmand.Parameters.AddWithValue("@Id", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Despachante", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdCliente", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Cliente", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@eMail", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Cuit", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Descripcion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Aduana", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Contacto", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Telefono", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Costos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Seguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Flete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@BaseIva", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Via", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Giro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Estado", estado);
-                            conmand.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@GrupoId", DBNull.Value);
-                            SQLReader = conmand.ExecuteReader();
+                            command.Parameters.AddWithValue("@Id", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@Despachante", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdCliente", DBNull.Value);
+                            command.Parameters.AddWithValue("@Cliente", DBNull.Value);
+                            command.Parameters.AddWithValue("@eMail", DBNull.Value);
+                            command.Parameters.AddWithValue("@Cuit", DBNull.Value);
+                            command.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
+                            command.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
+                            command.Parameters.AddWithValue("@Descripcion", DBNull.Value);
+                            command.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
+                            command.Parameters.AddWithValue("@Aduana", DBNull.Value);
+                            command.Parameters.AddWithValue("@Contacto", DBNull.Value);
+                            command.Parameters.AddWithValue("@Telefono", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
+                            command.Parameters.AddWithValue("@Costos", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
+                            command.Parameters.AddWithValue("@Seguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@Flete", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
+                            command.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
+                            command.Parameters.AddWithValue("@BaseIva", DBNull.Value);
+                            command.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
+                            command.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
+                            command.Parameters.AddWithValue("@Via", DBNull.Value);
+                            command.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
+                            command.Parameters.AddWithValue("@Giro", DBNull.Value);
+                            command.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
+                            command.Parameters.AddWithValue("@Estado", estado);
+                            command.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
+                            command.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@GrupoId", DBNull.Value);
+                            SQLReader = command.ExecuteReader();
 
                             // Each row becomes a new object. A column holding DBNull leaves the
                             // matching property at its default value.
@@ -516,57 +516,57 @@ namespace Privenex.DAO.Seguimiento
                 {
                     using (SqlConnection conn = Configuracion.Connection)
                     {
-                        using (SqlCommand conmand = new SqlCommand())
+                        using (SqlCommand command = new SqlCommand())
                         {
                             conn.Open();
                             // This list is never filled. The method only tests whether Read
                             // succeeds.
                             List<SeguimientoPresupuesto> ens = new List<SeguimientoPresupuesto>();
-                            conmand.Connection = conn;
-                            conmand.CommandType = CommandType.StoredProcedure;
-                            conmand.CommandText = "proc_PresupuestoLoadDynamically";
-                            conmand.CommandTimeout = 90;
+                            command.Connection = conn;
+                            command.CommandType = CommandType.StoredProcedure;
+                            command.CommandText = "proc_PresupuestoLoadDynamically";
+                            command.CommandTimeout = 90;
                             //Parametros
-                            conmand.Parameters.AddWithValue("@Id", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Despachante", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdCliente", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Cliente", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@eMail", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Cuit", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Descripcion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Aduana", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Contacto", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Telefono", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Costos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Seguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Flete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@BaseIva", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Via", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Giro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Estado", estado);
-                            conmand.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@GrupoId", DBNull.Value);
-                            SQLReader = conmand.ExecuteReader();
+                            command.Parameters.AddWithValue("@Id", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@Despachante", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdCliente", DBNull.Value);
+                            command.Parameters.AddWithValue("@Cliente", DBNull.Value);
+                            command.Parameters.AddWithValue("@eMail", DBNull.Value);
+                            command.Parameters.AddWithValue("@Cuit", DBNull.Value);
+                            command.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
+                            command.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
+                            command.Parameters.AddWithValue("@Descripcion", DBNull.Value);
+                            command.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
+                            command.Parameters.AddWithValue("@Aduana", DBNull.Value);
+                            command.Parameters.AddWithValue("@Contacto", DBNull.Value);
+                            command.Parameters.AddWithValue("@Telefono", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
+                            command.Parameters.AddWithValue("@Costos", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
+                            command.Parameters.AddWithValue("@Seguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@Flete", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
+                            command.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
+                            command.Parameters.AddWithValue("@BaseIva", DBNull.Value);
+                            command.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
+                            command.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
+                            command.Parameters.AddWithValue("@Via", DBNull.Value);
+                            command.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
+                            command.Parameters.AddWithValue("@Giro", DBNull.Value);
+                            command.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
+                            command.Parameters.AddWithValue("@Estado", estado);
+                            command.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
+                            command.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@GrupoId", DBNull.Value);
+                            SQLReader = command.ExecuteReader();
 
                             if (SQLReader.Read())
                             {
@@ -609,57 +609,57 @@ namespace Privenex.DAO.Seguimiento
                 {
                     using (SqlConnection conn = Configuracion.Connection)
                     {
-                        using (SqlCommand conmand = new SqlCommand())
+                        using (SqlCommand command = new SqlCommand())
                         {
                             conn.Open();
                             List<SeguimientoPresupuesto> ens = new List<SeguimientoPresupuesto>();
-                            conmand.Connection = conn;
-                            conmand.CommandType = CommandType.StoredProcedure;
-                            conmand.CommandText = "proc_PresupuestoLoadDynamically";
-                            conmand.CommandTimeout = 90;
+                            command.Connection = conn;
+                            command.CommandType = CommandType.StoredProcedure;
+                            command.CommandText = "proc_PresupuestoLoadDynamically";
+                            command.CommandTimeout = 90;
                             //Parametros
-                            conmand.Parameters.AddWithValue("@Id", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Despachante", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdCliente", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Cliente", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@eMail", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Cuit", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Descripcion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Aduana", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Contacto", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Telefono", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Costos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Seguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Flete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@BaseIva", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Via", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Giro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
+                            command.Parameters.AddWithValue("@Id", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@Despachante", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdCliente", DBNull.Value);
+                            command.Parameters.AddWithValue("@Cliente", DBNull.Value);
+                            command.Parameters.AddWithValue("@eMail", DBNull.Value);
+                            command.Parameters.AddWithValue("@Cuit", DBNull.Value);
+                            command.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
+                            command.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
+                            command.Parameters.AddWithValue("@Descripcion", DBNull.Value);
+                            command.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
+                            command.Parameters.AddWithValue("@Aduana", DBNull.Value);
+                            command.Parameters.AddWithValue("@Contacto", DBNull.Value);
+                            command.Parameters.AddWithValue("@Telefono", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
+                            command.Parameters.AddWithValue("@Costos", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
+                            command.Parameters.AddWithValue("@Seguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@Flete", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
+                            command.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
+                            command.Parameters.AddWithValue("@BaseIva", DBNull.Value);
+                            command.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
+                            command.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
+                            command.Parameters.AddWithValue("@Via", DBNull.Value);
+                            command.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
+                            command.Parameters.AddWithValue("@Giro", DBNull.Value);
+                            command.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
                             // @Estado is DBNull here, so records in any state are returned for the
                             // group.
-                            conmand.Parameters.AddWithValue("@Estado", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@GrupoId", grupoid);
-                            SQLReader = conmand.ExecuteReader();
+                            command.Parameters.AddWithValue("@Estado", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
+                            command.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@GrupoId", grupoid);
+                            SQLReader = command.ExecuteReader();
 
                             while (SQLReader.Read())
                             {
@@ -860,55 +860,55 @@ namespace Privenex.DAO.Seguimiento
                 {
                     using (SqlConnection conn = Configuracion.Connection)
                     {
-                        using (SqlCommand conmand = new SqlCommand())
+                        using (SqlCommand command = new SqlCommand())
                         {
                             conn.Open();
                             List<SeguimientoPresupuesto> ens = new List<SeguimientoPresupuesto>();
-                            conmand.Connection = conn;
-                            conmand.CommandType = CommandType.StoredProcedure;
-                            conmand.CommandText = "proc_PresupuestoLoadDynamically";
-                            conmand.CommandTimeout = 90;
+                            command.Connection = conn;
+                            command.CommandType = CommandType.StoredProcedure;
+                            command.CommandText = "proc_PresupuestoLoadDynamically";
+                            command.CommandTimeout = 90;
                             //Parametros
-                            conmand.Parameters.AddWithValue("@Id", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Despachante", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdCliente", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Cliente", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@eMail", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Cuit", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Descripcion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Aduana", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Contacto", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Telefono", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Costos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Seguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Flete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@BaseIva", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Via", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Giro", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@Estado", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
-                            conmand.Parameters.AddWithValue("@GrupoId", grupoid);
-                            SQLReader = conmand.ExecuteReader();
+                            command.Parameters.AddWithValue("@Id", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@Despachante", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdCliente", DBNull.Value);
+                            command.Parameters.AddWithValue("@Cliente", DBNull.Value);
+                            command.Parameters.AddWithValue("@eMail", DBNull.Value);
+                            command.Parameters.AddWithValue("@Cuit", DBNull.Value);
+                            command.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
+                            command.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
+                            command.Parameters.AddWithValue("@Descripcion", DBNull.Value);
+                            command.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
+                            command.Parameters.AddWithValue("@Aduana", DBNull.Value);
+                            command.Parameters.AddWithValue("@Contacto", DBNull.Value);
+                            command.Parameters.AddWithValue("@Telefono", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
+                            command.Parameters.AddWithValue("@Costos", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
+                            command.Parameters.AddWithValue("@Seguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
+                            command.Parameters.AddWithValue("@Flete", DBNull.Value);
+                            command.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
+                            command.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
+                            command.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
+                            command.Parameters.AddWithValue("@BaseIva", DBNull.Value);
+                            command.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
+                            command.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
+                            command.Parameters.AddWithValue("@Via", DBNull.Value);
+                            command.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
+                            command.Parameters.AddWithValue("@Giro", DBNull.Value);
+                            command.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
+                            command.Parameters.AddWithValue("@Estado", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
+                            command.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
+                            command.Parameters.AddWithValue("@GrupoId", grupoid);
+                            SQLReader = command.ExecuteReader();
 
                             if (SQLReader.Read())
                             {
@@ -950,55 +950,55 @@ namespace Privenex.DAO.Seguimiento
             {
                 using (SqlConnection conn = Configuracion.Connection)
                 {
-                    using (SqlCommand conmand = new SqlCommand())
+                    using (SqlCommand command = new SqlCommand())
                     {
                         conn.Open();
                         List<SeguimientoPresupuesto> ens = new List<SeguimientoPresupuesto>();
-                        conmand.Connection = conn;
-                        conmand.CommandType = CommandType.StoredProcedure;
-                        conmand.CommandText = "proc_PresupuestoLoadDynamically";
-                        conmand.CommandTimeout = 90;
+                        command.Connection = conn;
+                        command.CommandType = CommandType.StoredProcedure;
+                        command.CommandText = "proc_PresupuestoLoadDynamically";
+                        command.CommandTimeout = 90;
 					//Parametros
-                        conmand.Parameters.AddWithValue("@Id", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Despachante", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@IdCliente", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Cliente", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@eMail", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Cuit", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Descripcion", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Aduana", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Contacto", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Telefono", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Costos", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Seguro", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Flete", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@BaseIva", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Via", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Giro", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@Estado", estado);
-                        conmand.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
-                        conmand.Parameters.AddWithValue("@GrupoId", grupoid);
-                        SQLReader = conmand.ExecuteReader();
+                        command.Parameters.AddWithValue("@Id", DBNull.Value);
+                        command.Parameters.AddWithValue("@IdOperacion", DBNull.Value);
+                        command.Parameters.AddWithValue("@Despachante", DBNull.Value);
+                        command.Parameters.AddWithValue("@IdCliente", DBNull.Value);
+                        command.Parameters.AddWithValue("@Cliente", DBNull.Value);
+                        command.Parameters.AddWithValue("@eMail", DBNull.Value);
+                        command.Parameters.AddWithValue("@Cuit", DBNull.Value);
+                        command.Parameters.AddWithValue("@VendedorComprador", DBNull.Value);
+                        command.Parameters.AddWithValue("@Mercaderia", DBNull.Value);
+                        command.Parameters.AddWithValue("@Descripcion", DBNull.Value);
+                        command.Parameters.AddWithValue("@OrigenDestino", DBNull.Value);
+                        command.Parameters.AddWithValue("@Aduana", DBNull.Value);
+                        command.Parameters.AddWithValue("@Contacto", DBNull.Value);
+                        command.Parameters.AddWithValue("@Telefono", DBNull.Value);
+                        command.Parameters.AddWithValue("@IdCondicionVenta", DBNull.Value);
+                        command.Parameters.AddWithValue("@Costos", DBNull.Value);
+                        command.Parameters.AddWithValue("@IdDivisasCostos", DBNull.Value);
+                        command.Parameters.AddWithValue("@PaseDolarCostos", DBNull.Value);
+                        command.Parameters.AddWithValue("@Seguro", DBNull.Value);
+                        command.Parameters.AddWithValue("@IdDivisasSeguro", DBNull.Value);
+                        command.Parameters.AddWithValue("@PaseDolarSeguro", DBNull.Value);
+                        command.Parameters.AddWithValue("@Flete", DBNull.Value);
+                        command.Parameters.AddWithValue("@IdDivisaFlete", DBNull.Value);
+                        command.Parameters.AddWithValue("@PaseDolarFlete", DBNull.Value);
+                        command.Parameters.AddWithValue("@BaseImponible", DBNull.Value);
+                        command.Parameters.AddWithValue("@BaseIva", DBNull.Value);
+                        command.Parameters.AddWithValue("@AjusteIncluir", DBNull.Value);
+                        command.Parameters.AddWithValue("@AjusteDeducir", DBNull.Value);
+                        command.Parameters.AddWithValue("@Via", DBNull.Value);
+                        command.Parameters.AddWithValue("@MedioTransporte", DBNull.Value);
+                        command.Parameters.AddWithValue("@FechaArribo", DBNull.Value);
+                        command.Parameters.AddWithValue("@Giro", DBNull.Value);
+                        command.Parameters.AddWithValue("@TipoDeCambio", DBNull.Value);
+                        command.Parameters.AddWithValue("@Estado", estado);
+                        command.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
+                        command.Parameters.AddWithValue("@UsuarioIdCreacion", DBNull.Value);
+                        command.Parameters.AddWithValue("@FechaModificado", DBNull.Value);
+                        command.Parameters.AddWithValue("@UsuarioIdModificacion", DBNull.Value);
+                        command.Parameters.AddWithValue("@GrupoId", grupoid);
+                        SQLReader = command.ExecuteReader();
 
                         while (SQLReader.Read())
                         {
@@ -1193,61 +1193,61 @@ namespace Privenex.DAO.Seguimiento
             {
                 using (SqlConnection conn = Configuracion.Connection)
                 {
-                    using (SqlCommand conmand = new SqlCommand())
+                    using (SqlCommand command = new SqlCommand())
                     {
                         conn.Open();
                         List<SeguimientoPresupuesto> ens = new List<SeguimientoPresupuesto>();
-                        conmand.Connection = conn;
-                        conmand.CommandType = CommandType.StoredProcedure;
-                        conmand.CommandText = "proc_PresupuestoLoadDynamically";
-                        conmand.CommandTimeout = 90;
+                        command.Connection = conn;
+                        command.CommandType = CommandType.StoredProcedure;
+                        command.CommandText = "proc_PresupuestoLoadDynamically";
+                        command.CommandTimeout = 90;
 					//Parametros
-                        conmand.Parameters.AddWithValue("@Id", id);
-                        conmand.Parameters.AddWithValue("@IdOperacion", idoperacion);
+                        command.Parameters.AddWithValue("@Id", id);
+                        command.Parameters.AddWithValue("@IdOperacion", idoperacion);
                         // AddWithValue with a null string creates a parameter with no value. SQL
                         // Server then reports it as not supplied unless the procedure declares a
                         // default for it.
-                        conmand.Parameters.AddWithValue("@Despachante", despachante);
-                        conmand.Parameters.AddWithValue("@IdCliente", idcliente);
-                        conmand.Parameters.AddWithValue("@Cliente", cliente);
-                        conmand.Parameters.AddWithValue("@eMail", email);
-                        conmand.Parameters.AddWithValue("@Cuit", cuit);
-                        conmand.Parameters.AddWithValue("@VendedorComprador", vendedorcomprador);
-                        conmand.Parameters.AddWithValue("@Mercaderia", mercaderia);
-                        conmand.Parameters.AddWithValue("@Descripcion", descripcion);
-                        conmand.Parameters.AddWithValue("@OrigenDestino", origendestino);
-                        conmand.Parameters.AddWithValue("@Aduana", aduana);
-                        conmand.Parameters.AddWithValue("@Contacto", contacto);
-                        conmand.Parameters.AddWithValue("@Telefono", telefono);
-                        conmand.Parameters.AddWithValue("@IdCondicionVenta", idcondicionventa);
-                        conmand.Parameters.AddWithValue("@Costos", costos);
-                        conmand.Parameters.AddWithValue("@IdDivisasCostos", iddivisascostos);
-                        conmand.Parameters.AddWithValue("@PaseDolarCostos", pasedolarcostos);
-                        conmand.Parameters.AddWithValue("@Seguro", seguro);
-                        conmand.Parameters.AddWithValue("@IdDivisasSeguro", iddivisasseguro);
-                        conmand.Parameters.AddWithValue("@PaseDolarSeguro", pasedolarseguro);
-                        conmand.Parameters.AddWithValue("@Flete", flete);
-                        conmand.Parameters.AddWithValue("@IdDivisaFlete", iddivisaflete);
-                        conmand.Parameters.AddWithValue("@PaseDolarFlete", pasedolarflete);
-                        conmand.Parameters.AddWithValue("@BaseImponible", baseimponible);
-                        conmand.Parameters.AddWithValue("@BaseIva", baseiva);
-                        conmand.Parameters.AddWithValue("@AjusteIncluir", ajusteincluir);
-                        conmand.Parameters.AddWithValue("@AjusteDeducir", ajustededucir);
-                        conmand.Parameters.AddWithValue("@Via", via);
-                        conmand.Parameters.AddWithValue("@MedioTransporte", mediotransporte);
+                        command.Parameters.AddWithValue("@Despachante", despachante);
+                        command.Parameters.AddWithValue("@IdCliente", idcliente);
+                        command.Parameters.AddWithValue("@Cliente", cliente);
+                        command.Parameters.AddWithValue("@eMail", email);
+                        command.Parameters.AddWithValue("@Cuit", cuit);
+                        command.Parameters.AddWithValue("@VendedorComprador", vendedorcomprador);
+                        command.Parameters.AddWithValue("@Mercaderia", mercaderia);
+                        command.Parameters.AddWithValue("@Descripcion", descripcion);
+                        command.Parameters.AddWithValue("@OrigenDestino", origendestino);
+                        command.Parameters.AddWithValue("@Aduana", aduana);
+                        command.Parameters.AddWithValue("@Contacto", contacto);
+                        command.Parameters.AddWithValue("@Telefono", telefono);
+                        command.Parameters.AddWithValue("@IdCondicionVenta", idcondicionventa);
+                        command.Parameters.AddWithValue("@Costos", costos);
+                        command.Parameters.AddWithValue("@IdDivisasCostos", iddivisascostos);
+                        command.Parameters.AddWithValue("@PaseDolarCostos", pasedolarcostos);
+                        command.Parameters.AddWithValue("@Seguro", seguro);
+                        command.Parameters.AddWithValue("@IdDivisasSeguro", iddivisasseguro);
+                        command.Parameters.AddWithValue("@PaseDolarSeguro", pasedolarseguro);
+                        command.Parameters.AddWithValue("@Flete", flete);
+                        command.Parameters.AddWithValue("@IdDivisaFlete", iddivisaflete);
+                        command.Parameters.AddWithValue("@PaseDolarFlete", pasedolarflete);
+                        command.Parameters.AddWithValue("@BaseImponible", baseimponible);
+                        command.Parameters.AddWithValue("@BaseIva", baseiva);
+                        command.Parameters.AddWithValue("@AjusteIncluir", ajusteincluir);
+                        command.Parameters.AddWithValue("@AjusteDeducir", ajustededucir);
+                        command.Parameters.AddWithValue("@Via", via);
+                        command.Parameters.AddWithValue("@MedioTransporte", mediotransporte);
                         // DateTime.MinValue is outside the SQL datetime range, so passing an unset
                         // date makes the call fail. That failure is handled by the catch block and
                         // returns null.
-                        conmand.Parameters.AddWithValue("@FechaArribo", fechaarribo);
-                        conmand.Parameters.AddWithValue("@Giro", giro);
-                        conmand.Parameters.AddWithValue("@TipoDeCambio", tipodecambio);
-                        conmand.Parameters.AddWithValue("@Estado", estado);
-                        conmand.Parameters.AddWithValue("@FechaCreacion", fechacreacion);
-                        conmand.Parameters.AddWithValue("@UsuarioIdCreacion", usuarioidcreacion);
-                        conmand.Parameters.AddWithValue("@FechaModificado", fechamodificado);
-                        conmand.Parameters.AddWithValue("@UsuarioIdModificacion", usuarioidmodificacion);
-                        conmand.Parameters.AddWithValue("@GrupoId", grupoid);
-                        SQLReader = conmand.ExecuteReader();
+                        command.Parameters.AddWithValue("@FechaArribo", fechaarribo);
+                        command.Parameters.AddWithValue("@Giro", giro);
+                        command.Parameters.AddWithValue("@TipoDeCambio", tipodecambio);
+                        command.Parameters.AddWithValue("@Estado", estado);
+                        command.Parameters.AddWithValue("@FechaCreacion", fechacreacion);
+                        command.Parameters.AddWithValue("@UsuarioIdCreacion", usuarioidcreacion);
+                        command.Parameters.AddWithValue("@FechaModificado", fechamodificado);
+                        command.Parameters.AddWithValue("@UsuarioIdModificacion", usuarioidmodificacion);
+                        command.Parameters.AddWithValue("@GrupoId", grupoid);
+                        SQLReader = command.ExecuteReader();
 
                         while (SQLReader.Read())
                         {
@@ -1438,15 +1438,15 @@ namespace Privenex.DAO.Seguimiento
             {
                 using (SqlConnection conn = Configuracion.Connection)
                 {
-                    using (SqlCommand conmand = new SqlCommand())
+                    using (SqlCommand command = new SqlCommand())
                     {
                         conn.Open();
                         List<SeguimientoPresupuesto> ens = new List<SeguimientoPresupuesto>();
-                        conmand.Connection = conn;
-                        conmand.CommandType = CommandType.StoredProcedure;
-                        conmand.CommandText = "proc_PresupuestoLoadAll";
-                        conmand.CommandTimeout = 90;
-                        SQLReader = conmand.ExecuteReader();
+                        command.Connection = conn;
+                        command.CommandType = CommandType.StoredProcedure;
+                        command.CommandText = "proc_PresupuestoLoadAll";
+                        command.CommandTimeout = 90;
+                        SQLReader = command.ExecuteReader();
 
                         while (SQLReader.Read())
                         {
@@ -1677,16 +1677,16 @@ namespace Privenex.DAO.Seguimiento
             {
                 using (SqlConnection conn = Configuracion.Connection)
                 {
-                    using (SqlCommand conmand = new SqlCommand())
+                    using (SqlCommand command = new SqlCommand())
                     {
                         conn.Open();
-                        conmand.Connection = conn;
-                        conmand.CommandType = CommandType.StoredProcedure;
-                        conmand.CommandText = "proc_PresupuestoDelete";
-                        conmand.CommandTimeout = 90;
+                        command.Connection = conn;
+                        command.CommandType = CommandType.StoredProcedure;
+                        command.CommandText = "proc_PresupuestoDelete";
+                        command.CommandTimeout = 90;
 					//Parametros
-                        conmand.Parameters.AddWithValue("@Id", id);
-                        return conmand.ExecuteNonQuery();
+                        command.Parameters.AddWithValue("@Id", id);
+                        return command.ExecuteNonQuery();
                     }
                 }
             }
@@ -1708,16 +1708,16 @@ namespace Privenex.DAO.Seguimiento
             {
                 using (SqlConnection conn = Configuracion.Connection)
                 {
-                    using (SqlCommand conmand = new SqlCommand())
+                    using (SqlCommand command = new SqlCommand())
                     {
                         conn.Open();
-                        conmand.Connection = conn;
-                        conmand.CommandType = CommandType.StoredProcedure;
-                        conmand.CommandText = "proc_PresupuestoLoadByPrimaryKey";
-                        conmand.CommandTimeout = 90;
+                        command.Connection = conn;
+                        command.CommandType = CommandType.StoredProcedure;
+                        command.CommandText = "proc_PresupuestoLoadByPrimaryKey";
+                        command.CommandTimeout = 90;
                         //Parametros
-                        conmand.Parameters.AddWithValue("@Id", id);
-                        SQLReader = conmand.ExecuteReader();
+                        command.Parameters.AddWithValue("@Id", id);
+                        SQLReader = command.ExecuteReader();
                         // Uses if rather than while, so any extra rows are ignored. The finally
                         // block still closes the reader after the early return.
                         if (SQLReader.Read())
@@ -1951,16 +1951,16 @@ namespace Privenex.DAO.Seguimiento
             {
                 using (SqlConnection conn = Configuracion.Connection)
                 {
-                    using (SqlCommand conmand = new SqlCommand())
+                    using (SqlCommand command = new SqlCommand())
                     {
                         conn.Open();
-                        conmand.Connection = conn;
-                        conmand.CommandType = CommandType.StoredProcedure;
-                        conmand.CommandText = "proc_PresupuestoLoadByPrimaryKey";
-                        conmand.CommandTimeout = 90;
+                        command.Connection = conn;
+                        command.CommandType = CommandType.StoredProcedure;
+                        command.CommandText = "proc_PresupuestoLoadByPrimaryKey";
+                        command.CommandTimeout = 90;
 					//Parametros
-                        conmand.Parameters.AddWithValue("@Id", id);
-                        SQLReader = conmand.ExecuteReader();
+                        command.Parameters.AddWithValue("@Id", id);
+                        SQLReader = command.ExecuteReader();
 
                         if (SQLReader.Read())
                         {

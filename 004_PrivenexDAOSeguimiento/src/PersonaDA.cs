@@ -32,40 +32,40 @@ namespace Privenex.DAO.Seguimiento
         /// </summary>
         public static string getMsgNoValidoCarpeta(Personas persona)
         {
-            string valido = "";
+            string mensaje = "";
 
-            bool valino = false;
-            valino = true;
-            valido = " \n para poder crear una Operación\n ";
+            bool noValido = false;
+            noValido = true;
+            mensaje = " \n para poder crear una Operación\n ";
             if (persona.Apellido == "")
             {
-                valido = valido + "Apellidos ";
-                valino = true;
+                mensaje = mensaje + "Apellidos ";
+                noValido = true;
             }
             if (persona.Nombre == "")
             {
-                valido = valido + ", Nombre ";
-                valino = true;
+                mensaje = mensaje + ", Nombre ";
+                noValido = true;
             }
             if (persona.Cuit == "")
             {
-                valido = valido + ", Cuit ";
-                valino = true;
+                mensaje = mensaje + ", Cuit ";
+                noValido = true;
             }
             if (persona.Email == "")
             {
-                valido = valido + ", Email ";
-                valino = true;
+                mensaje = mensaje + ", Email ";
+                noValido = true;
             }
             if (persona.IdCondicionIva <= 0)
             {
-                valido = valido + ", CondicionIva ";
-                valino = true;
+                mensaje = mensaje + ", CondicionIva ";
+                noValido = true;
             }
             
-            if (valino)
+            if (noValido)
             {
-                return valido;
+                return mensaje;
             }
             else
             {

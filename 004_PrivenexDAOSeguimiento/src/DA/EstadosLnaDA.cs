@@ -142,13 +142,13 @@ namespace Privenex.DAO.Seguimiento.DA
                     Logger.Error("Error");
                     return null;
                 }
-                EstadosLna dblEstadosLna = new EstadosLna();
-                dblEstadosLna.Id = id;
-                dblEstadosLna.Nombre = nombre;
-                dblEstadosLna.Descripcion = descripcion;
-                dblEstadosLna.PermiteNuevaLna = permitenuevalna;
+                EstadosLna estadosLna = new EstadosLna();
+                estadosLna.Id = id;
+                estadosLna.Nombre = nombre;
+                estadosLna.Descripcion = descripcion;
+                estadosLna.PermiteNuevaLna = permitenuevalna;
 
-                return dblEstadosLna;
+                return estadosLna;
             }
             catch (Exception exc)
             {
@@ -182,8 +182,8 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
-                    EstadosLna dblEstadosLna = loadEstadosLna(dr);
-                    lista.Add(dblEstadosLna);
+                    EstadosLna estadosLna = loadEstadosLna(dr);
+                    lista.Add(estadosLna);
                 }
                 return lista;
             }
@@ -217,8 +217,8 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
-                    EstadosLna dblEstadosLna = loadEstadosLna(dr);
-                    lista.Add(dblEstadosLna);
+                    EstadosLna estadosLna = loadEstadosLna(dr);
+                    lista.Add(estadosLna);
                 }
                 return lista;
             }
@@ -301,8 +301,8 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    EstadosLna dblEstadosLna = loadEstadosLna(dr);
-                    return dblEstadosLna;
+                    EstadosLna estadosLna = loadEstadosLna(dr);
+                    return estadosLna;
                 }
                 else
                     return null;
@@ -359,16 +359,16 @@ namespace Privenex.DAO.Seguimiento.DA
         /// </summary>
         public EstadosLna loadEstadosLna(SqlDataReader dr)
         {
-            EstadosLna dblEstadosLna = new EstadosLna();
+            EstadosLna estadosLna = new EstadosLna();
             if (!Convert.IsDBNull(dr["Id"]))
-                dblEstadosLna.Id = Convert.ToInt32(dr["Id"]);
+                estadosLna.Id = Convert.ToInt32(dr["Id"]);
             if (!Convert.IsDBNull(dr["Nombre"]))
-                dblEstadosLna.Nombre = (dr["Nombre"]).ToString();
+                estadosLna.Nombre = (dr["Nombre"]).ToString();
             if (!Convert.IsDBNull(dr["Descripcion"]))
-                dblEstadosLna.Descripcion = (dr["Descripcion"]).ToString();
+                estadosLna.Descripcion = (dr["Descripcion"]).ToString();
             if (!Convert.IsDBNull(dr["PermiteNuevaLna"]))
-                dblEstadosLna.PermiteNuevaLna = Convert.ToInt32(dr["PermiteNuevaLna"]);
-            return dblEstadosLna;
+                estadosLna.PermiteNuevaLna = Convert.ToInt32(dr["PermiteNuevaLna"]);
+            return estadosLna;
         }
 
 
