@@ -49,8 +49,7 @@ namespace Privenex.DAO.Seguimiento
                 // SqlClient requires commands on a connection with a pending transaction to be
                 // enlisted in it.
                 SqlCommand cmd = new SqlCommand(sql, sqlConn, sqlTran);
-                int i = cmd.ExecuteNonQuery();
-                return i;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception e )
             {
@@ -83,8 +82,7 @@ namespace Privenex.DAO.Seguimiento
                 }
 
                 SqlCommand cmd = new SqlCommand(sql, sqlConn, sqlTran);                
-                int i= cmd.ExecuteNonQuery();            
-                return i;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception e)
             {

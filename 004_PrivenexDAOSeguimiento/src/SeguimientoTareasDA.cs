@@ -1276,8 +1276,7 @@ namespace Privenex.DAO.Seguimiento
                     if (dr.Read())
                     {
 
-                        SeguimientoTareas seguimientotareas = loadSeguimientoTareas(dr);
-                        return seguimientotareas;
+                        return loadSeguimientoTareas(dr);
                     }
                     return null;
                 }
@@ -2539,8 +2538,7 @@ namespace Privenex.DAO.Seguimiento
                     if (dr.Read())
                     {
 
-                        SeguimientoTareas seguimientotareas = loadSeguimientoTareas(dr);
-                        return seguimientotareas;
+                        return loadSeguimientoTareas(dr);
 
                     }
 

@@ -118,8 +118,7 @@ namespace Privenex.DAO.Seguimiento {
 
 			// Callers reaching this through the ICRUD overload always get null, not an empty list,
 			// and must check for it.
-			List<TiempoPosponer> list_tiempoposponer = null;
-			return list_tiempoposponer;
+			return null;
 		}
 
 		/// <summary>

@@ -396,8 +396,7 @@ namespace Privenex.DAO.Seguimiento.DA {
                 cmd.Parameters.AddWithValue("@ID", id);
                 dr = cmd.ExecuteReader();
                 if (dr.Read()) {
-                    Aduanas aduanas = loadAduanas(dr);
-                    return aduanas;
+                    return loadAduanas(dr);
                 }
                 return null;
             } catch(Exception e) {

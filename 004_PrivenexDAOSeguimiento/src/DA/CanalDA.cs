@@ -384,8 +384,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // ignored.
                 if (dr.Read())
                 {
-                    Canal entity = loadCanal(dr);
-                    return entity;
+                    return loadCanal(dr);
                 }
                 else
                 {

@@ -725,8 +725,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 if (dr.Read())
                 {
-                    CondicionVenta condicionventa = loadCondicionVenta(dr);
-                    return condicionventa;
+                    return loadCondicionVenta(dr);
                 }
                 return null;
             }

@@ -364,8 +364,7 @@ namespace Privenex.DAO.Seguimiento.DA
              // Only the first matching row is mapped.
              if (dr.Read())
              {
-                 SeguimientoReintegroDatos seguimientoreintegrodatos = loadSeguimientoReintegroDatos(dr);
-                 return seguimientoreintegrodatos;
+                 return loadSeguimientoReintegroDatos(dr);
              }
              return null;
          }

@@ -473,8 +473,7 @@ namespace Privenex.DAO.Seguimiento.DA
              // Only the first row is used; any further rows the procedure returns are ignored.
              if (dr.Read())
              {
-                 SeguimientoServicio4 seguimientoservicio4 = loadSeguimientoServicio4(dr);
-                 return seguimientoservicio4;
+                 return loadSeguimientoServicio4(dr);
              }
              return null;
          }

@@ -360,8 +360,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				dr = cmd.ExecuteReader();
 				if(dr.Read())
 				{
-					Demoras demoras = loadDemoras(dr);
-					return demoras;
+					return loadDemoras(dr);
 				}
 				return null;
 			}

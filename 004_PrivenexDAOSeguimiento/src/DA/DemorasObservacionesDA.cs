@@ -337,8 +337,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // recorded.
                 if (dr.Read())
                 {                    
-                    DemorasObservaciones demorasobservaciones=loadDemorasObservaciones(dr);                               
-                    return demorasobservaciones;                  
+                    return loadDemorasObservaciones(dr);
                 }
                 return null;
             }

@@ -538,8 +538,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    Divisas divisas = loadDivisas(dr);
-                    return divisas;
+                    return loadDivisas(dr);
                 }
                 // null covers both "no such ID" and a caught exception.
                 return null;

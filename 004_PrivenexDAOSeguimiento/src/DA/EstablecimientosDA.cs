@@ -666,8 +666,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				// is read.
 				if(dr.Read())				
 				{							
-					Establecimientos establecimientos = loadEstablecimientos(dr);				
-					return establecimientos;		
+					return loadEstablecimientos(dr);
 				}
 				return null;
 			}				

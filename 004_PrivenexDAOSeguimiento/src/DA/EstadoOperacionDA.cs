@@ -648,8 +648,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    EstadoOperacion x = loadEstadoOperacion(dr);
-                    return x;
+                    return loadEstadoOperacion(dr);
                 }
 
                 return null;

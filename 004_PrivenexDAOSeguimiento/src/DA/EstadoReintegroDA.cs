@@ -300,8 +300,7 @@ namespace Privenex.DAO.Seguimiento.DA
 					// Only the first row is mapped; null means not found or an exception.
 					if(dr.Read())
 					{
-						EstadoReintegro estadoreintegro = loadEstadoReintegro(dr);
-						return estadoreintegro;
+						return loadEstadoReintegro(dr);
 					}
 					return null;
             }catch (Exception e)

@@ -284,8 +284,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    Estados estados = loadEstados(dr);
-                    return estados;
+                    return loadEstados(dr);
                 }
                 return null;
             }

@@ -384,8 +384,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // Only the first row is mapped.
                 if(reader.Read())
 	            {
-					EstadosDjai objestadosdjai = loadEstadosDjai(reader);
-					return objestadosdjai;
+					return loadEstadosDjai(reader);
                 }
                 return null;
             }

@@ -301,8 +301,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    EstadosLna estadosLna = loadEstadosLna(dr);
-                    return estadosLna;
+                    return loadEstadosLna(dr);
                 }
                 else
                     return null;

@@ -259,8 +259,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				sqlCommand.Parameters.AddWithValue("@ID", id);
 				sqlDataReader = sqlCommand.ExecuteReader();
 				if (sqlDataReader.Read()) {
-					LogSendMailTarea logsendmailtarea = loadLogSendMailTarea(sqlDataReader);
-					return logsendmailtarea;
+					return loadLogSendMailTarea(sqlDataReader);
 				}
 				
 				return null;

@@ -365,8 +365,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				// Reads just the first row; null when none is returned.
 				if(dr.Read())
 				{
-					var mercaderias = loadMercaderias(dr);
-					return mercaderias;
+					return loadMercaderias(dr);
 				}
 				return null;
 			}

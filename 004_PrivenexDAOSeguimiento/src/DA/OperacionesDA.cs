@@ -1099,8 +1099,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = sqlCommand.ExecuteReader();
                 if (dr.Read())
                 {
-                    Operaciones operaciones = loadOperaciones(dr);
-                    return operaciones;
+                    return loadOperaciones(dr);
                 }
                 return null;
             }

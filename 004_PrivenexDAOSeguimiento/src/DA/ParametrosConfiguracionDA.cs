@@ -139,8 +139,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // ignored.
                 if (dr.Read())
                 {
-                    ParametrosConfiguracion pc = load(dr);
-                    return pc;
+                    return load(dr);
                 }
                 return null;
             }

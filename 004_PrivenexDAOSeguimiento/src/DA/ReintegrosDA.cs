@@ -315,8 +315,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    Reintegros reintegros = loadReintegros(dr);
-                    return reintegros;
+                    return loadReintegros(dr);
                 }
 
                 return null;

@@ -1030,8 +1030,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // for both "no such id" and a caught error.
                 if (dr.Read())
                 {
-                    Reportes reportes =  loadReportes(dr);
-                    return reportes;
+                    return loadReportes(dr);
                 }
                 return null;
             }

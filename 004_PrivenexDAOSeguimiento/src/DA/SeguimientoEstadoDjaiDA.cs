@@ -378,8 +378,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    SeguimientoEstadoDjai seguimientoestadodjai = loadSeguimientoEstadoDjai(dr);
-                    return seguimientoestadodjai;
+                    return loadSeguimientoEstadoDjai(dr);
                 }
                 return null;
             }

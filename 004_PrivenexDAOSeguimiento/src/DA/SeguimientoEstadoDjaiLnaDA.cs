@@ -270,8 +270,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				// Only the first row is used. A missing key gives null, the same as a failed
 				// query.
 				if (dr.Read()) {
-					SeguimientoEstadoDjaiLna seguimientoestadodjailna = this.loadSeguimientoEstadoDjaiLna(dr);
-					return seguimientoestadodjailna;
+					return this.loadSeguimientoEstadoDjaiLna(dr);
 				}
 				return null;
 			} catch (Exception ex) {

@@ -956,8 +956,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    SeguimientoEstadoLna seguimientoestadolna = loadSeguimientoEstadoLna(dr);
-                    return seguimientoestadolna;
+                    return loadSeguimientoEstadoLna(dr);
                 }
 
                 return null;

@@ -406,8 +406,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				dr = command.ExecuteReader();				
 				if (dr.Read()) 
 				{
-					SeguimientoEstampillas seguimientoestampillas = loadSeguimientoEstampillas(dr);
-					return seguimientoestampillas;
+					return loadSeguimientoEstampillas(dr);
 				}
                 return null;
 			}

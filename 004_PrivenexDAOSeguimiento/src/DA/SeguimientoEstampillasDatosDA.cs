@@ -306,8 +306,7 @@ namespace  Privenex.DAO.Seguimiento.DA
 				cmd.Parameters.AddWithValue("@ID", id);
 		        dr = cmd.ExecuteReader();
 		        if (dr.Read()){
-		            SeguimientoEstampillasDatos seguimientoestampillasdatos = loadSeguimientoEstampillasDatos(dr);
-		            return seguimientoestampillasdatos;
+		            return loadSeguimientoEstampillasDatos(dr);
 		        }
 		        return null;
 		    } catch (Exception err) {

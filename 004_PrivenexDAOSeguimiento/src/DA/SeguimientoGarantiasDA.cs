@@ -769,8 +769,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				dr = cmd.ExecuteReader();
 				if (dr.Read())
 				{
-					SeguimientoGarantias seguimientogarantias = loadSeguimientoGarantias(dr);
-					return seguimientogarantias;
+					return loadSeguimientoGarantias(dr);
 				}
 				return null;
 			}

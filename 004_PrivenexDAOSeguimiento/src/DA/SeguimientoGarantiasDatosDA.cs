@@ -740,8 +740,7 @@ public partial class SeguimientoGarantiasDatosDA : DaoBase
 			
 			if (dr.Read())
 			{
-				SeguimientoGarantiasDatos seguimientogarantiasdatos = loadSeguimientoGarantiasDatos(dr);
-				return seguimientogarantiasdatos;
+				return loadSeguimientoGarantiasDatos(dr);
 			}
 			return null;
 		}

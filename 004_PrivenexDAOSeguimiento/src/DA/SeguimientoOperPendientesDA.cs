@@ -671,8 +671,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if(dr.Read())
                 {
-                    SeguimientoOperPendientes seguimientooperpendientes = loadSeguimientoOperPendientes(dr);
-                    return seguimientooperpendientes;
+                    return loadSeguimientoOperPendientes(dr);
                 }
                 return null;
             }

@@ -119,8 +119,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // would be ignored.
                 if (dr.Read())
                 {
-                    SeguimientoOperaciones unSeguimientoOperaciones = loadSeguimientoOperaciones(dr);
-                    return unSeguimientoOperaciones;
+                    return loadSeguimientoOperaciones(dr);
                 }
                 return null;
             }
@@ -1042,8 +1041,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 SqlDataReader dr = null;
                 try
                 {
-                    List<ISeguimientoOperaciones> lista = SearchBy(search);
-                    return lista;
+                    return SearchBy(search);
                 }
                 catch (Exception e)
                 {
@@ -1080,8 +1078,7 @@ namespace Privenex.DAO.Seguimiento.DA
         public List<ISeguimientoOperaciones> SearchByActivas(Search search)
         {
             search.listaoperaciones = 1;
-            List<ISeguimientoOperaciones> lista = SearchBy(search);            
-            return lista;
+            return SearchBy(search);
  
         }
         /// <summary>

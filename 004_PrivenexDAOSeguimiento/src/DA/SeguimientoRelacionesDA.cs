@@ -77,8 +77,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 // ExecuteNonQuery reports -1 when the procedure suppresses row counts, so -1 here
                 // can also come from a successful call.
-                Int32 rowsAffected = cmd.ExecuteNonQuery();
-                return rowsAffected;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception e)
             {
@@ -654,8 +653,7 @@ namespace Privenex.DAO.Seguimiento.DA
 							cmd.Parameters.AddWithValue("@ParentId", parentid);
 							cmd.Parameters.AddWithValue("@IdSeguimiento", idseguimiento);
 
-                Int32 rowsAffected = cmd.ExecuteNonQuery();
-                return rowsAffected;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception e)
             {
@@ -684,8 +682,7 @@ namespace Privenex.DAO.Seguimiento.DA
 						cmd.Parameters.AddWithValue("@ParentId", seguimientorelaciones.ParentId);
 						cmd.Parameters.AddWithValue("@IdSeguimiento", seguimientorelaciones.IdSeguimiento);
 
-                Int32 rowsAffected = cmd.ExecuteNonQuery();
-                return rowsAffected;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception e)
             {
@@ -719,8 +716,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    SeguimientoRelaciones seguimientorelaciones = loadSeguimientoRelaciones(dr);
-                    return seguimientorelaciones;
+                    return loadSeguimientoRelaciones(dr);
                 }
                 return null;
             }

@@ -345,8 +345,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    SeguimientoServicio1 dblSeguimientoServicio1 = loadSeguimientoServicio1(dr);
-                    return dblSeguimientoServicio1;
+                    return loadSeguimientoServicio1(dr);
                 }
                 else
                     return null;

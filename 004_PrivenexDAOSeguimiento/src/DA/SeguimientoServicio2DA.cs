@@ -454,8 +454,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // Only the first row is mapped; any further rows returned for the key are ignored.
                 if(reader.Read())
 	            {
-					SeguimientoServicio2 objseguimientoservicio2 = loadSeguimientoServicio2(reader);
-					return objseguimientoservicio2;
+					return loadSeguimientoServicio2(reader);
                 }
                 // Null here means no row has this id.
                 return null;

@@ -351,8 +351,7 @@ namespace Privenex.DAO.Seguimiento.DA
                         // one key, the rest would be ignored.
                         if (dr.Read())
                         {
-                            SeguimientoServicio3 seguimientoservicio3 = loadSeguimientoServicio3(dr);
-                            return seguimientoservicio3;
+                            return loadSeguimientoServicio3(dr);
                         }
                         // Null means no row matched. Null is also returned after an exception, so
                         // the two cases look the same to the caller.

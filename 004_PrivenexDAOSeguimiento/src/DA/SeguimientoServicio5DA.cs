@@ -437,8 +437,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // Only the first row is read, and a missing id returns null just as an error does.
                 if (dr.Read())
                 {
-                    SeguimientoServicio5 temp = loadSeguimientoServicio5(dr);
-                    return temp;
+                    return loadSeguimientoServicio5(dr);
                 }
                 else
                 {

@@ -254,8 +254,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 				sqlCommand.Parameters.AddWithValue("@ID", id);
 				sqlDataReader = sqlCommand.ExecuteReader();
 				if (sqlDataReader.Read()) {
-					Servicios servicios = loadServicios(sqlDataReader);
-					return servicios;
+					return loadServicios(sqlDataReader);
 				}
 				
 				return null;

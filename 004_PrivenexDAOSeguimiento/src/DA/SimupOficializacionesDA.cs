@@ -96,8 +96,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				cmd.Parameters.AddWithValue("@CarpetaBase", simupoficializaciones.CarpetaBase);
 				cmd.Parameters.AddWithValue("@FechaOficializacion", simupoficializaciones.FechaOficializacion);
 				cmd.Parameters.AddWithValue("@TipoImpoExpo", simupoficializaciones.TipoImpoExpo);
-				int result = cmd.ExecuteNonQuery();
-				return result;
+				return cmd.ExecuteNonQuery();
 			}
 			catch (System.Exception e)  
 			{
@@ -636,8 +635,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				// Only the first row is read, since a primary key matches at most one row.
 				if(dr.Read())
 				{
-					Privenex.DAO.Seguimiento.Entities.SimupOficializaciones sc = loadSimupOficializaciones(dr);
-					return sc;
+					return loadSimupOficializaciones(dr);
 				}
 				return null;
 			}

@@ -638,8 +638,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
 				if(dr.Read())
 				{
-  					SimupOficializacones simupoficializacones = loadSimupOficializacones(dr);
-          				return simupoficializacones;
+  					return loadSimupOficializacones(dr);
       				}
 				
 				return null;

@@ -1130,8 +1130,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 // Only the first row is read, whatever the procedure returns after it.
                 if (_dr.Read())
                 {
-                    SolapasNombresV2 solapasnombresv2 = loadSolapasNombresV2(_dr);
-                    return solapasnombresv2;
+                    return loadSolapasNombresV2(_dr);
                 }
                 else
                 {

@@ -351,8 +351,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				// ignored.
 				if(dr.Read())
 				{
-					SolapasServicios solapasserivicios = loadSolapasServicios(dr);
-					return solapasserivicios;
+					return loadSolapasServicios(dr);
 				}
 				// Null means no row for this key, and it is also what is returned after an error.
 				return null;

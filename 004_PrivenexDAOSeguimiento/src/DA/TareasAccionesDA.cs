@@ -1736,8 +1736,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 if (dr.Read())
                 {
-                    TareasAcciones item = loadTareasAcciones(dr);
-                    return item;
+                    return loadTareasAcciones(dr);
                 }
                 return null;
             }

@@ -1961,8 +1961,7 @@ namespace Privenex.DAO.Seguimiento.DA {
 	        command.Parameters.AddWithValue("@Id",id);
 			dr = command.ExecuteReader() ;
 			if(dr.Read()) {
-				Tareas entities = loadTareas(dr);
-				return entities;
+				return loadTareas(dr);
 			}
 			return null;
 		} catch (Exception ex) {
@@ -2118,8 +2117,7 @@ namespace Privenex.DAO.Seguimiento.DA {
             dr = command.ExecuteReader();
             if (dr.Read())
             {
-                Tareas entities = loadTareasEx(dr);
-                return entities;
+                return loadTareasEx(dr);
             }
             return null;
         }

@@ -903,8 +903,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 dataReader = cmd.ExecuteReader();
                 if (dataReader.Read())
                 {
-                    Templates templates = loadTemplates(dataReader);
-                    return templates;
+                    return loadTemplates(dataReader);
                 }
                 else
                     return null;

@@ -384,8 +384,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				// ignored.
 				if(dr.Read())
 				{
-					var tipogarantia = loadTipoGarantia(dr);
-					return tipogarantia;
+					return loadTipoGarantia(dr);
 				}
 				return null;
 			}

@@ -343,8 +343,7 @@ namespace Privenex.DAO.Seguimiento.DA
             
 				// Only the first row is read; any further rows with the same code are ignored.
 				if (dr.Read()){
-					TipoLiquidacion tipoliquidacion = loadTipoLiquidacion(dr);
-					return tipoliquidacion;
+					return loadTipoLiquidacion(dr);
 				}else{
 					return null;
 				}

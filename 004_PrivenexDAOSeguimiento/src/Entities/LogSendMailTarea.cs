@@ -57,8 +57,7 @@ namespace Privenex.DAO.Seguimiento.Entities
         /// </summary>
         public override string ToString()
         {
-            string toret = "IdSeguimientoTarea: " + _IdSeguimientoTarea + "\nCodError: " + _CodError + "\nException: " + _Exception + "\nDescripcion Exception: " + _DescripcionException + "\nDescripcion Error: " + _DescripcionError;
-            return toret;
+            return "IdSeguimientoTarea: " + _IdSeguimientoTarea + "\nCodError: " + _CodError + "\nException: " + _Exception + "\nDescripcion Exception: " + _DescripcionException + "\nDescripcion Error: " + _DescripcionError;
         }
     
     }

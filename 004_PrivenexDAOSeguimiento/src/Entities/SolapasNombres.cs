@@ -73,8 +73,7 @@ namespace Privenex.DAO.Seguimiento.Entities
 		/// </summary>
 		public int CompareTo(SolapasNombres other)
 		{
-			int res =  this.Orden.CompareTo(other.Orden);
-			return res;
+			return this.Orden.CompareTo(other.Orden);
 		}
 	}
 }

@@ -248,8 +248,7 @@ namespace Privenex.DAO.Seguimiento.DAL.DA
                 // Only the first row is mapped; a missing ID and a failed query both yield null.
                 if (result.Read())
                 {
-                    SeguimientoUploadFile seguimientouploadfile = loadSeguimientoUploadFile(result);
-                    return seguimientouploadfile;
+                    return loadSeguimientoUploadFile(result);
                 }
                 else
                 {
