@@ -169,21 +169,21 @@ namespace Privenex.DAO.Seguimiento.DA
                     Logger.Error("Error");
                     return null;
                 }
-                SeguimientoServicio1 dblSeguimientoServicio1 = new SeguimientoServicio1();
-                dblSeguimientoServicio1.Id = id;
-                dblSeguimientoServicio1.Carpeta = carpeta;
-                dblSeguimientoServicio1.NumeroOficializacion = numerooficializacion;
-                dblSeguimientoServicio1.FechaOficializacion = fechaoficializacion;
-                dblSeguimientoServicio1.FechaCreacion = fechacreacion;
-                dblSeguimientoServicio1.UsuarioIdCreacion = usuarioidcreacion;
-                dblSeguimientoServicio1.FechaModificacion = fechamodificacion;
-                dblSeguimientoServicio1.UsuarioIdModificacion = usuarioidmodificacion;
-                dblSeguimientoServicio1.GrupoId = grupoid;
-                dblSeguimientoServicio1.Block = block;
-                dblSeguimientoServicio1.UserBlock = userblock;
+                SeguimientoServicio1 seguimientoServicio1 = new SeguimientoServicio1();
+                seguimientoServicio1.Id = id;
+                seguimientoServicio1.Carpeta = carpeta;
+                seguimientoServicio1.NumeroOficializacion = numerooficializacion;
+                seguimientoServicio1.FechaOficializacion = fechaoficializacion;
+                seguimientoServicio1.FechaCreacion = fechacreacion;
+                seguimientoServicio1.UsuarioIdCreacion = usuarioidcreacion;
+                seguimientoServicio1.FechaModificacion = fechamodificacion;
+                seguimientoServicio1.UsuarioIdModificacion = usuarioidmodificacion;
+                seguimientoServicio1.GrupoId = grupoid;
+                seguimientoServicio1.Block = block;
+                seguimientoServicio1.UserBlock = userblock;
 
 
-                return dblSeguimientoServicio1;
+                return seguimientoServicio1;
             }
             catch (Exception exc)
             {
@@ -225,8 +225,8 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
-                    SeguimientoServicio1 dblSeguimientoServicio1 = loadSeguimientoServicio1(dr);
-                    lista.Add(dblSeguimientoServicio1);
+                    SeguimientoServicio1 seguimientoServicio1 = loadSeguimientoServicio1(dr);
+                    lista.Add(seguimientoServicio1);
                 }
                 return lista;
             }
@@ -261,8 +261,8 @@ namespace Privenex.DAO.Seguimiento.DA
                 dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
-                    SeguimientoServicio1 dblSeguimientoServicio1 = loadSeguimientoServicio1(dr);
-                    lista.Add(dblSeguimientoServicio1);
+                    SeguimientoServicio1 seguimientoServicio1 = loadSeguimientoServicio1(dr);
+                    lista.Add(seguimientoServicio1);
                 }
                 return lista;
             }
@@ -402,31 +402,31 @@ namespace Privenex.DAO.Seguimiento.DA
         /// </summary>
         public SeguimientoServicio1 loadSeguimientoServicio1(SqlDataReader dr)
         {
-            SeguimientoServicio1 dblSeguimientoServicio1 = new SeguimientoServicio1();
+            SeguimientoServicio1 seguimientoServicio1 = new SeguimientoServicio1();
             if (!Convert.IsDBNull(dr["Id"]))
-                dblSeguimientoServicio1.Id = Convert.ToInt32(dr["Id"]);
+                seguimientoServicio1.Id = Convert.ToInt32(dr["Id"]);
             if (!Convert.IsDBNull(dr["Carpeta"]))
-                dblSeguimientoServicio1.Carpeta = (dr["Carpeta"]).ToString();
+                seguimientoServicio1.Carpeta = (dr["Carpeta"]).ToString();
             if (!Convert.IsDBNull(dr["NumeroOficializacion"]))
-                dblSeguimientoServicio1.NumeroOficializacion = (dr["NumeroOficializacion"]).ToString();
+                seguimientoServicio1.NumeroOficializacion = (dr["NumeroOficializacion"]).ToString();
             if (!Convert.IsDBNull(dr["FechaOficializacion"]))
-                dblSeguimientoServicio1.FechaOficializacion = Convert.ToDateTime(dr["FechaOficializacion"]);
+                seguimientoServicio1.FechaOficializacion = Convert.ToDateTime(dr["FechaOficializacion"]);
             if (!Convert.IsDBNull(dr["FechaCreacion"]))
-                dblSeguimientoServicio1.FechaCreacion = Convert.ToDateTime(dr["FechaCreacion"]);
+                seguimientoServicio1.FechaCreacion = Convert.ToDateTime(dr["FechaCreacion"]);
             if (!Convert.IsDBNull(dr["UsuarioIdCreacion"]))
-                dblSeguimientoServicio1.UsuarioIdCreacion = Convert.ToDecimal(dr["UsuarioIdCreacion"]);
+                seguimientoServicio1.UsuarioIdCreacion = Convert.ToDecimal(dr["UsuarioIdCreacion"]);
             if (!Convert.IsDBNull(dr["FechaModificacion"]))
-                dblSeguimientoServicio1.FechaModificacion = Convert.ToDateTime(dr["FechaModificacion"]);
+                seguimientoServicio1.FechaModificacion = Convert.ToDateTime(dr["FechaModificacion"]);
             if (!Convert.IsDBNull(dr["UsuarioIdModificacion"]))
-                dblSeguimientoServicio1.UsuarioIdModificacion = Convert.ToDecimal(dr["UsuarioIdModificacion"]);
+                seguimientoServicio1.UsuarioIdModificacion = Convert.ToDecimal(dr["UsuarioIdModificacion"]);
             if (!Convert.IsDBNull(dr["GrupoId"]))
-                dblSeguimientoServicio1.GrupoId = Convert.ToDecimal(dr["GrupoId"]);
+                seguimientoServicio1.GrupoId = Convert.ToDecimal(dr["GrupoId"]);
             if (!Convert.IsDBNull(dr["Block"]))
-                dblSeguimientoServicio1.Block = Convert.ToInt32(dr["Block"]);
+                seguimientoServicio1.Block = Convert.ToInt32(dr["Block"]);
             if (!Convert.IsDBNull(dr["UserBlock"]))
-                dblSeguimientoServicio1.UserBlock = Convert.ToDecimal(dr["UserBlock"]);
+                seguimientoServicio1.UserBlock = Convert.ToDecimal(dr["UserBlock"]);
 
-            return dblSeguimientoServicio1;
+            return seguimientoServicio1;
         }
 
         #endregion
