@@ -31,7 +31,7 @@ namespace Privenex.DAO.Seguimiento
                         cmd.CommandTimeout = 90;
                         // @Id is output-only and gets no input value. The procedure fills it, and
                         // it is read only after ExecuteNonQuery has completed.
-                        SqlParameter paramid = cmd.Parameters.Add((string)"@Id", SqlDbType.Int);
+                        SqlParameter paramid = cmd.Parameters.Add("@Id", SqlDbType.Int);
                         paramid.Direction = ParameterDirection.Output;
                         cmd.Parameters.AddWithValue("@Descripcion", condicioniva.Descripcion);
                         // The parameter name does not matter for a ReturnValue parameter. It

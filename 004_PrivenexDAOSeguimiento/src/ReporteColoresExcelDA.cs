@@ -32,7 +32,7 @@ namespace Privenex.DAO.Seguimiento
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_ReporteColoresExcelInsert";
                         cmd.CommandTimeout = 90;
-                        SqlParameter paramid = cmd.Parameters.Add((string)"@Id", SqlDbType.Int);
+                        SqlParameter paramid = cmd.Parameters.Add("@Id", SqlDbType.Int);
                         paramid.Direction = ParameterDirection.Output;
                         cmd.Parameters.AddWithValue("@Color", reportecoloresexcel.Color);
                         SqlParameter param_rt = cmd.Parameters.Add("@Return", SqlDbType.Int);
