@@ -105,7 +105,7 @@ namespace  Privenex.DAO.Seguimiento
                         cmd.Parameters.AddWithValue("@IDExterno", codigosexternos.IDExterno);
                         // The row count is returned, or -1 on error. With NOCOUNT ON the count
                         // itself is also -1.
-                        return (int)cmd.ExecuteNonQuery();
+                        return cmd.ExecuteNonQuery();
 
                     }
                 }
@@ -314,7 +314,7 @@ namespace  Privenex.DAO.Seguimiento
                         // delete.
                         cmd.Parameters.AddWithValue("@ID", id);
                         cmd.Parameters.AddWithValue("@IDTablaExterna", idtablaexterna);
-                        return (int)cmd.ExecuteNonQuery();
+                        return cmd.ExecuteNonQuery();
 
                     }
                 }

@@ -107,7 +107,7 @@ namespace Privenex.DAO.Seguimiento
                     // ExecuteNonQuery counts rows as reported by the procedure; it can be -1 if
                     // the procedure sets NOCOUNT on, which callers cannot tell apart from the
                     // error value.
-                    return (int)cmd.ExecuteNonQuery();
+                    return cmd.ExecuteNonQuery();
                 }
             }
             catch (Exception e)
@@ -347,7 +347,7 @@ namespace Privenex.DAO.Seguimiento
                     cmd.CommandText = "proc_SeguimientoEstado11Delete";
                     cmd.CommandTimeout = 90;
                     cmd.Parameters.AddWithValue("@Id",	id);
-                    return (int)cmd.ExecuteNonQuery();
+                    return cmd.ExecuteNonQuery();
                 }
             }
             catch (Exception e)

@@ -90,7 +90,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd.Parameters.AddWithValue("@Descripcion", canal.Descripcion);
                 // The result is the row count from ExecuteNonQuery. If the procedure sets NOCOUNT
                 // ON this is -1, which matches the error value returned below.
-                return (int)cmd.ExecuteNonQuery();
+                return cmd.ExecuteNonQuery();
 
             }
             catch (Exception e)
@@ -313,7 +313,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd.Parameters.AddWithValue("@Codigo", codigo);
                 // Returns the affected row count, or -1 on error. The count can also be -1 when
                 // the procedure suppresses row counts.
-                return (int)cmd.ExecuteNonQuery();
+                return cmd.ExecuteNonQuery();
 
             }
             catch (Exception e)
@@ -347,7 +347,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd = getSqlCommandSP("sp_CanalDelete");
 
                 cmd.Parameters.AddWithValue("@Codigo", canal.Codigo);
-                return (int)cmd.ExecuteNonQuery();
+                return cmd.ExecuteNonQuery();
 
             }
             catch (Exception e)

@@ -29,7 +29,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 // The new key comes back through this output parameter. It can only be read after
                 // ExecuteNonQuery has run.
-                SqlParameter _prm__solapaseguimiento = (SqlParameter)cmd.Parameters.Add("@Id", System.Data.SqlDbType.Int);
+                SqlParameter _prm__solapaseguimiento = cmd.Parameters.Add("@Id", System.Data.SqlDbType.Int);
                 _prm__solapaseguimiento.Direction = System.Data.ParameterDirection.Output;
 
                 cmd.Parameters.AddWithValue("@SolapaSeguimiento", solapasnombresv2.SolapaSeguimiento);
@@ -42,7 +42,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 // This receives the procedure's RETURN value. Any result above zero is treated as
                 // failure, while zero or a negative value counts as success.
-                SqlParameter _returnParam = (SqlParameter)cmd.Parameters.Add("@Return", System.Data.SqlDbType.Int);
+                SqlParameter _returnParam = cmd.Parameters.Add("@Return", System.Data.SqlDbType.Int);
                 _returnParam.Direction = System.Data.ParameterDirection.ReturnValue;
 
                 cmd.ExecuteNonQuery();
