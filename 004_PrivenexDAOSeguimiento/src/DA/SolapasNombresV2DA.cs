@@ -29,8 +29,8 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 // The new key comes back through this output parameter. It can only be read after
                 // ExecuteNonQuery has run.
-                SqlParameter _prm__solapaseguimiento = cmd.Parameters.Add("@Id", System.Data.SqlDbType.Int);
-                _prm__solapaseguimiento.Direction = System.Data.ParameterDirection.Output;
+                SqlParameter _idParam = cmd.Parameters.Add("@Id", System.Data.SqlDbType.Int);
+                _idParam.Direction = System.Data.ParameterDirection.Output;
 
                 cmd.Parameters.AddWithValue("@SolapaSeguimiento", solapasnombresv2.SolapaSeguimiento);
 
@@ -58,7 +58,7 @@ namespace Privenex.DAO.Seguimiento.DA
                 }
                 // If the procedure leaves @Id unset, Convert.ToInt32 on DBNull throws
                 // InvalidCastException. The catch below then turns that into -1.
-                solapasnombresv2.Id = Convert.ToInt32(_prm__solapaseguimiento.Value);
+                solapasnombresv2.Id = Convert.ToInt32(_idParam.Value);
                 // The generated key is written back into the passed entity, so the caller's object
                 // carries the new Id as well as the return value.
                 return solapasnombresv2.Id;
