@@ -25,7 +25,7 @@ namespace Privenex.DAO.Seguimiento
                 // The using disposes whatever connection Configuracion.Connection hands out. If
                 // that is not a SqlConnection, the cast yields null and Open throws
                 // NullReferenceException, which the catch turns into -1.
-                using (SqlConnection sqlConnection1 = (Configuracion.Connection as SqlConnection))
+                using (SqlConnection sqlConnection1 = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
@@ -86,7 +86,7 @@ namespace Privenex.DAO.Seguimiento
         {
             try
             {
-                using (SqlConnection sqlConnection1 = (Configuracion.Connection as SqlConnection))
+                using (SqlConnection sqlConnection1 = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
@@ -119,7 +119,7 @@ namespace Privenex.DAO.Seguimiento
         {
             try
             {
-                using (SqlConnection sqlConnection1 = (Configuracion.Connection as SqlConnection))
+                using (SqlConnection sqlConnection1 = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
@@ -166,7 +166,7 @@ namespace Privenex.DAO.Seguimiento
                 SqlDataReader dr = null;
                 try
                 {
-                    using (SqlConnection sqlConnection1 = (Configuracion.Connection as SqlConnection))
+                    using (SqlConnection sqlConnection1 = Configuracion.Connection)
                     {
                         using (SqlCommand cmd = new SqlCommand())
                         {
@@ -246,7 +246,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection sqlConnection1 = (Configuracion.Connection as SqlConnection))
+                using (SqlConnection sqlConnection1 = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
@@ -316,7 +316,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection sqlConnection1 = (Configuracion.Connection as SqlConnection))
+                using (SqlConnection sqlConnection1 = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
@@ -385,7 +385,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection sqlConnection1 = (Configuracion.Connection as SqlConnection))
+                using (SqlConnection sqlConnection1 = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
@@ -451,7 +451,7 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection sqlConnection1 = (Configuracion.Connection as SqlConnection))
+                using (SqlConnection sqlConnection1 = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
