@@ -25,12 +25,12 @@ namespace Privenex.DAO.Seguimiento
                 // The using disposes whatever connection Configuracion.Connection hands out. If
                 // that is not a SqlConnection, the cast yields null and Open throws
                 // NullReferenceException, which the catch turns into -1.
-                using (SqlConnection sqlConnection1 = Configuracion.Connection)
+                using (SqlConnection sqlConnection = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
-                        sqlConnection1.Open();
-                        cmd.Connection = sqlConnection1;
+                        sqlConnection.Open();
+                        cmd.Connection = sqlConnection;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_MailPresupuestoReferenciaInsert";
                         cmd.CommandTimeout = 90;
@@ -86,12 +86,12 @@ namespace Privenex.DAO.Seguimiento
         {
             try
             {
-                using (SqlConnection sqlConnection1 = Configuracion.Connection)
+                using (SqlConnection sqlConnection = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
-                        sqlConnection1.Open();
-                        cmd.Connection = sqlConnection1;
+                        sqlConnection.Open();
+                        cmd.Connection = sqlConnection;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_MailPresupuestoReferenciaUpdate";
                         
@@ -119,12 +119,12 @@ namespace Privenex.DAO.Seguimiento
         {
             try
             {
-                using (SqlConnection sqlConnection1 = Configuracion.Connection)
+                using (SqlConnection sqlConnection = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
-                        sqlConnection1.Open();
-                        cmd.Connection = sqlConnection1;
+                        sqlConnection.Open();
+                        cmd.Connection = sqlConnection;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_MailPresupuestoReferenciaDelete";
                         cmd.CommandTimeout = 90;
@@ -166,13 +166,13 @@ namespace Privenex.DAO.Seguimiento
                 SqlDataReader dr = null;
                 try
                 {
-                    using (SqlConnection sqlConnection1 = Configuracion.Connection)
+                    using (SqlConnection sqlConnection = Configuracion.Connection)
                     {
                         using (SqlCommand cmd = new SqlCommand())
                         {
-                            sqlConnection1.Open();
+                            sqlConnection.Open();
                             List<MailPresupuestoReferencia> lista = new List<MailPresupuestoReferencia>();
-                            cmd.Connection = sqlConnection1;
+                            cmd.Connection = sqlConnection;
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.CommandText = "proc_MailPresupuestoReferenciaLoadDynamically";
                             cmd.CommandTimeout = 90;
@@ -246,13 +246,13 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection sqlConnection1 = Configuracion.Connection)
+                using (SqlConnection sqlConnection = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
-                        sqlConnection1.Open();
+                        sqlConnection.Open();
                         List<MailPresupuestoReferencia> lista = new List<MailPresupuestoReferencia>();
-                        cmd.Connection = sqlConnection1;
+                        cmd.Connection = sqlConnection;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_MailPresupuestoReferenciaLoadDynamically";
                         cmd.CommandTimeout = 90;
@@ -316,13 +316,13 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection sqlConnection1 = Configuracion.Connection)
+                using (SqlConnection sqlConnection = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
-                        sqlConnection1.Open();
+                        sqlConnection.Open();
                         List<MailPresupuestoReferencia> lista = new List<MailPresupuestoReferencia>();
-                        cmd.Connection = sqlConnection1;
+                        cmd.Connection = sqlConnection;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_MailPresupuestoReferenciaLoadDynamically";
                         cmd.CommandTimeout = 90;
@@ -385,13 +385,13 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection sqlConnection1 = Configuracion.Connection)
+                using (SqlConnection sqlConnection = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
-                        sqlConnection1.Open();
+                        sqlConnection.Open();
                         List<MailPresupuestoReferencia> lista = new List<MailPresupuestoReferencia>();
-                        cmd.Connection = sqlConnection1;
+                        cmd.Connection = sqlConnection;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_MailPresupuestoReferenciaLoadAll";
                         cmd.CommandTimeout = 90;
@@ -451,13 +451,13 @@ namespace Privenex.DAO.Seguimiento
             SqlDataReader dr = null;
             try
             {
-                using (SqlConnection sqlConnection1 = Configuracion.Connection)
+                using (SqlConnection sqlConnection = Configuracion.Connection)
                 {
                     using (SqlCommand cmd = new SqlCommand())
                     {
-                        sqlConnection1.Open();
+                        sqlConnection.Open();
 
-                        cmd.Connection = sqlConnection1;
+                        cmd.Connection = sqlConnection;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "proc_MailPresupuestoReferenciaLoadByPrimaryKey";
                         cmd.CommandTimeout = 90;

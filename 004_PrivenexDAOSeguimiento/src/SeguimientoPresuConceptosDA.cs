@@ -59,15 +59,15 @@ namespace Privenex.DAO.Seguimiento
                         command.Parameters.AddWithValue("@IdTipoDeCambio", seguimientopresuconceptos.IdTipoDeCambio);
                         // A ReturnValue parameter is filled from the procedure's RETURN status,
                         // wherever it sits in the collection and whatever its name is.
-                        SqlParameter parameter2 = command.Parameters.Add("@Return", SqlDbType.Int);
-                        parameter2.Direction = ParameterDirection.ReturnValue;
+                        SqlParameter paramReturn = command.Parameters.Add("@Return", SqlDbType.Int);
+                        paramReturn.Direction = ParameterDirection.ReturnValue;
                         command.ExecuteNonQuery();
                         // The procedure signals failure through its RETURN value. Any positive
                         // code counts as an error and yields -1. A 0 lets the insert stand, and
                         // SQL Server also reports 0 when the procedure ends without an explicit
                         // RETURN. For example, RETURN 2 gives -1 here, and the object's Id keeps
                         // whatever it held before the call.
-                        if (Convert.ToInt32(parameter2.Value) > 0)
+                        if (Convert.ToInt32(paramReturn.Value) > 0)
                         {
                             MyLog.getLog().Error("Error");
                             return -1;

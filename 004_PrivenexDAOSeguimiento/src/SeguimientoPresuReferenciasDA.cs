@@ -35,8 +35,8 @@ namespace Privenex.DAO.Seguimiento
 						myCommand.CommandTimeout = 90;
 						// The procedure fills @Id as an output parameter, so it is added without a
 						// value and read only after execution.
-						SqlParameter param0 = myCommand.Parameters.Add("@Id", SqlDbType.Int);
-						param0.Direction = ParameterDirection.Output;
+						SqlParameter paramId = myCommand.Parameters.Add("@Id", SqlDbType.Int);
+						paramId.Direction = ParameterDirection.Output;
 						myCommand.Parameters.AddWithValue("@IdPresupuesto", seguimientopresureferencias.IdPresupuesto);
 						myCommand.Parameters.AddWithValue("@Referencia", seguimientopresureferencias.Referencia);
 						myCommand.Parameters.AddWithValue("@Descripcion", seguimientopresureferencias.Descripcion);
@@ -56,7 +56,7 @@ namespace Privenex.DAO.Seguimiento
 						
 						// This runs only after the status check passes, so a failed insert never
 						// overwrites the caller's Id.
-						seguimientopresureferencias.Id = Convert.ToInt32(param0.Value);
+						seguimientopresureferencias.Id = Convert.ToInt32(paramId.Value);
 						return seguimientopresureferencias.Id;
 					}
 				}

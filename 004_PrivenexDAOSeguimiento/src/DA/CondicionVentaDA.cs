@@ -32,12 +32,12 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd.Parameters.AddWithValue("@Descripcion", condicionventa.Descripcion);
                 // The procedure's RETURN value signals failure when it is above zero; the name
                 // @Return is not passed as an input.
-                SqlParameter param2 = cmd.Parameters.Add("@Return", SqlDbType.Int);
-                param2.Direction = ParameterDirection.ReturnValue;
+                SqlParameter paramReturn = cmd.Parameters.Add("@Return", SqlDbType.Int);
+                paramReturn.Direction = ParameterDirection.ReturnValue;
                 cmd.ExecuteNonQuery();
                 // The output @Id is read only after this check, so a failed insert never
                 // overwrites condicionventa.Id.
-                if (Convert.ToInt32(param2.Value)>0){
+                if (Convert.ToInt32(paramReturn.Value)>0){
                     Log.Logger.Error("Error");
                     return -1;
                 }
@@ -566,10 +566,10 @@ namespace Privenex.DAO.Seguimiento.DA
                 param_Id.Direction = ParameterDirection.Output;
                 cmd.Parameters.AddWithValue("@Codigo", codigo);
                 cmd.Parameters.AddWithValue("@Descripcion", descripcion);
-                SqlParameter param2 = cmd.Parameters.Add("@Return", SqlDbType.Int);
-                param2.Direction = ParameterDirection.ReturnValue;
+                SqlParameter paramReturn = cmd.Parameters.Add("@Return", SqlDbType.Int);
+                paramReturn.Direction = ParameterDirection.ReturnValue;
                 cmd.ExecuteNonQuery();
-                if (Convert.ToInt32( param2.Value)>0){
+                if (Convert.ToInt32( paramReturn.Value)>0){
                     Log.Logger.Error("Error");
                     return null;
                 }

@@ -40,25 +40,25 @@ namespace Privenex.DAO.Seguimiento.DA
 				cmd = getSqlCommandSP("sp_MercaderiasInsert");
 				
 				// create the output parameter for the new ID
-				SqlParameter param1 = cmd.Parameters.Add("@ID",SqlDbType.Int);
-				param1.Direction = ParameterDirection.Output;
+				SqlParameter paramId = cmd.Parameters.Add("@ID",SqlDbType.Int);
+				paramId.Direction = ParameterDirection.Output;
 
 				cmd.Parameters.AddWithValue("@Mercaderia",mercaderias.Mercaderia);
 				
-				SqlParameter param4 = cmd.Parameters.Add("@Return",SqlDbType.Int);
-				param4.Direction = ParameterDirection.ReturnValue;
+				SqlParameter paramReturn = cmd.Parameters.Add("@Return",SqlDbType.Int);
+				paramReturn.Direction = ParameterDirection.ReturnValue;
 				
 				cmd.ExecuteNonQuery();
 
 				// A positive return code means failure; the ID is then not written back to the
 				// object.
-				if (Convert.ToInt32(param4.Value) > 0)
+				if (Convert.ToInt32(paramReturn.Value) > 0)
 				{
 					Logger.Error("Error");
 					return -1; 
 				}
 				
-				mercaderias.ID = Convert.ToInt32(param1.Value);
+				mercaderias.ID = Convert.ToInt32(paramId.Value);
 				return mercaderias.ID;
 			}
 			catch(Exception ex)
@@ -162,16 +162,16 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd = getSqlCommandSP("sp_MercaderiasInsert");
 
                 // create the output parameter for the new ID
-                SqlParameter param1 = cmd.Parameters.Add("@ID", SqlDbType.Int);
-                param1.Direction = ParameterDirection.Output;
+                SqlParameter paramId = cmd.Parameters.Add("@ID", SqlDbType.Int);
+                paramId.Direction = ParameterDirection.Output;
                 cmd.Parameters.AddWithValue("@Mercaderia", mercaderia);
 
-                SqlParameter param4 = cmd.Parameters.Add("@Return", SqlDbType.Int);
-                param4.Direction = ParameterDirection.ReturnValue;
+                SqlParameter paramReturn = cmd.Parameters.Add("@Return", SqlDbType.Int);
+                paramReturn.Direction = ParameterDirection.ReturnValue;
 
                 cmd.ExecuteNonQuery();
 
-                if (Convert.ToInt32(param4.Value) > 0)
+                if (Convert.ToInt32(paramReturn.Value) > 0)
                 {
                     Logger.Error("Error");
                     return null;
@@ -179,7 +179,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 // Reloads by the new key through selectById, which uses its own command and closes
                 // it itself.
-                return selectById(Convert.ToInt32(param1.Value));
+                return selectById(Convert.ToInt32(paramId.Value));
             }
             catch (Exception ex)
             {

@@ -34,18 +34,18 @@ namespace Privenex.DAO.Seguimiento.DA
 
 				// The procedure's RETURN value can only be read through a ReturnValue parameter,
 				// and only after ExecuteNonQuery has finished.
-				SqlParameter p1 = cmd.Parameters.Add ("@Return" , SqlDbType.Int);
-				p1.Direction = ParameterDirection.ReturnValue;
+				SqlParameter paramReturn = cmd.Parameters.Add ("@Return" , SqlDbType.Int);
+				paramReturn.Direction = ParameterDirection.ReturnValue;
 				
 				cmd.ExecuteNonQuery ();
 				
 				// A positive procedure return value is logged and mapped to -1. Zero or a negative
 				// value is passed back to the caller unchanged.
-				if (Convert.ToInt32 (p1.Value) > 0) {
+				if (Convert.ToInt32 (paramReturn.Value) > 0) {
 					Util.Log.Logger.Error("Error");
 					return -1;
 				} else {
-					return Convert.ToInt32(p1.Value);
+					return Convert.ToInt32(paramReturn.Value);
 				}
 				
 			} catch (Exception ex) {
@@ -148,11 +148,11 @@ namespace Privenex.DAO.Seguimiento.DA
 				cmd.Parameters.AddWithValue ("@Block" , block);
 				cmd.Parameters.AddWithValue ("@UserBlock" , userblock);
 
-				SqlParameter p1 = cmd.Parameters.Add ("@Return" , SqlDbType.Int);
-				p1.Direction = ParameterDirection.ReturnValue;
+				SqlParameter paramReturn = cmd.Parameters.Add ("@Return" , SqlDbType.Int);
+				paramReturn.Direction = ParameterDirection.ReturnValue;
 				
 				cmd.ExecuteNonQuery ();
-				if (Convert.ToInt32 (p1.Value) > 0) {
+				if (Convert.ToInt32 (paramReturn.Value) > 0) {
 					Util.Log.Logger.Error("Error");
 					return null;
 				}

@@ -41,22 +41,22 @@ namespace Privenex.DAO.Seguimiento.DA
 				cmd = getSqlCommandSP("sp_TipoGarantiaInsert");
 				
 				// create the output parameter for the new ID
-				SqlParameter param1 = cmd.Parameters.Add("@ID",SqlDbType.Int);
-				param1.Direction = ParameterDirection.Output;
+				SqlParameter paramId = cmd.Parameters.Add("@ID",SqlDbType.Int);
+				paramId.Direction = ParameterDirection.Output;
 
 				cmd.Parameters.AddWithValue("@Nombre",tipogarantia.Nombre);
 				cmd.Parameters.AddWithValue("@Descripcion",tipogarantia.Descripcion);
 				
 				// A positive return code from the procedure marks a failed insert; zero or
 				// negative is taken as success.
-				SqlParameter param4 = cmd.Parameters.Add("@Return",SqlDbType.Int);
-				param4.Direction = ParameterDirection.ReturnValue;
+				SqlParameter paramReturn = cmd.Parameters.Add("@Return",SqlDbType.Int);
+				paramReturn.Direction = ParameterDirection.ReturnValue;
 				
 				cmd.ExecuteNonQuery();
 
 				// On failure the object's ID is left unchanged and -1 is returned, so callers must
 				// test for -1 before using the ID.
-				if (Convert.ToInt32(param4.Value) > 0)
+				if (Convert.ToInt32(paramReturn.Value) > 0)
 				{
 					Logger.Error("Error");
 					return -1; 
@@ -64,7 +64,7 @@ namespace Privenex.DAO.Seguimiento.DA
 				
 				// Writes the new key back into the passed object, so the caller's instance matches
 				// the stored row.
-				tipogarantia.ID = Convert.ToInt32(param1.Value);
+				tipogarantia.ID = Convert.ToInt32(paramId.Value);
 				return tipogarantia.ID;
 			}
 			catch(Exception ex)
@@ -173,17 +173,17 @@ namespace Privenex.DAO.Seguimiento.DA
                 cmd = getSqlCommandSP("sp_TipoGarantiaInsert");
 
                 // create the output parameter for the new ID
-                SqlParameter param1 = cmd.Parameters.Add("@ID", SqlDbType.Int);
-                param1.Direction = ParameterDirection.Output;
+                SqlParameter paramId = cmd.Parameters.Add("@ID", SqlDbType.Int);
+                paramId.Direction = ParameterDirection.Output;
                 cmd.Parameters.AddWithValue("@Nombre", nombre);
                 cmd.Parameters.AddWithValue("@Descripcion", descripcion);
 
-                SqlParameter param4 = cmd.Parameters.Add("@Return", SqlDbType.Int);
-                param4.Direction = ParameterDirection.ReturnValue;
+                SqlParameter paramReturn = cmd.Parameters.Add("@Return", SqlDbType.Int);
+                paramReturn.Direction = ParameterDirection.ReturnValue;
 
                 cmd.ExecuteNonQuery();
 
-                if (Convert.ToInt32(param4.Value) > 0)
+                if (Convert.ToInt32(paramReturn.Value) > 0)
                 {
                     Logger.Error("Error");
                     return null;
@@ -191,7 +191,7 @@ namespace Privenex.DAO.Seguimiento.DA
 
                 // Reloads the row by the new key, so the result holds the values as stored.
                 // selectById opens its own command before this method's finally block runs.
-                return selectById(Convert.ToInt32(param1.Value));
+                return selectById(Convert.ToInt32(paramId.Value));
             }
             catch (Exception ex)
             {
