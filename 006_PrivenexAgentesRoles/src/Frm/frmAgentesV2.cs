@@ -431,10 +431,10 @@ namespace Privenex.AgentesRoles.Frm
             string docPath = Path.Combine(doc.RootPath, doc.Path);
             if (File.Exists(docPath))
             {
-                System.Diagnostics.Process papa = new System.Diagnostics.Process();
-                papa.StartInfo.UseShellExecute = true;
-                papa.StartInfo.FileName = docPath;
-                papa.Start();
+                System.Diagnostics.Process proceso = new System.Diagnostics.Process();
+                proceso.StartInfo.UseShellExecute = true;
+                proceso.StartInfo.FileName = docPath;
+                proceso.Start();
             }
             else
                 MessageBox.Show("No se puedo acceder al pdf almacenado. ", "Seguimiento", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
