@@ -117,8 +117,7 @@ namespace Privenex.AgentesRoles
         public AgenteBO selectById(decimal id)
         {
             AgentesDABO agDA = new AgentesDABO();
-            AgenteBO agBO = agDA.selectById(id);
-            return agBO;
+            return agDA.selectById(id);
         }
 
         public void AgentesABM_Proveedores()
@@ -194,8 +193,7 @@ namespace Privenex.AgentesRoles
 
                 AgentesDABO agDA = new AgentesDABO();
                 // getRet gives an int id, which widens to the decimal that selectById takes.
-                AgenteBO Agente = agDA.selectById(getRet());
-                return Agente;
+                return agDA.selectById(getRet());
             }
             else
             {

@@ -104,8 +104,7 @@ namespace Privenex.AgentesRoles
             {
                 DespachanteDABO d = new DespachanteDABO();
                 // getRet keeps -1 unless the list called setRet, so this lookup can receive -1.
-                DespachanteBO dbo = d.selectById(getRet());
-                return dbo;
+                return d.selectById(getRet());
             }
             else
             {

@@ -72,8 +72,7 @@ namespace Privenex.AgentesRoles
             if (!this.getCancel())
             {
                 OperativosDABO _opeDA = new OperativosDABO();
-                OperativosBO opeBO = _opeDA.selectById(this.getRet());
-                return opeBO;
+                return _opeDA.selectById(this.getRet());
             }
             return null;
         }

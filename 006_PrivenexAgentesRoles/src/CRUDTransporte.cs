@@ -88,8 +88,7 @@ namespace Privenex.AgentesRoles
             {
                 TransporteDABO c = new TransporteDABO();
                 // Loads the chosen carrier using the id the form stored via setRet.
-                TransporteBO results = c.selectById(getRet());
-                return results;
+                return c.selectById(getRet());
             }
             return null;
 

@@ -71,8 +71,7 @@ namespace Privenex.AgentesRoles
             if (!getCancel())
             {
                 VendedorDABO _vendedor = new VendedorDABO();
-                VendedorBO _oVendedor = _vendedor.selectById(getRet());
-                return _oVendedor;
+                return _vendedor.selectById(getRet());
             }
             else
                 return null;
