@@ -1032,8 +1032,7 @@ namespace Privenex.AgentesRoles.Frm
 			// cell's row.
 			if (dgv.RowCount > 0) {
 				DataGridViewCell cell = dgv.CurrentCell;
-				int id = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
-				return id;
+				return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
 			}
 			return -1;
 		}

@@ -170,8 +170,7 @@ namespace Privenex.AgentesRoles.Frm
         /// </summary>
         private Agentes getTagFromSelectedRow()
         {
-            Agentes _Agentes = (Agentes)(gridView1.GetFocusedRow() as Agentes);
-            return _Agentes;
+            return gridView1.GetFocusedRow() as Agentes;
         }
         /// <summary>
         /// An empty or all-blank search text matches every agent. Otherwise the agent matches when

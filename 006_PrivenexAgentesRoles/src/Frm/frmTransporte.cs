@@ -839,8 +839,7 @@ namespace Privenex.AgentesRoles.Frm
                 DataGridViewCell selectedCell = dgv.CurrentCell;
                 int selectedRowIndex = selectedCell.RowIndex;
                 DataGridViewRow selectedRow = dgv.Rows[selectedRowIndex];
-                int selectedTagValue = Convert.ToInt32(selectedRow.Tag);
-                return selectedTagValue;
+                return Convert.ToInt32(selectedRow.Tag);
             }
             else { return -1; }
         }		

@@ -269,8 +269,7 @@ namespace Privenex.Seguimiento
                 if (dgv.RowCount > 0)
                 {
                     DataGridViewCell c = dgv.CurrentCell;
-                    object oReturn = dgv.Rows[c.RowIndex].Tag;
-                    return oReturn;
+                    return dgv.Rows[c.RowIndex].Tag;
                 }
                 else
                     return null;
