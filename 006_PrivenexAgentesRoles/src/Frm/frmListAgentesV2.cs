@@ -284,7 +284,7 @@ namespace Privenex.AgentesRoles.Frm
 
             // The first load must come before the layout restore, because the layout applies to
             // columns created by binding.
-            _listAgentes = AgentesDA.SelectBy((decimal)this._TipoAgente);
+            _listAgentes = AgentesDA.SelectBy(this._TipoAgente);
             llenarGrilla(_listAgentes);
 
             #region Layout Grilla

@@ -447,7 +447,7 @@ namespace Privenex.AgentesRoles.Frm
                 if (_Roles_Autorizados == null)
                     _Roles_Autorizados = new Roles_Autorizados();
                 // The record is keyed by the parent's id, whatever the loaded record held.
-                _Roles_Autorizados.Generadorid = (decimal)_id;
+                _Roles_Autorizados.Generadorid = _id;
                 // An empty box leaves the property as it was, so on update the value loaded from
                 // the database is kept.
                 if (txtCreadopor.Text != "")
@@ -490,7 +490,7 @@ namespace Privenex.AgentesRoles.Frm
             {
                 Roles_Autorizados aux = new Roles_Autorizados();
 
-                aux.Generadorid = (decimal)_id;
+                aux.Generadorid = _id;
                 // An empty box leaves this property at the default of a new Roles_Autorizados.
                 if (txtCreadopor.Text != "")
                     aux.Creadopor = Convert.ToDecimal(txtCreadopor.Text);
@@ -525,7 +525,7 @@ namespace Privenex.AgentesRoles.Frm
         {
             try
             {
-                Roles_AutorizadosDA.Roles_AutorizadosDeleteById((decimal)_id);
+                Roles_AutorizadosDA.Roles_AutorizadosDeleteById(_id);
             }
             catch (Exception e)
             {
@@ -552,10 +552,10 @@ namespace Privenex.AgentesRoles.Frm
                 // The field is cleared first so that a lookup that throws leaves it null rather
                 // than holding the record from an earlier load.
                 _Roles_Autorizados = null;
-                _Roles_Autorizados = Roles_AutorizadosDA.Roles_AutorizadosSelectById((decimal)_id);
+                _Roles_Autorizados = Roles_AutorizadosDA.Roles_AutorizadosSelectById(_id);
                 if (_Roles_Autorizados != null)
                 {
-                    _Roles_Autorizados.Generadorid = (decimal)_id;
+                    _Roles_Autorizados.Generadorid = _id;
                     txtCreadopor.Text = _Roles_Autorizados.Creadopor.ToString();
                     dtpCreadoel.Value = _Roles_Autorizados.Creadoel;
                     txtModificadopor.Text = _Roles_Autorizados.Modificadopor.ToString();
