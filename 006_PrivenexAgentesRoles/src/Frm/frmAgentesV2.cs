@@ -306,7 +306,7 @@ namespace Privenex.AgentesRoles.Frm
         /// </summary>
         public int getIdModulo()
         {
-            return 116;
+            return (int)CodigoModulos.PERMISOS_OPERACIONES_DOCUMENTOS;
         }
 
         private void BtnIntervencionNuevo_Click(object sender, EventArgs e)

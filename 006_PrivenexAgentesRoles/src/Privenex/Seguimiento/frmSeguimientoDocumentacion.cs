@@ -89,9 +89,9 @@ namespace Privenex.Seguimiento
             // 116, standalone it uses 104. Call setDockInTabs before setPermisos so the lookup
             // uses the right id.
             if (_DockInTabs)
-                return 116;
+                return (int)CodigoModulos.PERMISOS_OPERACIONES_DOCUMENTOS;
             else
-                return 104;
+                return (int)CodigoModulos._104_PERMISOS_AGENDA;
         }
 
         public void setPermisos()
