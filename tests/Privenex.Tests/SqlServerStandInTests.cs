@@ -8,7 +8,7 @@ using Xunit;
 namespace Privenex.Tests
 {
     /// <summary>
-    /// The SQL Server stand-in seen through the project's own DA code (issue 3): a transaction that
+    /// The SQL Server stand-in seen through the project's own DA code: a transaction that
     /// the code rolls back on failure, and an error that reaches the caller as SqlException. Output
     /// parameters, return values and result sets with NULLs and dates are covered by the parts'
     /// tests (Seguimiento004ATests, ZaltanoTests, ProcesoRetTests).

@@ -11,7 +11,7 @@ using Xunit;
 namespace Privenex.Tests
 {
     /// <summary>
-    /// Part 005 (TalsaNia.Dao): the data-access jobs of issue 5 run through the part's own classes
+    /// Part 005 (TalsaNia.Dao): the part's data-access jobs run through its own classes
     /// against the database stand-in. Jobs already taken through the screens of 003 (UsersTests:
     /// users, groups, levels, modules, access-profile list/add/edit/delete) and 006
     /// (AgentesRolesTests: agent insert/update/delete with history, role and mail flags; countries,
