@@ -15,19 +15,19 @@ namespace SeguimientoProcesoRet
   /// </summary>
   public class MovimientoEstado
   {
-    public string GeneradorId = (string) null;
-    public string Creadopor = (string) null;
-    public string Creadoel = (string) null;
-    public string Modificadopor = (string) null;
-    public string Generadorid = (string) null;
-    public string Modificadoel = (string) null;
-    public string IDN_DESPACHO = (string) null;
-    public string Id_Estado = (string) null;
-    public string Fecha = (string) null;
-    public string Descripcion = (string) null;
+    public string GeneradorId = null;
+    public string Creadopor = null;
+    public string Creadoel = null;
+    public string Modificadopor = null;
+    public string Generadorid = null;
+    public string Modificadoel = null;
+    public string IDN_DESPACHO = null;
+    public string Id_Estado = null;
+    public string Fecha = null;
+    public string Descripcion = null;
     public DateTime? FechaMovEstado = new DateTime?();
-    public string Canal = (string) null;
-    public string Manifiesto = (string) null;
+    public string Canal = null;
+    public string Manifiesto = null;
   }
 
   public static class CARATULA_DOCUMENTOSDA
@@ -39,7 +39,7 @@ namespace SeguimientoProcesoRet
     /// </summary>
     public static string getNroFactura(string despacho)
     {
-      SqlDataReader sqlDataReader = (SqlDataReader) null;
+      SqlDataReader sqlDataReader = null;
       try
       {
         using (SqlConnection connection = ConfiguracionProcesoRet.Connection)
@@ -82,11 +82,11 @@ namespace SeguimientoProcesoRet
       }
       catch (Exception ex)
       {
-        MyLog.getLog().Error((object) ("Error:" + ex.Message));
+        MyLog.getLog().Error("Error:" + ex.Message);
         // The user is shown the message in a modal box, so this data-access call blocks until the
         // box is dismissed.
-        int num = (int) MessageBox.Show(ex.Message, "CARATULA_CARATULADA->SelectBy");
-        return (string) null;
+        MessageBox.Show(ex.Message, "CARATULA_CARATULADA->SelectBy");
+        return null;
       }
           finally
           {
@@ -102,8 +102,8 @@ namespace SeguimientoProcesoRet
 
   public static class MovimientoEstadoDA
   {
-    private static string _despacho = (string) null;
-    private static List<MovimientoEstado> listEstados = (List<MovimientoEstado>) null;
+    private static string _despacho = null;
+    private static List<MovimientoEstado> listEstados = null;
     public static int nrocliente = 0;
 
     private static MovimientoEstado getEstadoBy(string despacho, string Id_Estado)
@@ -128,7 +128,7 @@ namespace SeguimientoProcesoRet
           }
         }
       }
-      return (MovimientoEstado) null;
+      return null;
     }
 
     /// <summary>
@@ -165,9 +165,9 @@ namespace SeguimientoProcesoRet
     /// </summary>
     private static MovimientoEstado getFechaEstado(string despacho, string estado)
     {
-      MovimientoEstado movimientoEstado1 = (MovimientoEstado) null;
+      MovimientoEstado movimientoEstado1 = null;
       DateTime? nullable = new DateTime?();
-      SqlDataReader sqlDataReader = (SqlDataReader) null;
+      SqlDataReader sqlDataReader = null;
       try
       {
         using (SqlConnection connection = ConfiguracionProcesoRet.Connection)
@@ -185,7 +185,7 @@ namespace SeguimientoProcesoRet
             sqlCommand.CommandTimeout = 50;
             // despacho is passed as is, with no DBNull substitution. A null value here leaves the
             // parameter without a value.
-            sqlCommand.Parameters.AddWithValue("@NroDespacho", (object) despacho);
+            sqlCommand.Parameters.AddWithValue("@NroDespacho", despacho);
             sqlDataReader = sqlCommand.ExecuteReader();
             if (sqlDataReader.Read() && !Convert.IsDBNull(sqlDataReader["FechaEstado" + estado]))
             {
@@ -199,9 +199,9 @@ namespace SeguimientoProcesoRet
       }
       catch (Exception ex)
       {
-        MyLog.getLog().Error((object) ("Error:" + ex.Message));
-        int num = (int) MessageBox.Show(ex.Message, "CARATULA_CARATULADA->SelectBy");
-        return (MovimientoEstado) null;
+        MyLog.getLog().Error("Error:" + ex.Message);
+        MessageBox.Show(ex.Message, "CARATULA_CARATULADA->SelectBy");
+        return null;
       }
       finally
       {
@@ -219,7 +219,7 @@ namespace SeguimientoProcesoRet
     public static List<MovimientoEstado> getListaEstados(string despacho)
     {
       List<MovimientoEstado> estadoList = new List<MovimientoEstado>();
-      SqlDataReader sqlDataReader = (SqlDataReader) null;
+      SqlDataReader sqlDataReader = null;
       try
       {
         using (SqlConnection connection = ConfiguracionProcesoRet.Connection)
@@ -232,7 +232,7 @@ namespace SeguimientoProcesoRet
             sqlCommand.CommandType = CommandType.StoredProcedure;
             sqlCommand.CommandText = "sp_Movimientos_Estados_DespachosSelectGroupByEstado";
             sqlCommand.CommandTimeout = 50;
-            sqlCommand.Parameters.AddWithValue("@IDN_DESPACHO", (object) despacho);
+            sqlCommand.Parameters.AddWithValue("@IDN_DESPACHO", despacho);
             sqlDataReader = sqlCommand.ExecuteReader();
             while (sqlDataReader.Read())
             {
@@ -245,9 +245,9 @@ namespace SeguimientoProcesoRet
       }
       catch (Exception ex)
       {
-        MyLog.getLog().Error((object) ("Error:" + ex.Message));
-        int num = (int) MessageBox.Show(ex.Message, "CARATULA_CARATULADA->SelectBy");
-        return (List<MovimientoEstado>) null;
+        MyLog.getLog().Error("Error:" + ex.Message);
+        MessageBox.Show(ex.Message, "CARATULA_CARATULADA->SelectBy");
+        return null;
       }
       finally
       {
@@ -280,31 +280,31 @@ namespace SeguimientoProcesoRet
         /// </summary>
         public class Caratula : IComparable<Caratula>
         {
-            private string _despacho = (string)null;
-            private string _destinacion = (string)null;
-            private string _IdentificadorPropio = (string)null;
-            private string _CSTAIMPEXP = (string)null;
+            private string _despacho = null;
+            private string _destinacion = null;
+            private string _IdentificadorPropio = null;
+            private string _CSTAIMPEXP = null;
             private decimal _TipoDeCambio = new decimal(0);
-            private string _NumeroInterno = (string)null;
-            private string _CuitDespachante = (string)null;
-            private string _CuitCliente = (string)null;
-            private string _VendedorComprador = (string)null;
-            private string _OrigenDestino = (string)null;
-            private string _Via = (string)null;
-            private string _Cuit = (string)null;
-            private string _Aduana = (string)null;
+            private string _NumeroInterno = null;
+            private string _CuitDespachante = null;
+            private string _CuitCliente = null;
+            private string _VendedorComprador = null;
+            private string _OrigenDestino = null;
+            private string _Via = null;
+            private string _Cuit = null;
+            private string _Aduana = null;
             private decimal _Costos = new decimal(0);
-            private string _IdDivisasCostos = (string)null;
+            private string _IdDivisasCostos = null;
             private decimal _PaseDolarCostos = new decimal(0);
             private decimal _Flete = new decimal(0);
-            private string _IdDivisaFlete = (string)null;
+            private string _IdDivisaFlete = null;
             private decimal _PaseDolarFlete = new decimal(0);
             private decimal _Seguro = new decimal(0);
-            private string _IdDivisasSeguro = (string)null;
+            private string _IdDivisasSeguro = null;
             private decimal _PaseDolarSeguro = new decimal(0);
             private decimal _AjusteIncluir = new decimal(0);
             private decimal _AjusteDeducir = new decimal(0);
-            private string _NroDocTransporte = (string)null;
+            private string _NroDocTransporte = null;
             private DateTime? _FechaArribo = new DateTime?();
             private decimal _BaseImponible = new decimal(0);
             private decimal _MontoFob = new decimal(0);
@@ -314,13 +314,13 @@ namespace SeguimientoProcesoRet
             private string _DivisasFob = "";
             private decimal _MontoFobDiv = new decimal(0);
             private decimal _MontoFobDol = new decimal(0);
-            private string _NombreTransporte = (string)null;
-            private string _NroOrdenCompra = (string)null;
-            private string _NroReferencia = (string)null;
-            private string _MedioTransporte = (string)null;
+            private string _NombreTransporte = null;
+            private string _NroOrdenCompra = null;
+            private string _NroReferencia = null;
+            private string _MedioTransporte = null;
             private DateTime? _FechaOficializacion = new DateTime?();
-            private string _AduanaDestino = (string)null;
-            private string _TIPO_IMPO_EXPO = (string)null;
+            private string _AduanaDestino = null;
+            private string _TIPO_IMPO_EXPO = null;
             /// <summary>
             /// "N/A" is the default until a sale condition code is set.
             /// </summary>
