@@ -47,7 +47,6 @@ namespace SeguimientoProcesoRet
           using (SqlCommand sqlCommand = new SqlCommand())
           {
             connection.Open();
-            List<CARATULA_CARATULA> caratulaCaratulaList = new List<CARATULA_CARATULA>();
             sqlCommand.Connection = connection;
             sqlCommand.CommandType = CommandType.Text;
             sqlCommand.CommandText = " SELECT REFERENCIA FROM CARATULA_DOCUMENTOS WHERE (CODIGO = 'FACTURACOMERCIAL') AND (IDN_DESPACHO = @IDN_DESPACHO)";
@@ -68,12 +67,9 @@ namespace SeguimientoProcesoRet
                 str1 += "/";
                 num1 = str1.Length;
               }
-              bool flag = Convert.IsDBNull(sqlDataReader["REFERENCIA"]);
-              if (!flag)
+              if (!Convert.IsDBNull(sqlDataReader["REFERENCIA"]))
               {
-                string str2 = str1;
-                string str3 = Convert.ToString(sqlDataReader["REFERENCIA"]);
-                str1 = str2 + str3;
+                str1 = str1 + Convert.ToString(sqlDataReader["REFERENCIA"]);
               }
             }
             return str1;
@@ -175,7 +171,6 @@ namespace SeguimientoProcesoRet
           using (SqlCommand sqlCommand = new SqlCommand())
           {
             connection.Open();
-            List<CARATULA_CARATULA> caratulaCaratulaList = new List<CARATULA_CARATULA>();
             sqlCommand.Connection = connection;
             sqlCommand.CommandType = CommandType.Text;
             // The column name is joined into the SQL text because a column cannot be passed as a
@@ -227,7 +222,6 @@ namespace SeguimientoProcesoRet
           using (SqlCommand sqlCommand = new SqlCommand())
           {
             connection.Open();
-            List<CARATULA_CARATULA> caratulaCaratulaList = new List<CARATULA_CARATULA>();
             sqlCommand.Connection = connection;
             sqlCommand.CommandType = CommandType.StoredProcedure;
             sqlCommand.CommandText = "sp_Movimientos_Estados_DespachosSelectGroupByEstado";
