@@ -54,25 +54,25 @@ namespace SeguimientoProcesoRet
             // AddWithValue infers the parameter type from the string.
             sqlCommand.Parameters.AddWithValue("@IDN_DESPACHO", (object) despacho ?? DBNull.Value);
             sqlDataReader = sqlCommand.ExecuteReader();
-            // num1 holds the string length right after the last separator was added. A "/" is
-            // added only when text has been appended since then. This means NULL or empty
-            // references never produce empty segments. Example: rows "A", NULL, "B" give "A/B".
-            // Rows NULL, "A" give "A".
-            int num1 = 0;
-            string str1 = "";
+            // largoHastaSeparador holds the string length right after the last separator was
+            // added. A "/" is added only when text has been appended since then. This means NULL
+            // or empty references never produce empty segments. Example: rows "A", NULL, "B" give
+            // "A/B". Rows NULL, "A" give "A".
+            int largoHastaSeparador = 0;
+            string referencias = "";
             while (sqlDataReader.Read())
             {
-              if (str1.Length > num1)
+              if (referencias.Length > largoHastaSeparador)
               {
-                str1 += "/";
-                num1 = str1.Length;
+                referencias += "/";
+                largoHastaSeparador = referencias.Length;
               }
               if (!Convert.IsDBNull(sqlDataReader["REFERENCIA"]))
               {
-                str1 = str1 + Convert.ToString(sqlDataReader["REFERENCIA"]);
+                referencias = referencias + Convert.ToString(sqlDataReader["REFERENCIA"]);
               }
             }
-            return str1;
+            return referencias;
           }
         }
       }
@@ -161,8 +161,8 @@ namespace SeguimientoProcesoRet
     /// </summary>
     private static MovimientoEstado getFechaEstado(string despacho, string estado)
     {
-      MovimientoEstado movimientoEstado1 = null;
-      DateTime? nullable = new DateTime?();
+      MovimientoEstado movimientoEstado = null;
+      DateTime? fechaEstado = new DateTime?();
       SqlDataReader sqlDataReader = null;
       try
       {
@@ -184,11 +184,11 @@ namespace SeguimientoProcesoRet
             sqlDataReader = sqlCommand.ExecuteReader();
             if (sqlDataReader.Read() && !Convert.IsDBNull(sqlDataReader["FechaEstado" + estado]))
             {
-              nullable = new DateTime?(Convert.ToDateTime(sqlDataReader["FechaEstado" + estado]));
-              movimientoEstado1 = new MovimientoEstado();
-              movimientoEstado1.FechaMovEstado = nullable;
+              fechaEstado = new DateTime?(Convert.ToDateTime(sqlDataReader["FechaEstado" + estado]));
+              movimientoEstado = new MovimientoEstado();
+              movimientoEstado.FechaMovEstado = fechaEstado;
             }
-            return movimientoEstado1;
+            return movimientoEstado;
           }
         }
       }
