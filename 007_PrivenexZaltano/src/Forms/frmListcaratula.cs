@@ -112,8 +112,7 @@ namespace Privenex.Zaltano.Forms
             if (dgv.RowCount > 0)
                 {
                 DataGridViewCell cell = dgv.CurrentCell;
-                caratula item = (caratula)dgv.Rows[cell.RowIndex].Tag;
-                return item;
+                return (caratula)dgv.Rows[cell.RowIndex].Tag;
                 }
             return null;
             }

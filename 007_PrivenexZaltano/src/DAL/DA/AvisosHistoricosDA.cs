@@ -585,8 +585,7 @@ namespace Privenex.Zaltano.DAL.DA
 
                 if(dr.Read())
                 {
-                    AvisosHistoricos avisoshistoricos = loadAvisosHistoricos(dr);                                                                                                                                     
-                    return avisoshistoricos;                                                          
+                    return loadAvisosHistoricos(dr);
                 }
                 return null;
             }

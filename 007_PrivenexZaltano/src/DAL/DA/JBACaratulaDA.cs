@@ -498,9 +498,7 @@ namespace Privenex.Zaltano.DAL.DA
 
 				if(sqlDr.Read())
 				{
-					JBACaratula jbacaratula = loadJBACaratula(sqlDr);
-
-					return jbacaratula;
+					return loadJBACaratula(sqlDr);
 				}
 			
                 return null;
