@@ -571,14 +571,12 @@ namespace Privenex.BO.Seguimiento
         /// </summary>
         public static AgendaColor getColorVencimiento(int dias,int final){
             
-            AgendaColor miColor = null;
             List<AgendaColor> agendaColor = AgendaColorDA.SelectAll();
 
             foreach (AgendaColor l in agendaColor)
             {
                 if (l.DiasINI <= dias && l.DiasFin >= dias && l.Finalizado == final) {
-                    miColor = l;
-                    return miColor;
+                    return l;
                 }
             }
             

@@ -3315,12 +3315,10 @@ namespace Privenex.BO.Seguimiento
                         Command.Parameters.AddWithValue("@HtmlSend", htmlMail);
                         Command.Parameters.AddWithValue("@Enviado", enviado);
 
-                        int result = 0;
                         Command.ExecuteNonQuery();
                         // The output value is read only after ExecuteNonQuery has completed. A
                         // DBNull result makes Convert throw, which returns -1.
-                        result = Convert.ToInt32(Command.Parameters["@Result"].Value);
-                        return result;
+                        return Convert.ToInt32(Command.Parameters["@Result"].Value);
                     }
                 }
             }

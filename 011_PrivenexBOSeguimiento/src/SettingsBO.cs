@@ -64,9 +64,7 @@ namespace Privenex.BO.Seguimiento
         {
 
 
-            Settings stDB = SettingsDA.SelectByFirst(WindowsIdentity.GetCurrent().Name.ToString(), formName, key);
-
-            return stDB;
+            return SettingsDA.SelectByFirst(WindowsIdentity.GetCurrent().Name.ToString(), formName, key);
         }
         /// <summary>
         /// The grid writes its layout XML to a file path, so it goes through a temp file and the
