@@ -181,15 +181,15 @@ namespace Privenex.BO.Seguimiento
                     {
                         if (operacion.Prefijo == "I")
                         {
-                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento,1);
+                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, (int)Privenex.Core.Seguimiento.BL.TipoCarpetaEnum.Importacion);
                         }
                         if (operacion.Prefijo == "E")
                         {
-                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, 2);
+                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, (int)Privenex.Core.Seguimiento.BL.TipoCarpetaEnum.Exportacion);
                         }
                         if (operacion.Prefijo == "A")
                         {
-                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, 3);
+                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, (int)Privenex.Core.Seguimiento.BL.TipoCarpetaEnum.Aereo);
                         }
                         if (operacion.Prefijo == "")
                         {
@@ -372,15 +372,15 @@ namespace Privenex.BO.Seguimiento
                     {
                         if (operacion.Prefijo == "I")
                         {
-                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, 1);
+                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, (int)Privenex.Core.Seguimiento.BL.TipoCarpetaEnum.Importacion);
                         }
                         if (operacion.Prefijo == "E")
                         {
-                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, 2);
+                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, (int)Privenex.Core.Seguimiento.BL.TipoCarpetaEnum.Exportacion);
                         }
                         if (operacion.Prefijo == "A")
                         {
-                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, 3);
+                            nroCarpeta = CarpetaDA.getNroCarpetaDravaRio(codigoEstablecimiento, (int)Privenex.Core.Seguimiento.BL.TipoCarpetaEnum.Aereo);
                         }
                         if (operacion.Prefijo == "")
                         {
