@@ -642,7 +642,7 @@ namespace Privenex.BO.Seguimiento
                 Usuario.Width = 200;
                
 
-                int aux2 = 0;
+                int fila = 0;
                 bool flagDescripcion = false;
                 if (_listSeguimientoIntervenciones != null)
                 {
@@ -653,27 +653,27 @@ namespace Privenex.BO.Seguimiento
                     foreach (ITareas intervencion in _listSeguimientoIntervenciones)
                     {
                                                 
-                        int aux3 = 0;
-                        // The new row's index equals aux2 because the grid was emptied and the
+                        int columna = 0;
+                        // The new row's index equals fila because the grid was emptied and the
                         // user-add row is turned off.
                         dgv.Rows.Add();
-                        dgv.Rows[aux2].Tag = intervencion;
-                        // aux3 is the column index and must follow the order the columns were
+                        dgv.Rows[fila].Tag = intervencion;
+                        // columna is the column index and must follow the order the columns were
                         // added: 0 Finalizado, 1 Nombre, 2 Descripcion, 3 Fecha Finalizado, 4
                         // Fecha Vencimiento, 5 Referencia, 6 Modificado Por. Every branch below
                         // moves it forward by exactly one.
-                        aux3 = 0;
+                        columna = 0;
                         
                         if (intervencion.Finalizado == 1)
                         {
-                            dgv[aux3++, aux2].Value = "Si";
+                            dgv[columna++, fila].Value = "Si";
                             // Light green marks finished tasks. A due-date colour set further down
                             // replaces it.
-                            dgv.Rows[aux2].DefaultCellStyle.BackColor = Color.FromArgb(233, 243, 225);
+                            dgv.Rows[fila].DefaultCellStyle.BackColor = Color.FromArgb(233, 243, 225);
                         }
                         else
                         {
-                            dgv[aux3++, aux2].Value = "No";
+                            dgv[columna++, fila].Value = "No";
                         }
 
                         //Nombre de la tarea
@@ -681,36 +681,36 @@ namespace Privenex.BO.Seguimiento
                         {
                             if (intervencion.Finalizado == 1)
                             {
-                                dgv[aux3++, aux2].Value = intervencion.Nombre + " Resultado: " + (intervencion.ResultadoBoolean == 1 ? " Si " : " No ");
+                                dgv[columna++, fila].Value = intervencion.Nombre + " Resultado: " + (intervencion.ResultadoBoolean == 1 ? " Si " : " No ");
                             }
                             else
                             {
-                                dgv[aux3++, aux2].Value = intervencion.Nombre;
+                                dgv[columna++, fila].Value = intervencion.Nombre;
                             }
                         }else{
-                            dgv[aux3++, aux2].Value = intervencion.Nombre;
+                            dgv[columna++, fila].Value = intervencion.Nombre;
                         }
 
                         if (intervencion.Descripcion != null && intervencion.Descripcion.Length > 0)
                         {
 
-                            dgv[aux3++, aux2].Value = intervencion.Descripcion.ToString();
+                            dgv[columna++, fila].Value = intervencion.Descripcion.ToString();
                             flagDescripcion = true;
                         }
                         else
                         {
-                            dgv[aux3++, aux2].Value = "";
+                            dgv[columna++, fila].Value = "";
                         }
 
 
                         if (intervencion.Finalizado == 1)
                         {
-                            dgv[aux3++, aux2].Value = intervencion.FechaFinalizado;
+                            dgv[columna++, fila].Value = intervencion.FechaFinalizado;
                         }
                         else
                         {
                             // Moving on without writing keeps the later cells in their columns.
-                            aux3++;
+                            columna++;
                         }
 
                         if (intervencion.ConVencimiento == 1)
@@ -723,29 +723,29 @@ namespace Privenex.BO.Seguimiento
                                 // and 30 hours overdue gives -1, not -2.
                                 TimeSpan restaFechas = (TimeSpan)(intervencion.FechaFin - DateTime.Now);
                                 AgendaColor miColor = getColorVencimiento(restaFechas.Days, intervencion.Finalizado);
-                                dgv.Rows[aux2].DefaultCellStyle.BackColor = miColor.ColorDays();                                
+                                dgv.Rows[fila].DefaultCellStyle.BackColor = miColor.ColorDays();                                
                             }
-                            dgv[aux3++, aux2].Value = intervencion.FechaFin;
+                            dgv[columna++, fila].Value = intervencion.FechaFin;
                         }
                         else
                         {
-                            aux3++;
+                            columna++;
                         }
                         
-                        dgv[aux3++, aux2].Value = intervencion.Referencia;
+                        dgv[columna++, fila].Value = intervencion.Referencia;
 
                         if (intervencion.Finalizado == 1)
                         {
                             // Runs one user lookup per finished row.
                             Usuarios uAux = TalsaNia.Dao.UsuariosDA.SelectFirstByUsuarioid(intervencion.UsuarioIdModificacion);
-                            dgv[aux3++, aux2].Value = uAux.UsuarioNombre;
+                            dgv[columna++, fila].Value = uAux.UsuarioNombre;
                         }
                         else
                         {
-                            dgv[aux3++, aux2].Value = "";
+                            dgv[columna++, fila].Value = "";
                         }
 
-                        aux2++;
+                        fila++;
                     }
                 }
                 //Si no hay descripciones en ninguna fila, elimino la columna
