@@ -795,20 +795,20 @@ namespace SeguimientoProcesoRet
         public static List<Caratula> getCaratulasIDAS_IC06(string NroInterno)
         {
             List<Caratula> list = getCaratulasByIDAs(NroInterno);
-            List<Caratula> lstn = new List<Caratula>();
+            List<Caratula> vinculadas = new List<Caratula>();
 
             foreach (Caratula caratula in list)
             {
                 List<Caratula> temp = getCaratulasIC06ByIDAs(caratula.Despacho);
                 foreach (Caratula item in temp)
                 {
-                    lstn.Add(item);
+                    vinculadas.Add(item);
                 }
             }
 
             // Linked rows are collected separately first so that the list being iterated is not
             // modified inside its own foreach, which would throw.
-            foreach (var item in lstn)
+            foreach (var item in vinculadas)
             {
                 list.Add(item);
             }
