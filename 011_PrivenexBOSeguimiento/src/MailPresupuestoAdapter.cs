@@ -850,7 +850,7 @@ namespace Privenex.BO.Seguimiento
             TalsaNia.Dao.Agentes clientesAgente = null;
             // The client id is cast to decimal. A null IdCliente throws here before any output is
             // produced.
-            clientesAgente = TalsaNia.Dao.AgentesDA.AgentesSelectById((decimal)presupuesto.IdCliente);
+            clientesAgente = TalsaNia.Dao.AgentesDA.AgentesSelectById(presupuesto.IdCliente);
             if (clientesAgente != null) {
                 // Each contact field is only set when present, so a null leaves the template
                 // placeholder unset.
@@ -2826,7 +2826,7 @@ namespace Privenex.BO.Seguimiento
                     DAO.Seguimiento.SeguimientoEstado1 est1SEV = DAO.Seguimiento.SeguimientoEstado1DA.SeguimientoEstado1SelectById(tareas.IdSeguimiento);
                     TalsaNia.Dao.Agentes cli = null;
                     if (est1SEV != null) {
-                        cli = TalsaNia.Dao.AgentesDA.AgentesSelectById((decimal)est1SEV.IdCliente);
+                        cli = TalsaNia.Dao.AgentesDA.AgentesSelectById(est1SEV.IdCliente);
                     }
                     TalsaNia.Dao.AgenteDatosAdicionales cliDatosAdic = null;
                     if (cli != null) {
