@@ -2476,12 +2476,11 @@ namespace Privenex.BO.Seguimiento
 
                         //add CC
                         string[] tokens = DAO.Seguimiento.ParametrosDA.Parametro.MailsNotificaciones.Split(new char[] { ';', ',', ' ' });
-                        foreach (string CC in tokens) {
-                            string i = CC;
+                        foreach (string direccion in tokens) {
                             MailAddress copy;
-                            if (i.Trim().Length > 0) {
-                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                                    copy = new MailAddress(i);
+                            if (direccion.Trim().Length > 0) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                                    copy = new MailAddress(direccion);
                                     mail.CC.Add(copy);
                                 }
                             }
@@ -2578,12 +2577,11 @@ namespace Privenex.BO.Seguimiento
 
                 //add CC
                 string[] tokens = DAO.Seguimiento.ParametrosDA.Parametro.MailsNotificaciones.Split(new char[] { ';', ',', ' ' });
-                foreach (string CC in tokens) {
-                    string i = CC;
+                foreach (string direccion in tokens) {
                     MailAddress copy;
-                    if (i.Trim().Length > 0) {
-                        if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                            copy = new MailAddress(i);
+                    if (direccion.Trim().Length > 0) {
+                        if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                            copy = new MailAddress(direccion);
                             mail.CC.Add(copy);
                         }
                     }
@@ -2649,12 +2647,11 @@ namespace Privenex.BO.Seguimiento
                 
                 //add CC
                 string[] tokens = DAO.Seguimiento.ParametrosDA.Parametro.MailsNotificaciones.Split(new char[] { ';', ',', ' ' });
-                foreach (string CC in tokens) {
-                    string i = CC;
+                foreach (string direccion in tokens) {
                     MailAddress copy;
-                    if (i.Trim().Length > 0) {
-                        if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                            copy = new MailAddress(i);
+                    if (direccion.Trim().Length > 0) {
+                        if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                            copy = new MailAddress(direccion);
                             mail.CC.Add(copy);
                         }
                     }
@@ -2706,12 +2703,11 @@ namespace Privenex.BO.Seguimiento
                 mail.Body = tareas.Descripcion;
                 if (mailNotificacion != null) {
                     string[] tokens = mailNotificacion.Split(new char[] { ';', ',', ' ' });
-                    foreach (string CC in tokens) {
-                        string i = CC;
+                    foreach (string direccion in tokens) {
                         MailAddress copy;
-                        if (i.Trim().Length > 0) {
-                            if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                                copy = new MailAddress(i);
+                        if (direccion.Trim().Length > 0) {
+                            if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                                copy = new MailAddress(direccion);
                                 mail.CC.Add(copy);
                             }
                         }
@@ -2800,11 +2796,10 @@ namespace Privenex.BO.Seguimiento
                     // record's group are copied.
                     if (MailGlobales) {
                         string[] tokens = DAO.Seguimiento.ParametrosDA.Parametro.MailsNotificaciones.Split(new char[] { ';', ',', ' ' });
-                        foreach (string CC in tokens) {
-                            string i = CC;
-                            if (i.Trim().Length > 0) {
-                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                                    copy = new MailAddress(i);
+                        foreach (string direccion in tokens) {
+                            if (direccion.Trim().Length > 0) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                                    copy = new MailAddress(direccion);
                                     mail.CC.Add(copy);
                                 }
                             }
@@ -2968,14 +2963,13 @@ namespace Privenex.BO.Seguimiento
                         mail.Body = cuerpo;
 
                         string[] tokens = DAO.Seguimiento.ParametrosDA.Parametro.MailsNotificaciones.Split(new char[] { ';', ',', ' ' });
-                        foreach (string CC in tokens) {
-                            string i = CC;
+                        foreach (string direccion in tokens) {
                             
                             MailAddress copy;
-                            if (i.Trim().Length > 0) {
-                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                                    MyLog.getLog().Debug("to =" + i);
-                                    copy = new MailAddress(i);
+                            if (direccion.Trim().Length > 0) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                                    MyLog.getLog().Debug("to =" + direccion);
+                                    copy = new MailAddress(direccion);
                                     mail.To.Add(copy);
                                 }
                             }
@@ -3089,13 +3083,12 @@ namespace Privenex.BO.Seguimiento
 
                     if (MailGlobales) {
                         string[] tokens = DAO.Seguimiento.ParametrosDA.Parametro.MailsNotificaciones.Split(new char[] { ';', ',', ' ' });
-                        foreach (string CC in tokens) {
-                            string i = CC;
+                        foreach (string direccion in tokens) {
                             MailAddress copy;
 
-                            if (i.Trim().Length > 0) {
-                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                                    copy = new MailAddress(i);
+                            if (direccion.Trim().Length > 0) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                                    copy = new MailAddress(direccion);
                                     mail.To.Add(copy);
                                 }
                             }
@@ -3210,13 +3203,12 @@ namespace Privenex.BO.Seguimiento
 
                 if (MailGlobales) {
                     string[] tokens = DAO.Seguimiento.ParametrosDA.Parametro.MailsNotificaciones.Split(new char[] { ';', ',', ' ' });
-                    foreach (string CC in tokens) {
-                        string i = CC;
+                    foreach (string direccion in tokens) {
 
                         MailAddress copy;
-                        if (i.Trim().Length > 0) {
-                            if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                                copy = new MailAddress(i);
+                        if (direccion.Trim().Length > 0) {
+                            if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                                copy = new MailAddress(direccion);
                                 mail.CC.Add(copy);
                             }
                         }
@@ -3226,13 +3218,12 @@ namespace Privenex.BO.Seguimiento
                     //lista de eMail
                     if (_AgentesDatosAdicionales.EnviaMailDefinidos == 1) {
                         string[] tokensCli = _AgentesDatosAdicionales.ListaMail.Split(new char[] { ';', ',', ' ' });
-                        foreach (string CC in tokensCli) {
-                            string i = CC;
+                        foreach (string direccion in tokensCli) {
 
                             MailAddress copy;
-                            if (i.Trim().Length > 0) {
-                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(i)) {
-                                    copy = new MailAddress(i);
+                            if (direccion.Trim().Length > 0) {
+                                if (TalsaNia.Dao.Helper.HelperValidation.isValidEmail(direccion)) {
+                                    copy = new MailAddress(direccion);
                                     mail.CC.Add(copy);
                                 }
                             }
