@@ -215,24 +215,24 @@ namespace Privenex.BO.Seguimiento
             DateTime fechaM = new DateTime(2010, 1, 1, 12, 0, 0);
             DateTime fecha24 = new DateTime(2010, 1, 2, 0, 0, 0);
 
-            DateTime str;
-            for (str = fecha0; str < fechaM; str = str.AddMinutes(15))
+            DateTime horario;
+            for (horario = fecha0; horario < fechaM; horario = horario.AddMinutes(15))
             {
-                horas.Items.Add(str.Hour.ToString("00") + ":" + str.Minute.ToString("00") + " a.m.");
+                horas.Items.Add(horario.Hour.ToString("00") + ":" + horario.Minute.ToString("00") + " a.m.");
             }
 
-            // There is no initializer because str keeps the noon value where the first loop
+            // There is no initializer because horario keeps the noon value where the first loop
             // stopped.
-            for (; str < fecha24; str = str.AddMinutes(15))
+            for (; horario < fecha24; horario = horario.AddMinutes(15))
             {
 
-                if (str.Hour == 12)
+                if (horario.Hour == 12)
                 {
-                    horas.Items.Add(str.Hour.ToString("00") + ":" + str.Minute.ToString("00") + " p.m.");
+                    horas.Items.Add(horario.Hour.ToString("00") + ":" + horario.Minute.ToString("00") + " p.m.");
                 }
                 else
                 {
-                    horas.Items.Add((str.Hour - 12).ToString("00") + ":" + str.Minute.ToString("00") + " p.m."); // Solo si es p.m.
+                    horas.Items.Add((horario.Hour - 12).ToString("00") + ":" + horario.Minute.ToString("00") + " p.m."); // Solo si es p.m.
                 }
 
 
@@ -247,8 +247,8 @@ namespace Privenex.BO.Seguimiento
         /// </summary>
         public static void LoadTimeComboDuracion(string HoraInicio, ComboBox duracion)
         {
-            DateTime f0 = new DateTime(2010, 1, 1, 0, 0, 0);
-            DateTime f0_ = getFecha(f0,HoraInicio);
+            DateTime fecha0 = new DateTime(2010, 1, 1, 0, 0, 0);
+            DateTime inicio = getFecha(fecha0,HoraInicio);
             DateTime fechaM = new DateTime(2010, 1, 1, 12, 0, 0);
             DateTime fecha24 = new DateTime(2010, 1, 2, 0, 0, 0);
             // The list is cleared first, unlike LoadTimeCombo, so this can run again each time the
@@ -256,25 +256,25 @@ namespace Privenex.BO.Seguimiento
             duracion.Items.Clear();
 
             // Adding 15 minutes first keeps the start slot itself out of the list.
-            f0_ = f0_.AddMinutes(15);
-            DateTime str;
+            inicio = inicio.AddMinutes(15);
+            DateTime horario;
             // When the start is noon or later this loop does not run, and the second loop
             // continues from that start.
-            for (str = f0_; str < fechaM; str = str.AddMinutes(15))
+            for (horario = inicio; horario < fechaM; horario = horario.AddMinutes(15))
             {
-                duracion.Items.Add(str.Hour.ToString("00") + ":" + str.Minute.ToString("00") + " a.m.");
+                duracion.Items.Add(horario.Hour.ToString("00") + ":" + horario.Minute.ToString("00") + " a.m.");
             }
 
-            for (; str < fecha24; str = str.AddMinutes(15))
+            for (; horario < fecha24; horario = horario.AddMinutes(15))
             {
 
-                if (str.Hour == 12)
+                if (horario.Hour == 12)
                 {
-                    duracion.Items.Add(str.Hour.ToString("00") + ":" + str.Minute.ToString("00") + " p.m.");
+                    duracion.Items.Add(horario.Hour.ToString("00") + ":" + horario.Minute.ToString("00") + " p.m.");
                 }
                 else
                 {
-                    duracion.Items.Add((str.Hour - 12).ToString("00") + ":" + str.Minute.ToString("00") + " p.m."); // Solo si es p.m.
+                    duracion.Items.Add((horario.Hour - 12).ToString("00") + ":" + horario.Minute.ToString("00") + " p.m."); // Solo si es p.m.
                 }
             }
             if (duracion.Items.Count > 0)
