@@ -415,8 +415,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 if (oCell != null)
                 {
                     ///Tomo el tag que guarde el id en la fila seleccionada
-                    int ret = Convert.ToInt32(dgv.Rows[oCell.RowIndex].Tag);
-                    return ret;
+                    return Convert.ToInt32(dgv.Rows[oCell.RowIndex].Tag);
                 }
                 else
                     return -1;

@@ -652,13 +652,11 @@ namespace Privenex.Seguimiento.Presupuesto
         /// </summary>
         private int getTagFromSelectedRow(DataGridView dgv)
         {
-            int tag;
             if (dgv.RowCount > 0)
             {
                 DataGridViewCell cell = (dgv.CurrentCell as DataGridViewCell);
                 // Convert.ToInt32 turns a null Tag into 0.
-                tag = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
-                return tag;
+                return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }
             return -1;
         }

@@ -424,10 +424,8 @@ namespace Privenex.Seguimiento.Presupuesto
         {
             if (dgv.RowCount > 0)
             {
-                int tagSelected = 0;
                 DataGridViewCell cellActiva = dgv.CurrentCell;
-                tagSelected = Convert.ToInt32(dgv.Rows[cellActiva.RowIndex].Tag);
-                return tagSelected;
+                return Convert.ToInt32(dgv.Rows[cellActiva.RowIndex].Tag);
             }
             else
             {

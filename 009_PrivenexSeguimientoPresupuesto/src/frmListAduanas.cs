@@ -438,8 +438,7 @@ namespace Privenex.Seguimiento.Presupuesto
         }
         private DAO.Seguimiento.Entities.Aduanas getTagFromSelectedRow()
         {            
-            Privenex.DAO.Seguimiento.Entities.Aduanas contact = gridView1.GetFocusedRow() as Privenex.DAO.Seguimiento.Entities.Aduanas;
-           return contact;
+            return gridView1.GetFocusedRow() as Privenex.DAO.Seguimiento.Entities.Aduanas;
         }
 
         #endregion

@@ -132,8 +132,7 @@ namespace Privenex.Seguimiento.Presupuesto
         private Conceptos getTagFromSelectedRow()
         {
             // se usa as para casteaar el row actual con mi clase almacenada
-            Conceptos Conceptos = gridView1.GetFocusedRow() as Conceptos;
-            return Conceptos;
+            return gridView1.GetFocusedRow() as Conceptos;
         }
 
         private void llenarGrilla(List<Conceptos> _list)

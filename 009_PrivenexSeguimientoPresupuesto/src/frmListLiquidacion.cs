@@ -77,8 +77,7 @@ namespace Privenex.Seguimiento.Presupuesto
 
         private Liquidacion getTagFromSelectedRow()
         {
-            Liquidacion p = gridView1.GetFocusedRow() as Liquidacion;
-            return p;
+            return gridView1.GetFocusedRow() as Liquidacion;
         }
 
         private void llenarGrilla(List<Liquidacion> _list)

@@ -87,8 +87,7 @@ namespace Privenex.Seguimiento.Presupuesto
             if (dgv.RowCount > 0)
             {
                 DataGridViewCell c = dgv.CurrentCell;
-                OrigenDestino origenDestino = (OrigenDestino)dgv.Rows[c.RowIndex].Tag;
-                return origenDestino;
+                return (OrigenDestino)dgv.Rows[c.RowIndex].Tag;
             }
             else
                 return null;

@@ -36,8 +36,7 @@ namespace Privenex.Seguimiento.Presupuesto
 
         private Referencias getTagFromSelectedRow()
         {
-            Referencias r = gridView1.GetFocusedRow() as Referencias;
-            return r;
+            return gridView1.GetFocusedRow() as Referencias;
         }
 
         private void llenarGrilla(List<Referencias> _list)

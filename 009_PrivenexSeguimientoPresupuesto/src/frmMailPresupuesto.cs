@@ -612,8 +612,7 @@ namespace Privenex.Seguimiento.Presupuesto
             {
                 DataGridViewCell celda = dgv.CurrentCell;
                 // Convert.ToInt32 turns a null Tag into 0.
-                int id = Convert.ToInt32(dgv.Rows[celda.RowIndex].Tag);
-                return id;
+                return Convert.ToInt32(dgv.Rows[celda.RowIndex].Tag);
             }
             return -1;
         }

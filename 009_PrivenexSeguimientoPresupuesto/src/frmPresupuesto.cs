@@ -998,16 +998,13 @@ namespace Privenex.Seguimiento.Presupuesto
 
         int getTagFromSelectedRow(DataGridView dgv)
         {
-            int _tag = -1;
-
             // An empty grid returns -1, which callers must treat as "nothing selected".
             if (dgv.RowCount > 0)
             {
                 DataGridViewCell dgvC = dgv.CurrentCell;
                 // Uses the current cell's row, not the selection; if rows exist but there is no
                 // current cell, dgvC is null and this line throws.
-                _tag = Convert.ToInt32(dgv.Rows[dgvC.RowIndex].Tag);
-                return _tag;
+                return Convert.ToInt32(dgv.Rows[dgvC.RowIndex].Tag);
             }
             else
             {

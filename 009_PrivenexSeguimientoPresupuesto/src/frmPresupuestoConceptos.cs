@@ -811,10 +811,8 @@ namespace Privenex.Seguimiento.Presupuesto
             if (dgv.RowCount > 0)
             {
                 DataGridViewCell cell;
-                int tag;
                 cell = dgv.CurrentCell;
-                tag = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
-                return tag;
+                return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }
             else
             {

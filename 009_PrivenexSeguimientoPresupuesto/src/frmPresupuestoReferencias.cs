@@ -165,8 +165,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 //busca el elemento actual.
                 DataGridViewCell dgvc = dgv.CurrentCell;
 
-                int sel = Convert.ToInt32(dgv.Rows[dgvc.RowIndex].Tag);
-                return sel;
+                return Convert.ToInt32(dgv.Rows[dgvc.RowIndex].Tag);
             }
             else return -1;
         }

@@ -377,8 +377,7 @@ namespace Privenex.Seguimiento.Presupuesto
 
             // The id returned by the insert is the only link to this placeholder. The caller
             // passes it straight to CreateCarpeta.
-            int id = SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert(_seguimiento_cabecera);
-            return id;
+            return SeguimientoPresupuestoDA.SeguimientoPresupuestoInsert(_seguimiento_cabecera);
         }
 
         public void frmLoad(String carpeta)

@@ -401,8 +401,7 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
             {
                 // The hidden "ID" column holds the quote id; it comes back as text because the
                 // DataTable columns are untyped strings.
-                int id = Convert.ToInt32(gridViewMainForm.GetRowCellValue(gridViewMainForm.FocusedRowHandle, gridViewMainForm.Columns["ID"]).ToString());
-                return id;
+                return Convert.ToInt32(gridViewMainForm.GetRowCellValue(gridViewMainForm.FocusedRowHandle, gridViewMainForm.Columns["ID"]).ToString());
             }
 
             // -1 is the "nothing selected" value tested by frmUpdate and frmDelete.
