@@ -654,7 +654,7 @@ namespace Privenex.Seguimiento.Presupuesto
         {
             if (dgv.RowCount > 0)
             {
-                DataGridViewCell cell = (dgv.CurrentCell as DataGridViewCell);
+                DataGridViewCell cell = dgv.CurrentCell;
                 // Convert.ToInt32 turns a null Tag into 0.
                 return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }

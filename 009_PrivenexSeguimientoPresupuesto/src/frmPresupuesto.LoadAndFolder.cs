@@ -143,7 +143,7 @@ namespace Privenex.Seguimiento.Presupuesto
                     if (reg.IdCliente > 0)
                     {
                         CRUDAgentes oCRUD = new CRUDAgentes();
-                        _AgenteBO = oCRUD.selectById((decimal)reg.IdCliente);
+                        _AgenteBO = oCRUD.selectById(reg.IdCliente);
                     }
 
                     Establecimientos reg_Establecimientos_ = Privenex.DAO.Seguimiento.Factory.SqlFactoryDA.getEstablecimientosDA().selectFirstByCodigo(reg.CodigoEstablecimiento);
@@ -392,7 +392,7 @@ namespace Privenex.Seguimiento.Presupuesto
                     if (_SeguimientoPresupuesto.IdCliente > 0)
                     {
                         CRUDAgentes oCRUD = new CRUDAgentes();
-                        _AgenteBO = oCRUD.selectById((decimal)_SeguimientoPresupuesto.IdCliente);
+                        _AgenteBO = oCRUD.selectById(_SeguimientoPresupuesto.IdCliente);
                     }
 
                     // Only the value 1 checks the box. Any other value leaves it unchecked.
