@@ -586,11 +586,11 @@ namespace Privenex.Seguimiento.Presupuesto
             string id = txtAduanaID.Text.Trim();
 
             // si está vacío es válido
-            Aduanas odg = SqlFactoryDA.getAduanasDA().selectById(id);
+            Aduanas aduana = SqlFactoryDA.getAduanasDA().selectById(id);
             if (id != "")
             {
                 // si no está vacío se debe chequear que sea un codigo válido
-                if (odg == null)
+                if (aduana == null)
                 {
                     lblAduanaDescripcion.Text = "ERROR";
                     errorProvider1.SetError(txtAduanaID, "Código de aduana inválido, presione F6 para seleccionar un país válido..");
@@ -598,7 +598,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 else
                 {
                     errorProvider1.SetError(txtAduanaID, "");
-                    lblAduanaDescripcion.Text = odg.Descripcion;
+                    lblAduanaDescripcion.Text = aduana.Descripcion;
                 }
             }
             else
@@ -613,12 +613,12 @@ namespace Privenex.Seguimiento.Presupuesto
             string id = txtDivisasCostosID.Text.Trim();
 
             // si está vacío es válido
-            Divisas odg = SqlFactoryDA.getDivisasDA().selectById(id);
+            Divisas divisa = SqlFactoryDA.getDivisasDA().selectById(id);
             // An empty currency code only clears the description label.
             if (id != "")
             {
                 // si no está vacío se debe chequear que sea un codigo válido
-                if (odg == null)
+                if (divisa == null)
                 {
                     lblDivisasCostosDescripcion.Text = "ERROR";
                     errorProvider1.SetError(txtDivisasCostosID, "Código de aduana inválido, presione F6 para seleccionar un país válido..");
@@ -626,7 +626,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 else
                 {
                     errorProvider1.SetError(txtDivisasCostosID, "");
-                    lblDivisasCostosDescripcion.Text = odg.Descripcion;
+                    lblDivisasCostosDescripcion.Text = divisa.Descripcion;
                 }
             }
             else
@@ -640,11 +640,11 @@ namespace Privenex.Seguimiento.Presupuesto
             string id = txtDivisasSeguroID.Text.Trim();
 
             // si está vacío es válido
-            Divisas odg = SqlFactoryDA.getDivisasDA().selectById(id);
+            Divisas divisa = SqlFactoryDA.getDivisasDA().selectById(id);
             if (id != "")
             {
                 // si no está vacío se debe chequear que sea un codigo válido
-                if (odg == null)
+                if (divisa == null)
                 {
                     lblDivisasSeguroDescripcion.Text = "ERROR";
                     errorProvider1.SetError(txtDivisasSeguroID, "Código de aduana inválido, presione F6 para seleccionar un país válido..");
@@ -652,7 +652,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 else
                 {
                     errorProvider1.SetError(txtDivisasSeguroID, "");
-                    lblDivisasSeguroDescripcion.Text = odg.Descripcion;
+                    lblDivisasSeguroDescripcion.Text = divisa.Descripcion;
                 }
             }
             else
@@ -666,11 +666,11 @@ namespace Privenex.Seguimiento.Presupuesto
             string id = txtDivisasFleteID.Text.Trim();
 
             // si está vacío es válido
-            Divisas odg = SqlFactoryDA.getDivisasDA().selectById(id);
+            Divisas divisa = SqlFactoryDA.getDivisasDA().selectById(id);
             if (id != "")
             {
                 // si no está vacío se debe chequear que sea un codigo válido
-                if (odg == null)
+                if (divisa == null)
                 {
                     lblDivisasFleteDescripcion.Text = "ERROR";
                     errorProvider1.SetError(txtDivisasFleteID, "Código de aduana inválido, presione F6 para seleccionar un país válido..");
@@ -678,7 +678,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 else
                 {
                     errorProvider1.SetError(txtDivisasFleteID, "");
-                    lblDivisasFleteDescripcion.Text = odg.Descripcion;
+                    lblDivisasFleteDescripcion.Text = divisa.Descripcion;
                 }
             }
             else
@@ -699,11 +699,11 @@ namespace Privenex.Seguimiento.Presupuesto
             string id = txtCondicionVentaCodigo.Text.Trim();
 
             // si está vacío es válido
-            CondicionVenta odg = SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo(id);
+            CondicionVenta condicionVenta = SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo(id);
             if (id != "")
             {
                 // si no está vacío se debe chequear que sea un codigo válido
-                if (odg == null)
+                if (condicionVenta == null)
                 {
                     lblCondicionVentaDescripcion.Text = "ERROR";
                     errorProvider1.SetError(txtCondicionVentaCodigo, "Código de venta inválido, presione F6 para seleccionar un código de venta válido..");
@@ -711,7 +711,7 @@ namespace Privenex.Seguimiento.Presupuesto
                 else
                 {
                     errorProvider1.SetError(txtCondicionVentaCodigo, "");
-                    lblCondicionVentaDescripcion.Text = odg.Descripcion;
+                    lblCondicionVentaDescripcion.Text = condicionVenta.Descripcion;
                 }
             }
             else
