@@ -269,9 +269,9 @@ namespace Privenex.Seguimiento.Presupuesto
 
             if (lstTiposLiquidacion != null)
             {
-                foreach (TipoLiquidacion clte in lstTiposLiquidacion)
+                foreach (TipoLiquidacion tipoLiquidacion in lstTiposLiquidacion)
                 {
-                    cboTipoLiquidacion.Items.Add(clte);
+                    cboTipoLiquidacion.Items.Add(tipoLiquidacion);
                 }
             }
         }

@@ -607,8 +607,8 @@ namespace Privenex.Seguimiento.Presupuesto
         {
             if (Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
             {
-                Privenex.DAO.Seguimiento.SeguimientoPresupuesto rel = (Privenex.DAO.Seguimiento.SeguimientoPresupuesto)getTagFromSelectedRow(this.dgv);
-                if (rel != null)
+                Privenex.DAO.Seguimiento.SeguimientoPresupuesto presupuesto = (Privenex.DAO.Seguimiento.SeguimientoPresupuesto)getTagFromSelectedRow(this.dgv);
+                if (presupuesto != null)
                 {
                     if (Factory.getAccesosPerfilesPorModulo(getIdModulo()).Modificacion == "1")
                     {
@@ -616,7 +616,7 @@ namespace Privenex.Seguimiento.Presupuesto
                         Parameters parameters = new Parameters();
                         parameters.addParam("isAplicacionSeguimiento", isAplicacionSeguimiento);
                         _frmPresupuesto.setParameters(parameters);
-                        _index = rel.Id;
+                        _index = presupuesto.Id;
                         _frmPresupuesto.IdSeguimiento = _id;
                         // frmPresupuesto edits a stored quote in its LOAD mode (load, save on
                         // leaving); its UPDATE mode is the delete screen.
@@ -652,11 +652,11 @@ namespace Privenex.Seguimiento.Presupuesto
             {
                 try
                 {
-                    Privenex.DAO.Seguimiento.SeguimientoPresupuesto rel = (Privenex.DAO.Seguimiento.SeguimientoPresupuesto)getTagFromSelectedRow(this.dgv);
-                    if (rel != null)
+                    Privenex.DAO.Seguimiento.SeguimientoPresupuesto presupuesto = (Privenex.DAO.Seguimiento.SeguimientoPresupuesto)getTagFromSelectedRow(this.dgv);
+                    if (presupuesto != null)
                     {
                         frmPresupuesto _frmPresupuesto = new frmPresupuesto();
-                        _index = rel.Id;
+                        _index = presupuesto.Id;
                         _frmPresupuesto.IdSeguimiento = _id;
                         // frmPresupuesto loads and deletes a quote in its UPDATE mode ("Borrar
                         // Presupuesto Seleccionado"); it loads nothing in DELETE.
