@@ -130,12 +130,12 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
         {
             if (e.Column.FieldName == nombreColumnaSeleccion) // asegúrense de que sólo se maneja en las celdas de la columna 'Seleccion'.
             {
-                // e.ListSourceRowIndex indexes artSeleccionado, so the array must be rebuilt
+                // e.ListSourceRowIndex indexes presupuestoSeleccionado, so the array must be rebuilt
                 // whenever the data source changes, which llenarGrilla does before binding.
                 if (e.IsGetData) // recuperación de los datos de la columna 'Seleccion' en el origen de datos de la grilla.
-                    e.Value = artSeleccionado[e.ListSourceRowIndex];
+                    e.Value = presupuestoSeleccionado[e.ListSourceRowIndex];
                 else // introducción de los datos en la columna 'Seleccion' hacía el origen de datos de la grilla.
-                    artSeleccionado[e.ListSourceRowIndex] = (bool)e.Value;
+                    presupuestoSeleccionado[e.ListSourceRowIndex] = (bool)e.Value;
             }
 
         }
@@ -154,17 +154,17 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
             if (hi.HitTest == GridHitTest.RowCell && hi.Column.FieldName == nombreColumnaSeleccion)
             {
                 bool value = false;
-                for (int i = 0; i < artSeleccionado.Length; i++)
+                for (int i = 0; i < presupuestoSeleccionado.Length; i++)
                 {
-                    if (artSeleccionado[i])
+                    if (presupuestoSeleccionado[i])
                     {
                         value = true;
                         break;
                     }
                 }
-                for (int i = 0; i < artSeleccionado.Length; ++i)
+                for (int i = 0; i < presupuestoSeleccionado.Length; ++i)
                 {
-                    artSeleccionado[i] = !value;
+                    presupuestoSeleccionado[i] = !value;
                 }
                 gridControlMainForm.RefreshDataSource();
                 gridViewMainForm.RefreshRow(gridViewMainForm.FocusedRowHandle);
@@ -189,7 +189,7 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
         private List<SeguimientoPresupuesto> _listPresupuesto;
         private List<Aduanas> _aduanas;
         private bool _SelectByIdSeguimiento;
-        private bool[] artSeleccionado;
+        private bool[] presupuestoSeleccionado;
         #endregion
 
         #region Variables Miembro
@@ -208,9 +208,9 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
             // Flag position i is treated as the data-source row index, which GetRowHandle turns
             // into the current row handle, so sorting or filtering the grid does not shift which
             // rows get selected.
-            for (int i = 0; i < artSeleccionado.Length; ++i)
+            for (int i = 0; i < presupuestoSeleccionado.Length; ++i)
             {
-                if (artSeleccionado[i])
+                if (presupuestoSeleccionado[i])
                     gridViewMainForm.SelectRow(gridViewMainForm.GetRowHandle(i));
             }
         }
@@ -342,9 +342,9 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
                 // Only ticked rows are exported when at least one is ticked; with none ticked,
                 // PrintSelectedRowsOnly stays false and every row is exported.
                 bool value = false;
-                for (int j = 0; j < artSeleccionado.Length; ++j)
+                for (int j = 0; j < presupuestoSeleccionado.Length; ++j)
                 {
-                    if (artSeleccionado[j])
+                    if (presupuestoSeleccionado[j])
                     {
                         value = true;
                         break;
@@ -474,7 +474,7 @@ namespace Privenex.Seguimiento.Presupuesto.Forms
             // The flag array is sized from the list before the null check below, so a null result
             // throws here rather than yielding an empty grid; one flag per loaded quote, indexed
             // by list-source row.
-            artSeleccionado = new bool[_listPresupuesto.Count];
+            presupuestoSeleccionado = new bool[_listPresupuesto.Count];
             DataTable dt = new DataTable();
             dt.Columns.Add("ID");
             dt.Columns.Add("Despachante");
