@@ -222,9 +222,9 @@ namespace Privenex.Seguimiento.Presupuesto
             _selectedObject = getTagFromSelectedRow();
             if (_selectedObject != null)
             {
-                frmAduanas insertForm = new frmAduanas();
-                insertForm.setParent(this, CRUD.UPDATE);
-                insertForm.ShowDialog();
+                frmAduanas updateForm = new frmAduanas();
+                updateForm.setParent(this, CRUD.UPDATE);
+                updateForm.ShowDialog();
 
                 _listAduanas = _AduanasDA.selectAll();
                 llenarGrilla(_listAduanas);
