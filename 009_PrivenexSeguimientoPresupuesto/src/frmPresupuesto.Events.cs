@@ -427,9 +427,9 @@ namespace Privenex.Seguimiento.Presupuesto
                 _index = getTagFromSelectedRow(dgvPresupuestoLiquidacion);
                 if (_index != -1)
                 {
-                    frmPresupuestoLiquidacion frmPC = new frmPresupuestoLiquidacion();
-                    frmPC.setFormParent(this, CRUD.UPDATE);
-                    frmPC.ShowDialog();
+                    frmPresupuestoLiquidacion frmPL = new frmPresupuestoLiquidacion();
+                    frmPL.setFormParent(this, CRUD.UPDATE);
+                    frmPL.ShowDialog();
                     
                     // After the dialog the settlement lines are reloaded by quote id so that the
                     // grid reflects the child form's changes.
