@@ -232,12 +232,12 @@ namespace Privenex.DAO.Contable
                             // Every filter except the folder goes as DBNull, so the search matches
                             // on the folder alone; ExistByCarpeta and SelectBy(string) send the
                             // same parameter set.
-                            cmd.Parameters.AddWithValue("@F_Comprobante", (object)System.DBNull.Value);
-                            cmd.Parameters.AddWithValue("@N_Comprobante", (object)System.DBNull.Value);
-                            cmd.Parameters.AddWithValue("@Total", (object)System.DBNull.Value);
-                            cmd.Parameters.AddWithValue("@IdMonedaOp", (object)System.DBNull.Value);
-                            cmd.Parameters.AddWithValue("@Moneda", (object)System.DBNull.Value);
-                            cmd.Parameters.AddWithValue("@TipodeCambio", (object)System.DBNull.Value);
+                            cmd.Parameters.AddWithValue("@F_Comprobante", System.DBNull.Value);
+                            cmd.Parameters.AddWithValue("@N_Comprobante", System.DBNull.Value);
+                            cmd.Parameters.AddWithValue("@Total", System.DBNull.Value);
+                            cmd.Parameters.AddWithValue("@IdMonedaOp", System.DBNull.Value);
+                            cmd.Parameters.AddWithValue("@Moneda", System.DBNull.Value);
+                            cmd.Parameters.AddWithValue("@TipodeCambio", System.DBNull.Value);
                                 
                             rdr = cmd.ExecuteReader();
                             // One row is enough to answer the question; the reader is not drained
@@ -298,12 +298,12 @@ namespace Privenex.DAO.Contable
                         cmd.CommandText = "proc_Anticipos_CarpetaLoadDynamically";
                         cmd.CommandTimeout = 90;
                         cmd.Parameters.AddWithValue("@Carpeta", carpeta);
-                        cmd.Parameters.AddWithValue("@F_Comprobante", (object)System.DBNull.Value);
-                        cmd.Parameters.AddWithValue("@N_Comprobante", (object)System.DBNull.Value);
-                        cmd.Parameters.AddWithValue("@Total", (object)System.DBNull.Value);
-                        cmd.Parameters.AddWithValue("@IdMonedaOp", (object)System.DBNull.Value);
-                        cmd.Parameters.AddWithValue("@Moneda", (object)System.DBNull.Value);
-                        cmd.Parameters.AddWithValue("@TipodeCambio", (object)System.DBNull.Value);
+                        cmd.Parameters.AddWithValue("@F_Comprobante", System.DBNull.Value);
+                        cmd.Parameters.AddWithValue("@N_Comprobante", System.DBNull.Value);
+                        cmd.Parameters.AddWithValue("@Total", System.DBNull.Value);
+                        cmd.Parameters.AddWithValue("@IdMonedaOp", System.DBNull.Value);
+                        cmd.Parameters.AddWithValue("@Moneda", System.DBNull.Value);
+                        cmd.Parameters.AddWithValue("@TipodeCambio", System.DBNull.Value);
                         rdr = cmd.ExecuteReader();
                         while (rdr.Read())
                         {
