@@ -149,9 +149,9 @@ namespace TalsaNia.Dao
             // on with -1 passed to the procedure as a real filter value, not as DBNull.
             if (form.getID() == -1 && form.getID2() == -1) return SelectAll();
 
-            // The IDs from the filter are cast to decimal to match the column types used by the
-            // two-key overload.
-            return SelectBy((decimal)form.getID(), (decimal)form.getID2());
+            // The IDs from the filter go to the two-key overload, which takes them as decimal to
+            // match the column types.
+            return SelectBy(form.getID(), form.getID2());
         }
 
         /// <summary>

@@ -1039,7 +1039,7 @@ namespace TalsaNia.Dao
             if (form == null)
                 return SelectAll();
             else
-                return SelectBy((decimal)form.getID());
+                return SelectBy(form.getID());
         }
 
         /***************************************************************/
