@@ -7,7 +7,7 @@ namespace TalsaNia.Dao.Helper
     {
         public override int getIdModulo()
         {
-            return 106;
+            return (int)CodigoModulos._106_PERMISOS_CLIENTES;
         }
     }
 }

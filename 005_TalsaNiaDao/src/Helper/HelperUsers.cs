@@ -30,7 +30,7 @@ namespace TalsaNia.Dao.Helper
 
         private static int getIdModulo()
         {
-            return 105;
+            return (int)CodigoModulos._105_PERMISOS_USUARIO;
         }
 
         /// <summary>
