@@ -74,8 +74,7 @@ namespace TalsaNia.Dao
 						// rest are ignored.
 						if(dr.Read())
 						{							
-							AgenteDatosAdicionales  obj = loadAgenteDatosAdicionales(dr);
-							return obj;
+							return loadAgenteDatosAdicionales(dr);
 						}
 						
 						// Null means the agent has no row. Null is also returned from the catch,
@@ -845,8 +844,7 @@ namespace TalsaNia.Dao
 						// key.
 						if(dr.Read())
 						{							
-							AgenteDatosAdicionales  obj = loadAgenteDatosAdicionales(dr);
-							return obj;
+							return loadAgenteDatosAdicionales(dr);
 						}
 						
 						return null;

@@ -450,8 +450,7 @@ namespace TalsaNia.Dao.DTO
                 // Only the first row is read; without one, or on an error, null is returned.
                 if (dr.Read())
                 {
-                    AgentesDocumentos item = loadAgentesDocumentos(dr);
-                    return item;
+                    return loadAgentesDocumentos(dr);
                 }
 
             }
