@@ -70,10 +70,8 @@ namespace Privenex.Users.Frm
         {
             if (dgv.RowCount > 0)
             {
-                int tag;
                 DataGridViewCell cell = dgv.CurrentCell;
-                tag = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
-                return tag;
+                return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }
             else
             {

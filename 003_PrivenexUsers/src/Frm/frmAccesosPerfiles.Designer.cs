@@ -616,10 +616,8 @@ namespace Privenex.Users.Frm
         {
             if (dgv.RowCount > 0)
             {
-                int tag;
                 DataGridViewCell cell = dgv.CurrentCell;
-                tag = Convert.ToInt32(((DataGridViewRow)dgv.Rows[cell.RowIndex]).Tag);
-                return tag;
+                return Convert.ToInt32(((DataGridViewRow)dgv.Rows[cell.RowIndex]).Tag);
             }
             else
                 return -1;

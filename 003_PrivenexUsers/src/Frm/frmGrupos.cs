@@ -824,10 +824,8 @@ namespace Privenex.Users.Frm
             // cell's row, converted to int.
             if (dgv.RowCount > 0)
             {
-                int index;
                 DataGridViewCell cell = dgv.CurrentCell;
-                index = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
-                return index;
+                return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }
             return -1;
         }

@@ -120,11 +120,9 @@ namespace Privenex.Users.Frm
         // nothing selected.
         if (dgv.RowCount > 0)
         {
-            int tag;
             // CurrentCell can be null even with rows present, which makes the next line throw.
             DataGridViewCell c = dgv.CurrentCell;
-            tag = Convert.ToInt32(dgv.Rows[c.RowIndex].Tag);
-            return tag;
+            return Convert.ToInt32(dgv.Rows[c.RowIndex].Tag);
         }
         else
             return -1;

@@ -78,12 +78,10 @@ namespace Privenex.Users.Frm
         {
             if (dgv.RowCount > 0)
             {
-                Modulos ltag;
                 DataGridViewCell lcell = dgv.CurrentCell;
                 // The row comes from CurrentCell, not SelectedRows. The Modulos object is read
                 // from the row Tag set in llenarGrilla, and a row without one gives null.
-                ltag = dgv.Rows[lcell.RowIndex].Tag as Modulos;
-                return ltag;
+                return dgv.Rows[lcell.RowIndex].Tag as Modulos;
             }
             else
             {

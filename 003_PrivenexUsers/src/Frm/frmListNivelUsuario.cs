@@ -84,10 +84,8 @@ namespace Privenex.Users.Frm
             // Returns -1 when the grid has no rows. Callers only act on values above 0.
             if (dgv.RowCount > 0)
             {
-                int tag;
                 DataGridViewCell cl = dgv.CurrentCell;
-                tag = Convert.ToInt32(dgv.Rows[cl.RowIndex].Tag); 
-                return tag;
+                return Convert.ToInt32(dgv.Rows[cl.RowIndex].Tag);
             }
             return -1;
         }

@@ -64,8 +64,7 @@ namespace Privenex.Users.Frm
 
         private UsuariosEx getTagFromSelectedRow()
         {
-            UsuariosEx t = gridView1.GetFocusedRow() as UsuariosEx;
-            return t;
+            return gridView1.GetFocusedRow() as UsuariosEx;
         }
 
         private void llenarGrilla(List<UsuariosEx> _listUsuarios)

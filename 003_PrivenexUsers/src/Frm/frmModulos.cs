@@ -393,10 +393,8 @@ namespace Privenex.Users.Frm
 			// An empty grid gives -1, so callers must not take -1 as an id.
 			if (dgv.RowCount > 0)
 			{
-				int tag;
 				DataGridViewCell dgvCell = dgv.CurrentCell;
-				tag = Convert.ToInt32(dgv.Rows[dgvCell.RowIndex].Tag);
-				return tag;
+				return Convert.ToInt32(dgv.Rows[dgvCell.RowIndex].Tag);
 			}
 			return -1;
 		}

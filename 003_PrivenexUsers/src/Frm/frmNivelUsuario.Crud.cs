@@ -309,10 +309,8 @@ namespace Privenex.Users.Frm
         {
             if (dgv.RowCount > 0)
             {
-                int genId;
                 DataGridViewCell cell = dgv.CurrentCell;
-                genId = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
-                return genId;
+                return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }
             else
             {

@@ -1722,10 +1722,8 @@ namespace Privenex.Users.Frm
         {
             if (dgv.RowCount > 0)
             {
-                AccesosPerfiles myData;
                 DataGridViewCell myCurrentCell = dgv.CurrentCell;
-                myData = (AccesosPerfiles)dgv.Rows[myCurrentCell.RowIndex].Tag;
-                return myData;
+                return (AccesosPerfiles)dgv.Rows[myCurrentCell.RowIndex].Tag;
             }
             else
             {
