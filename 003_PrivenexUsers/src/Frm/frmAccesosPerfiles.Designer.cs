@@ -617,7 +617,7 @@ namespace Privenex.Users.Frm
             if (dgv.RowCount > 0)
             {
                 DataGridViewCell cell = dgv.CurrentCell;
-                return Convert.ToInt32(((DataGridViewRow)dgv.Rows[cell.RowIndex]).Tag);
+                return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }
             else
                 return -1;
