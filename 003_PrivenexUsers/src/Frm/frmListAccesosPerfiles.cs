@@ -121,8 +121,8 @@ namespace Privenex.Users.Frm
         if (dgv.RowCount > 0)
         {
             // CurrentCell can be null even with rows present, which makes the next line throw.
-            DataGridViewCell c = dgv.CurrentCell;
-            return Convert.ToInt32(dgv.Rows[c.RowIndex].Tag);
+            DataGridViewCell cell = dgv.CurrentCell;
+            return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
         }
         else
             return -1;

@@ -78,10 +78,10 @@ namespace Privenex.Users.Frm
         {
             if (dgv.RowCount > 0)
             {
-                DataGridViewCell lcell = dgv.CurrentCell;
+                DataGridViewCell cell = dgv.CurrentCell;
                 // The row comes from CurrentCell, not SelectedRows. The Modulos object is read
                 // from the row Tag set in llenarGrilla, and a row without one gives null.
-                return dgv.Rows[lcell.RowIndex].Tag as Modulos;
+                return dgv.Rows[cell.RowIndex].Tag as Modulos;
             }
             else
             {

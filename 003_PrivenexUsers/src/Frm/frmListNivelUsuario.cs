@@ -84,8 +84,8 @@ namespace Privenex.Users.Frm
             // Returns -1 when the grid has no rows. Callers only act on values above 0.
             if (dgv.RowCount > 0)
             {
-                DataGridViewCell cl = dgv.CurrentCell;
-                return Convert.ToInt32(dgv.Rows[cl.RowIndex].Tag);
+                DataGridViewCell cell = dgv.CurrentCell;
+                return Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
             }
             return -1;
         }

@@ -427,8 +427,8 @@ namespace Privenex.Users.Frm
             // so a value like 635000000000000001 yields "Exp_Canales_635000000000000001.XLS". That
             // folder's time usually changes after each export, so later exports normally get a new
             // name. Two exports before the folder time changes would reuse the same name.
-            long a = directorio.LastWriteTime.Ticks + 1;
-            string nombreArchivo = string.Format("Exp_" + nombre + "_{0}.XLS", a);
+            long ticks = directorio.LastWriteTime.Ticks + 1;
+            string nombreArchivo = string.Format("Exp_" + nombre + "_{0}.XLS", ticks);
             nombreArchivo = System.IO.Path.Combine(localPath, nombreArchivo);
             DevExpress.XtraPrinting.XlsExportOptions options = new DevExpress.XtraPrinting.XlsExportOptions();
             options.ShowGridLines = true;
