@@ -11,9 +11,9 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 what=${1:?"which program: 006, 010, 001 or example NNN"}; shift
 case "$what" in
-  006) dir=006_PrivenexAgentesRoles; exe=Privenex.AgentesRoles.exe ;;
-  010) dir=010_PrivenexSeguimientoPresupuestoAp; exe=Privenex.Seguimiento.Presupuesto.Ap.exe ;;
-  001) dir=001_PrivenexSeguimientoActualizarCar; exe=Privenex.Seguimiento.ActualizarCaratula.Cmd.exe ;;
+  006) dir=Privenex.AgentesRoles; exe=Privenex.AgentesRoles.exe ;;
+  010) dir=Privenex.Seguimiento.Presupuesto.Ap; exe=Privenex.Seguimiento.Presupuesto.Ap.exe ;;
+  001) dir=Privenex.Seguimiento.ActualizarCaratula.Cmd; exe=Privenex.Seguimiento.ActualizarCaratula.Cmd.exe ;;
   example) dir=examples; exe=Examples.exe ;;
   *) echo "unknown program: $what" >&2; exit 2 ;;
 esac
