@@ -152,6 +152,38 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Agentes_F11_in_delete_mode_deletes_and_leaves_the_list_not_cancelled()
+        {
+            Db.Ready();
+            string name = "Agente Baja " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Agentes ag = new Agentes
+            {
+                Nombre = name, Id_Provincia = 2, Id_Pais = 1, Id_Documento = 1, Id_CondIVA = 1,
+                Documento_Numero = "30" + new Random().Next(100000000, 999999999), Creadoel = DateTime.Now, Modificadoel = DateTime.Now
+            };
+            Assert.Equal("", AgentesDA.AgentesInsert(ag, 0));
+            Roles_AutorizadosDA.Roles_AutorizadosInsert(new Roles_Autorizados { Id_Agente = ag.Generadorid, Id_Rol = 2 });
+            bool cancelled = true, listed = true;
+            using (frmMain main = Main())
+            {
+                new Driver()
+                    .Then<frmListAgentes>(l => { PickRow(l, name); Press(l, "strBtnDelete"); })
+                    .Then<frmAgentes>(f => Key(f, Keys.F11))
+                    .Then<frmListAgentes>(l =>
+                    {
+                        cancelled = l.getCancel();
+                        listed = FindRow(l, name) != null;
+                        Press(l, "strBtnSalir");
+                    })
+                    .Run(() => Btn(main, "cmdAgentes").PerformClick());
+            }
+            Assert.Null(AgentesDA.AgentesSelectById(ag.Generadorid));
+            Assert.False(listed);
+            // The delete went through, so the list is told it was not cancelled.
+            Assert.False(cancelled);
+        }
+
+        [Fact]
         public void Agentes_V2_Delete_key_deletes_from_the_list_and_in_delete_mode_but_not_while_editing_a_field()
         {
             Db.Ready();

@@ -241,7 +241,7 @@ namespace Privenex.AgentesRoles.Frm {
                     if (_modo == CRUD.Delete) {
                         frmAgentesDelete();
                         e.Handled = true;
-                        frmClose();
+                        Close();
                     }
                     break;
                 case Keys.F11:
@@ -283,7 +283,7 @@ namespace Privenex.AgentesRoles.Frm {
                     break;
                 case CRUD.Delete:
                     frmAgentesDelete();
-                    frmClose();
+                    Close();
                     break;
                 case CRUD.Read:
                     // Read mode also inserts a new record rather than updating the loaded one.
