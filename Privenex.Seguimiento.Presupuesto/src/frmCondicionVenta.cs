@@ -765,13 +765,13 @@ namespace Privenex.Seguimiento.Presupuesto
                     if (this.frmInsert() >= 0) { this.Close(); }
                     break;
                 case CRUD.update:
-                    if (this.frmUpdate() >= 0) { this.frmClose(); }
+                    if (this.frmUpdate() >= 0) { this.Close(); }
                     break;
                 case CRUD.delete:
                     // Delete always closes, because frmDelete reports errors with a message box
                     // and returns nothing.
                     this.frmDelete();
-                    this.frmClose();
+                    this.Close();
                     break;
                 // Select mode inserts a new record rather than updating the selected one.
                 case CRUD.select:

@@ -341,11 +341,11 @@ public partial class frmOrigenDestino : Form, IParameters
                     break;
                 case CRUD.Update:
                     if (frmUpdate() >= 0)
-                        frmClose();
+                        Close();
                     break;
                 case CRUD.Delete:
                     frmDelete();
-                    frmClose();
+                    Close();
                     break;
                 // In Select mode F11 inserts a new entry, then closes and reports to the parent
                 // that the dialog was not cancelled.

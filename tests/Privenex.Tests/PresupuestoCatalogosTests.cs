@@ -152,10 +152,15 @@ namespace Privenex.Tests
                     {
                         Assert.Equal(codigo, Field<TextBox>(f, "txtCodigo").Text);
                         Field<TextBox>(f, "txtDescripcion").Text = "Editada " + codigo;
+                        // Delete while editing the text leaves the record alone.
+                        Field<TextBox>(f, "txtDescripcion").Focus();
+                        Key(f, Keys.Delete);
                         Key(f, Keys.F11);
                     })
                     .Run(() => Press(list, "strBtnOpen"));
                 Assert.Equal("Editada " + codigo, SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo(codigo).Descripcion);
+                // F11 closes the update as done, not as cancelled.
+                Assert.False(list.isCancel());
                 PickRow(list, codigo);
                 new Driver()
                     .Then<frmCondicionVenta>(f => Press(f, "strBtnDelete"))
@@ -192,12 +197,39 @@ namespace Privenex.Tests
                     .Run(() => Press(list, "strBtnOpen"));
                 Assert.Equal("Editado " + id, OrigenDestinoDA.OrigenDestinoSelectById(id).Descripcion);
                 Assert.Contains(Cells(list), v => v == "Editado " + id);
+                Assert.False(list.isCancel());
                 PickRow(list, id);
                 new Driver()
                     .Then<frmOrigenDestino>(f => Press(f, "strBtnDelete"))
                     .Run(() => Press(list, "strBtnDelete"));
                 Assert.Null(OrigenDestinoDA.OrigenDestinoSelectById(id));
                 Assert.DoesNotContain(Cells(list), v => v == id);
+            }
+        }
+
+        [Fact]
+        public void CondicionVenta_and_OrigenDestino_delete_on_F11_closes_as_done()
+        {
+            Db.Ready();
+            string codigo = "D" + Guid.NewGuid().ToString("N").Substring(0, 2).ToUpper();
+            string id = "8" + Guid.NewGuid().ToString("N").Substring(0, 4);
+            SqlFactoryDA.getCondicionVentaDA().insert(new Privenex.DAO.Seguimiento.Entities.CondicionVenta { Codigo = codigo, Descripcion = "Condicion " + codigo });
+            OrigenDestinoDA.OrigenDestinoInsert(new OrigenDestino { ID = id, Descripcion = "Pais " + id });
+            using (frmListCondicionVenta list = new frmListCondicionVenta())
+            {
+                Show(list);
+                PickRow(list, codigo);
+                Assert.Empty(new Driver().Then<frmCondicionVenta>(f => Key(f, Keys.F11)).Run(() => Press(list, "strBtnDelete")));
+                Assert.Null(SqlFactoryDA.getCondicionVentaDA().selectFirstByCodigo(codigo));
+                Assert.False(list.isCancel());
+            }
+            using (frmListOrigenDestino list = new frmListOrigenDestino())
+            {
+                Show(list);
+                PickRow(list, id);
+                Assert.Empty(new Driver().Then<frmOrigenDestino>(f => Key(f, Keys.F11)).Run(() => Press(list, "strBtnDelete")));
+                Assert.Null(OrigenDestinoDA.OrigenDestinoSelectById(id));
+                Assert.False(list.isCancel());
             }
         }
 
