@@ -152,7 +152,7 @@ namespace Privenex.Tests
         }
 
         [Fact]
-        public void Agentes_F11_in_delete_mode_deletes_and_leaves_the_list_not_cancelled()
+        public void Agentes_Delete_key_deletes_from_the_grid_not_the_search_box_and_F11_leaves_the_list_not_cancelled()
         {
             Db.Ready();
             string name = "Agente Baja " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -164,11 +164,22 @@ namespace Privenex.Tests
             Assert.Equal("", AgentesDA.AgentesInsert(ag, 0));
             Roles_AutorizadosDA.Roles_AutorizadosInsert(new Roles_Autorizados { Id_Agente = ag.Generadorid, Id_Rol = 2 });
             bool cancelled = true, listed = true;
+            string focus = null;
             using (frmMain main = Main())
             {
                 new Driver()
-                    .Then<frmListAgentes>(l => { PickRow(l, name); Press(l, "strBtnDelete"); })
-                    .Then<frmAgentes>(f => Key(f, Keys.F11))
+                    .Then<frmListAgentes>(l =>
+                    {
+                        PickRow(l, name);
+                        // Delete while typing in the search box is the box's own; on the grid it deletes.
+                        focus = "txtBuscar";
+                        Field<TextBox>(l, "txtBuscar").Focus();
+                        Key(l, Keys.Delete);
+                        focus = "dgv";
+                        Grid(l, "dgv").Focus();
+                        Key(l, Keys.Delete);
+                    })
+                    .Then<frmAgentes>(f => { Assert.Equal("dgv", focus); Key(f, Keys.F11); })
                     .Then<frmListAgentes>(l =>
                     {
                         cancelled = l.getCancel();

@@ -814,8 +814,8 @@ namespace Privenex.AgentesRoles.Frm
         #endregion
 
         /// <summary>
-        /// KeyPreview is on, so these keys reach the form before the grid or the search box. Delete
-        /// and Insert therefore act on the list even while typing in txtBuscar.
+        /// KeyPreview is on, so these keys reach the form before the grid or the search box. Insert
+        /// therefore acts on the list even while typing in txtBuscar; Delete there edits the text.
         /// </summary>
         private void frmListAgentes_KeyDown(object sender, KeyEventArgs e)
         {
@@ -848,6 +848,7 @@ namespace Privenex.AgentesRoles.Frm
                     e.Handled = true;
                     break;
                 case Keys.Delete:
+                    if (txtBuscar.ContainsFocus) break;
                     this.frmDelete();
                     e.Handled = true;
                     break;
