@@ -169,6 +169,22 @@ namespace Privenex.Tests
             Assert.Equal(new DateTime(2026, 11, 2), p.FechaOficializacion);
             Assert.Equal(cliente, p.CuitImpoExpo);
 
+            // While another session holds a write open, the update fails: nothing is attached and
+            // the answer says so.
+            using (SqlConnection cn = Configuracion.Connection)
+            {
+                cn.Open();
+                using (SqlTransaction tx = cn.BeginTransaction())
+                using (SqlCommand cmd = new SqlCommand("UPDATE SeguimientoEstado4 SET EstadoOficializacion = 0 WHERE Id = @id", cn, tx))
+                {
+                    cmd.Parameters.AddWithValue("@id", id);
+                    cmd.ExecuteNonQuery();
+                    Assert.False(Privenex.BO.Seguimiento.SetOficializacion.SimupOficializacion.DispararSimupSetOficializacionV2(carpeta, despacho));
+                    tx.Rollback();
+                }
+            }
+            Assert.Null(SeguimientoEstado4DA.SeguimientoEstado4SelectById(id).NumeroOficializacion);
+
             int antes = Carpetas();
             RunBatch(despacho);
             Assert.Equal(antes, Carpetas());

@@ -76,8 +76,8 @@ namespace Privenex.BO.Seguimiento.SetOficializacion
         {
             // Attaches despacho to the first free tracking row of carpeta with the caratula's
             // destinacion. It returns false when the folder has no rows, when despacho is already
-            // on a row of that regime, or when no free row exists. A -1 error from any lookup
-            // fails the "> 0" and "== 0" checks, so it also ends in false.
+            // on a row of that regime, when no free row exists, or when the write fails. A -1
+            // error from any lookup fails the "> 0" and "== 0" checks, so it also ends in false.
             MyLog.getLog().Debug("Inicio DispararSimupSetOficializacionV2");
             try
             {
@@ -96,10 +96,7 @@ namespace Privenex.BO.Seguimiento.SetOficializacion
                         if (aux_idSeguimiento > 0)
                         {
                             /* Actualizo Carpeta */                        
-                            UpdateDespacho(despacho, _caratula.FechaOficializacion, aux_idSeguimiento, _caratula.TIPO_IMPO_EXPO);
-                            // The result of UpdateDespacho is not read here. So true means a free
-                            // row was found, not that the write succeeded.
-                            return true;
+                            if (UpdateDespacho(despacho, _caratula.FechaOficializacion, aux_idSeguimiento, _caratula.TIPO_IMPO_EXPO) >= 0) { return true; }
                         }
                     }
                 }
