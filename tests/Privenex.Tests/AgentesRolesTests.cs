@@ -151,18 +151,25 @@ namespace Privenex.Tests
             Assert.False(AgenteDatosAdicionalesDA.ExistByIdAgentes(id));
         }
 
-        [Fact]
-        public void Agentes_Delete_key_deletes_from_the_grid_not_the_search_box_and_F11_leaves_the_list_not_cancelled()
+        /// <summary>A new agent with role 2, so frmListAgentes lists it.</summary>
+        private static Agentes ListedAgent(string prefix)
         {
-            Db.Ready();
-            string name = "Agente Baja " + Guid.NewGuid().ToString("N").Substring(0, 8);
             Agentes ag = new Agentes
             {
-                Nombre = name, Id_Provincia = 2, Id_Pais = 1, Id_Documento = 1, Id_CondIVA = 1,
+                Nombre = prefix + Guid.NewGuid().ToString("N").Substring(0, 8), Id_Provincia = 2, Id_Pais = 1, Id_Documento = 1, Id_CondIVA = 1,
                 Documento_Numero = "30" + new Random().Next(100000000, 999999999), Creadoel = DateTime.Now, Modificadoel = DateTime.Now
             };
             Assert.Equal("", AgentesDA.AgentesInsert(ag, 0));
             Roles_AutorizadosDA.Roles_AutorizadosInsert(new Roles_Autorizados { Id_Agente = ag.Generadorid, Id_Rol = 2 });
+            return ag;
+        }
+
+        [Fact]
+        public void Agentes_Delete_key_deletes_from_the_grid_not_the_search_box_and_F11_leaves_the_list_not_cancelled()
+        {
+            Db.Ready();
+            Agentes ag = ListedAgent("Agente Baja ");
+            string name = ag.Nombre;
             bool cancelled = true, listed = true;
             string focus = null;
             using (frmMain main = Main())
@@ -199,14 +206,8 @@ namespace Privenex.Tests
         {
             Db.Ready();
             TalsaNia.Dao.Factory.getLoginByAdmin();
-            string name = "Agente V2 " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Agentes ag = new Agentes
-            {
-                Nombre = name, Id_Provincia = 2, Id_Pais = 1, Id_Documento = 1, Id_CondIVA = 1,
-                Documento_Numero = "30" + new Random().Next(100000000, 999999999), Creadoel = DateTime.Now, Modificadoel = DateTime.Now
-            };
-            Assert.Equal("", AgentesDA.AgentesInsert(ag, 0));
-            Roles_AutorizadosDA.Roles_AutorizadosInsert(new Roles_Autorizados { Id_Agente = ag.Generadorid, Id_Rol = 2 });
+            Agentes ag = ListedAgent("Agente V2 ");
+            string name = ag.Nombre;
             new Driver()
                 .Then<frmListAgentesV2>(l => { FocusRow(l, "Nombre", name); Key(l, Keys.F6); })
                 .Then<frmAgentesV2>(f =>
