@@ -208,9 +208,9 @@ namespace Privenex.BO.Seguimiento
                     nroCarpetaDetalle = CarpetaDA.getNroInternoXMesXAnioXEmpresaXServicio(Factory.getUsuarios().Usuarioid, System.DateTime.Now.Year,1, codigoEstablecimiento, 1);
                     // The format is two-digit year, dash, operation prefix, then a six-digit
                     // zero-padded id. For example, Anio 2024, prefix "I" and IdCarpeta 57 give
-                    // "24-I000057". Both this line and the default case need a service or
-                    // operation object.
-                    nroCarpeta = (nroCarpetaDetalle.Anio - 2000).ToString().PadLeft(2, '0') + "-" +operacion.Prefijo+ nroCarpetaDetalle.IdCarpeta.ToString().PadLeft(6, '0');
+                    // "24-I000057". Without an operation the prefix is left out, as in the top
+                    // method; the default case needs a service object.
+                    nroCarpeta = (nroCarpetaDetalle.Anio - 2000).ToString().PadLeft(2, '0') + "-" +operacion?.Prefijo+ nroCarpetaDetalle.IdCarpeta.ToString().PadLeft(6, '0');
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                     
@@ -290,9 +290,9 @@ namespace Privenex.BO.Seguimiento
                     break;
                 case 22222:
                     nroCarpetaDetalle = CarpetaDA.getNroInternoXMesXAnioXEmpresaXServicio(Factory.getUsuarios().Usuarioid, System.DateTime.Now.Year, 1, codigoEstablecimiento, 1);
-                    // Uses the same format as the 8633 case, for example "24-I000057", so
-                    // operacion must not be null here.
-                    nroCarpeta = (nroCarpetaDetalle.Anio - 2000).ToString().PadLeft(2, '0') + "-" +operacion.Prefijo+ nroCarpetaDetalle.IdCarpeta.ToString().PadLeft(6, '0');
+                    // Uses the same format as the 8633 case, for example "24-I000057", and
+                    // leaves the prefix out when no operation is given.
+                    nroCarpeta = (nroCarpetaDetalle.Anio - 2000).ToString().PadLeft(2, '0') + "-" +operacion?.Prefijo+ nroCarpetaDetalle.IdCarpeta.ToString().PadLeft(6, '0');
                     nroCarpetaDetalle.NroCapeta = nroCarpeta;
                     break;
                 case 4799:

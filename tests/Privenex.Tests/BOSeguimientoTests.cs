@@ -527,6 +527,12 @@ namespace Privenex.Tests
                 Assert.EndsWith("S", impo1);
                 Assert.NotEqual(impo1, impo2);
                 Assert.StartsWith("ME", CarpetasEngineBO.getNroCarpeta(est, servicio, new Operaciones { Prefijo = "E" }).Carpeta);
+
+                Assert.NotNull(TalsaNia.Dao.Factory.getLogin("Admin", "Admin"));
+                par.NroCliente = 8633;     // year-id numbering; a folder without an operation gets no operation prefix
+                Assert.Matches(@"^M\d\d-\d{6}S$", CarpetasBO.getNroCarpeta(est, servicio, null));
+                par.NroCliente = 22222;
+                Assert.Matches(@"^\d\d-\d{6}$", CarpetasBO.getNroCarpeta(codigo, servicio, null));
             }
             finally { par.NroCliente = nroCliente; }
         }
