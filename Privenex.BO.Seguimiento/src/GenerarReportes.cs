@@ -97,7 +97,7 @@ namespace Privenex.BO.Seguimiento
                         {
                             cmd.Parameters.AddWithValue("@fechaIni", fechaFin);
                             cmd.Parameters.AddWithValue("@fechaFin", fechaIni);
-                            signo = 1;    
+                            signo = -1;    
                         }
 
                         // The count comes back through the procedure's RETURN value and not from a
