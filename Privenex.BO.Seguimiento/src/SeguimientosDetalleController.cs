@@ -202,8 +202,12 @@ namespace Privenex.BO.Seguimiento
 
         public int CompareTo(object obj)
         {
-            // Only SeguimientoTareas is accepted. Comparing against another AgendaBO throws
-            // ArgumentException, so sorting a list of AgendaBO this way fails.
+            // Another AgendaBO or a SeguimientoTareas is compared by task Id; anything else
+            // throws ArgumentException.
+            if (obj is AgendaBO)
+            {
+                return this._agenda.Id.CompareTo(((AgendaBO)obj)._agenda.Id);
+            }
             if (obj is SeguimientoTareas)
             {
                 SeguimientoTareas Agenda = (SeguimientoTareas)obj;

@@ -451,6 +451,9 @@ namespace Privenex.Tests
             Assert.Contains(AgendaAdapter.SelectByVencidas(1), a => a.Id == idVencida);
             Assert.DoesNotContain(AgendaAdapter.SelectByVencidas(1), a => a.Id == id);
             Assert.Contains(AgendaAdapter.SelectAll(), a => a.Id == id);
+            List<AgendaBO> orden = new List<AgendaBO> { AgendaAdapter.SelectBy(idVencida), agenda };
+            orden.Sort();                                                   // by task id
+            Assert.Equal(new[] { id, idVencida }, orden.Select(a => a.Id));
 
             SeguimientoTareas dto = SeguimientoTareasDA.SeguimientoTareasSelectById(id);
             dto.Descripcion = "reprogramada";
