@@ -822,11 +822,10 @@ namespace Privenex.BO.Seguimiento
                             int minuto = Convert.ToInt32(ParametrosDA.Parametro.ResumenHoras.Split(':')[1]);
 
                             // Fires only when the current hour matches the hour part of
-                            // ResumenHoras as text and the minute has passed the configured
-                            // minute, once per calendar day. With "9:30" it sends on the first
-                            // call from 9:31 to 9:59. The hour comparison is textual, so "09:30"
-                            // never equals DateTime.Now.Hour.ToString() ("9").
-                            if (hora.ToString() == ParametrosDA.Parametro.ResumenHoras.Split(':')[0] && (minuto < DateTime.Now.Minute && DateTime.Now.Day != dia))
+                            // ResumenHoras and the configured minute has come, once per calendar
+                            // day. With "9:30" or "09:30" it sends on the first call from 9:30 to
+                            // 9:59.
+                            if (hora == Convert.ToInt32(ParametrosDA.Parametro.ResumenHoras.Split(':')[0]) && (minuto <= DateTime.Now.Minute && DateTime.Now.Day != dia))
                             {
                                 // The day is recorded before the list is built, so a failure later
                                 // in this run still blocks any retry until the next day. Because

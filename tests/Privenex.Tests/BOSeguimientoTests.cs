@@ -364,7 +364,7 @@ namespace Privenex.Tests
             par.SendAlertaResumenMails = 1;
             par.SendAlertaTareasMails = 1;
             par.ResumenDiasDeLaSemana = 127;                                 // every day
-            par.ResumenHoras = DateTime.Now.Hour + ":" + (DateTime.Now.Minute - 1);
+            par.ResumenHoras = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00");   // now, as "09:05"
             par.EmailFromSvcVencimiento = "tareas@example.com";
             par.SmtpServerSvcVencimiento = "127.0.0.1";
             par.MailsNotificaciones = "resumen@example.com";
