@@ -1011,9 +1011,9 @@ namespace Privenex.DAO.Seguimiento
         }
 
         /// <summary>
-        /// Runs SearchBy once for each cancelled state and concatenates the results. idGrupo is
-        /// ignored: null is always passed in its place, so every group is searched. A null result
-        /// from any call makes AddRange throw, and the method then returns null.
+        /// Runs SearchBy once for each cancelled state and concatenates the results. All filters,
+        /// including idGrupo, are forwarded unchanged. A null result from any call makes AddRange
+        /// throw, and the method then returns null.
         /// </summary>
         public static List<SeguimientoEstado1> SearchByAnuladas(String carpeta,
                                          String despachante,
@@ -1036,25 +1036,25 @@ namespace Privenex.DAO.Seguimiento
                     List<SeguimientoEstado1> cList =
                   SearchBy(carpeta, despachante, mercaderia,
                           descripcion, nroreferencia, tareasNombre, tareasDescripcion, TareasReferencia,
-                          null, codigoEstablecimiento, idServicio,
+                          idGrupo, codigoEstablecimiento, idServicio,
                           fechaCreacionInicio, fechaCreacionFin, (int)EstadoSeguimiento.anuladaCliente);
                     List<SeguimientoEstado1> cList2 =
                         SearchBy(carpeta, despachante, mercaderia,
                           descripcion, nroreferencia, tareasNombre, tareasDescripcion, TareasReferencia,
-                          null, codigoEstablecimiento, idServicio,
+                          idGrupo, codigoEstablecimiento, idServicio,
                           fechaCreacionInicio, fechaCreacionFin, (int)EstadoSeguimiento.anuladaAduana);
                     cList.AddRange(cList2);
                     List<SeguimientoEstado1> cList3 =
                        SearchBy(carpeta, despachante, mercaderia,
                           descripcion, nroreferencia, tareasNombre, tareasDescripcion, TareasReferencia,
-                          null, codigoEstablecimiento, idServicio,
+                          idGrupo, codigoEstablecimiento, idServicio,
                           fechaCreacionInicio, fechaCreacionFin, (int)EstadoSeguimiento.anuladaBanco);
                     cList.AddRange(cList3);
 
                     List<SeguimientoEstado1> cList4 =
                          SearchBy(carpeta, despachante, mercaderia,
                           descripcion, nroreferencia, tareasNombre, tareasDescripcion, TareasReferencia,
-                          null, codigoEstablecimiento, idServicio,
+                          idGrupo, codigoEstablecimiento, idServicio,
                           fechaCreacionInicio, fechaCreacionFin, (int)EstadoSeguimiento.anuladasPago);
                     cList.AddRange(cList4);
                     return cList;

@@ -222,6 +222,20 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void SearchByAnuladas_lists_the_cancelled_folders_of_the_group_asked_for()
+        {
+            Db.Ready();
+            string carpeta = U("AN");
+            NoDialogs(() =>
+            {
+                int grupo1 = NewFolderRow(carpeta + "A", null, (int)EstadoSeguimiento.anuladaCliente);
+                Assert.True(SeguimientoEstado1DA.SeguimientoEstado1Insert(new SeguimientoEstado1 { Carpeta = carpeta + "B", Estado = (int)EstadoSeguimiento.anuladaAduana, GrupoId = 2, UsuarioIdCreacion = 1 }) > 0);
+                Assert.Equal(new[] { grupo1 }, SeguimientoEstado1DA.SearchByAnuladas(carpeta, null, null, null, null, null, null, null, 1m, null, null, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)).Select(x => x.Id).ToArray());
+                return 0;
+            });
+        }
+
+        [Fact]
         public void Stage_tab_insert_update_select_and_delete_keyed_by_the_folder_id()
         {
             Db.Ready();
