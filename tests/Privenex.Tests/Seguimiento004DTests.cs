@@ -600,6 +600,9 @@ namespace Privenex.Tests
             Assert.Equal(new[] { finalizada }, da.SearchByFinalizadas(new Search { cliente = cliente }).Select(o => o.Carpeta).ToArray());
             Assert.Single(da.SearchByCompleta(new Search { search = finalizada, listaoperaciones = 0 }));
             Assert.Single(da.SearchByCompleta(new Search { cliente = cliente, oficializada = 1 }));
+            List<SeguimientoOperaciones> estado5 = da.SelectAll(5);
+            Assert.Contains(estado5, o => o.Carpeta == finalizada);
+            Assert.DoesNotContain(estado5, o => o.Carpeta == activa);
 
             List<ISeguimientoOperaciones> reducida = da.SearchBySimple(null, null, null, null, null, null, null, null, null, null, null, null, null, cliente, null, null, 1);
             Assert.Equal(new[] { activa }, reducida.Select(o => o.Carpeta).ToArray());

@@ -946,8 +946,8 @@ namespace Privenex.DAO.Seguimiento.DA
 
              try
              {
-                 // All parameters below are explicit DBNull values. With AddWithValue, a C# null
-                 // would instead leave the parameter without a value when the command is sent.
+                 // All parameters below but @EstadoOperacion are explicit DBNull values. With
+                 // AddWithValue, a C# null would instead leave the parameter without a value.
                  cmd = getSqlCommandSP("sp_SeguimientoOperacionesLoadDynamically");
                                   cmd.Parameters.AddWithValue("@Id", DBNull.Value);
                                   cmd.Parameters.AddWithValue("@Carpeta", DBNull.Value);
@@ -994,7 +994,7 @@ namespace Privenex.DAO.Seguimiento.DA
                                   cmd.Parameters.AddWithValue("@NombreTransporte", DBNull.Value);
                                   cmd.Parameters.AddWithValue("@NroOrdenCompra", DBNull.Value);
                                   cmd.Parameters.AddWithValue("@NroReferencia", DBNull.Value);
-                                  cmd.Parameters.AddWithValue("@EstadoOperacion", DBNull.Value);
+                                  cmd.Parameters.AddWithValue("@EstadoOperacion", estado);
                                   cmd.Parameters.AddWithValue("@SolapaLegajoActivo", DBNull.Value);
                                   cmd.Parameters.AddWithValue("@ComentarioCancelacion", DBNull.Value);
                                   cmd.Parameters.AddWithValue("@VuestraReferencia", DBNull.Value);
