@@ -254,6 +254,31 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Modules_toolbar_save_with_a_wrong_number_keeps_the_form_open()
+        {
+            string name = Login("Admin", "Admin") + "modn";
+            List<string> messages = new Driver()
+                .Then<frmListModulos>(list => Key(list, Keys.Insert))
+                .Then<frmModulos>(f => { Field<TextBox>(f, "txtModulo").Text = name; Key(f, Keys.F11); })
+                .Then<frmListModulos>(list => { PickRow(list, name); Key(list, Keys.F6); })
+                .Then<frmModulos>(f =>
+                {
+                    // The error is shown and the typed values stay for correction.
+                    Field<TextBox>(f, "txtCreadopor").Text = "x";
+                    Press(f, "strBtnUpdate");
+                    Assert.True(f.Visible);
+                    Press(f, "strBtnInsert");
+                    Assert.True(f.Visible);
+                    Key(f, Keys.Escape);
+                })
+                .Then<frmListModulos>(list => Key(list, Keys.Escape))
+                .Run(() => new CRUDModulos().ABM());
+            Assert.Equal(2, messages.Count);
+            Assert.Single(ModulosDA.SelectAll(), m => m.Modulo == name);
+            ModulosDA.ModulosDeleteById(ModulosDA.SelectAll().Single(m => m.Modulo == name).Id_Modulo);
+        }
+
+        [Fact]
         public void Change_password_saves_the_new_one_and_refuses_a_wrong_old_one()
         {
             string smart = Login("Admin", "Admin") + "pwd";

@@ -472,8 +472,8 @@ namespace Privenex.Users.Frm
 
 		private void strBtnInsert_Click(object sender, EventArgs e)
 		{
-			frmInsert();
-			Close();
+			if (frmInsert() >= 0)
+				Close();
 		}
 
 		private void strBtnDelete_Click(object sender, EventArgs e)
@@ -552,8 +552,8 @@ namespace Privenex.Users.Frm
 
 		private void strBtnUpdate_Click(object sender, EventArgs e)
 		{
-			frmUpdate();
-			Close();
+			if (frmUpdate() >= 0)
+				Close();
 		}
 
         public void frmEnter()
