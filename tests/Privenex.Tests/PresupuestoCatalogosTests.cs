@@ -192,6 +192,10 @@ namespace Privenex.Tests
                     {
                         Assert.Equal("Pais " + id, Field<TextBox>(f, "txtDescripcion").Text);
                         Field<TextBox>(f, "txtDescripcion").Text = "Editado " + id;
+                        // Delete while editing the text leaves the record alone.
+                        Field<TextBox>(f, "txtDescripcion").Focus();
+                        Key(f, Keys.Delete);
+                        Assert.NotNull(OrigenDestinoDA.OrigenDestinoSelectById(id));
                         Key(f, Keys.F11);
                     })
                     .Run(() => Press(list, "strBtnOpen"));
