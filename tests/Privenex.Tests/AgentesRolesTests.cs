@@ -202,6 +202,58 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Agentes_insert_and_edit_stay_open_when_the_save_fails()
+        {
+            Db.Ready();
+            Agentes ag = ListedAgent("Agente Ocupado ");
+            string name = ag.Nombre;
+            bool insertOpen = false, updateOpen = false;
+            using (frmMain main = Main())
+            {
+                new Driver()
+                    .Then<frmListAgentes>(l => Press(l, "strBtnInsert"))
+                    .Then<frmAgentes>(f =>
+                    {
+                        Field<TextBox>(f, "txtNombre").Text = name + " nuevo";
+                        WhileAnotherSessionWrites("Agentes", "Generadorid", ag.Generadorid, () => Press(f, "strBtnInsert"));
+                        insertOpen = f.Visible;
+                        Leave(f);
+                    })
+                    .Then<frmListAgentes>(l => { PickRow(l, name); Press(l, "strBtnOpen"); })
+                    .Then<frmAgentes>(f =>
+                    {
+                        Field<TextBox>(f, "txtNombre").Text = name + " editado";
+                        WhileAnotherSessionWrites("Agentes", "Generadorid", ag.Generadorid, () => Press(f, "strBtnUpdate"));
+                        updateOpen = f.Visible;
+                        Leave(f);
+                    })
+                    .Then<frmListAgentes>(l => Press(l, "strBtnSalir"))
+                    .Run(() => Btn(main, "cmdAgentes").PerformClick());
+            }
+            // The saves failed, so each form stayed open with what was typed and nothing changed.
+            Assert.True(insertOpen, "frmAgentes closed after a failed insert");
+            Assert.True(updateOpen, "frmAgentes closed after a failed update");
+            Assert.Equal(name, AgentesDA.AgentesSelectById(ag.Generadorid).Nombre);
+        }
+
+        /// <summary>Runs act while another session holds an open write on a row of table, so saves to it fail.</summary>
+        private static void WhileAnotherSessionWrites(string table, string key, decimal id, Action act)
+        {
+            using (System.Data.SqlClient.SqlConnection cn = TalsaNia.Dao.Helper.Configuracion.Connection)
+            {
+                cn.Open();
+                using (System.Data.SqlClient.SqlTransaction tx = cn.BeginTransaction())
+                using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("UPDATE " + table + " SET " + key + " = " + key + " WHERE " + key + " = @id", cn, tx))
+                {
+                    cmd.Parameters.AddWithValue("@id", id);
+                    cmd.ExecuteNonQuery();
+                    act();
+                    tx.Rollback();
+                }
+            }
+        }
+
+        [Fact]
         public void Agentes_V2_Delete_key_deletes_from_the_list_and_in_delete_mode_but_not_while_editing_a_field()
         {
             Db.Ready();

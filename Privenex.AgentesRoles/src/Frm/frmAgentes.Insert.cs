@@ -112,7 +112,7 @@ namespace Privenex.AgentesRoles.Frm
                 _Agentes.Cod_Centro_TE_SENASA = txtCod_Centro_TE_SENASA.Text;
                 _Agentes.Cod_CABIA = txtCod_CABIA.Text;
 
-                AgentesDA.AgentesUpDate(_Agentes);
+                if (AgentesDA.AgentesUpDate(_Agentes) < 0) return -1;
                 // History reads the record back from the database, so it has to run after the
                 // update so the row holds the new values.
                 InsertHistory(_Agentes.Generadorid, "M");

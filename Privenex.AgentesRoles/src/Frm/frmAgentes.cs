@@ -168,8 +168,8 @@ namespace Privenex.AgentesRoles.Frm {
         }
 
         private void strBtnInsert_Click(object sender, EventArgs e) {
-            frmAgentesInsert();
-            Close();
+            if (frmAgentesInsert() >= 0)
+                Close();
         }
 
         private void strBtnDelete_Click(object sender, EventArgs e) {
@@ -259,8 +259,8 @@ namespace Privenex.AgentesRoles.Frm {
         #region Eventos
 
         private void strBtnUpdate_Click(object sender, EventArgs e) {
-            frmAgentesUpdate();
-            Close();
+            if (frmAgentesUpdate() >= 0)
+                Close();
         }
         
         /// <summary>
