@@ -285,6 +285,28 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Agentes_V2_edit_stays_open_when_the_save_fails()
+        {
+            Db.Ready();
+            TalsaNia.Dao.Factory.getLoginByAdmin();
+            Agentes ag = ListedAgent("Agente V2 Ocupado ");
+            bool open = false;
+            new Driver()
+                .Then<frmListAgentesV2>(l => { FocusRow(l, "Nombre", ag.Nombre); Key(l, Keys.F6); })
+                .Then<frmAgentesV2>(f =>
+                {
+                    Field<TextBox>(f, "txtNombre").Text = ag.Nombre + " editado";
+                    WhileAnotherSessionWrites("Agentes", "Generadorid", ag.Generadorid, () => Key(f, Keys.F11));
+                    open = f.Visible;
+                    Key(f, Keys.Escape);
+                })
+                .Then<frmListAgentesV2>(l => Key(l, Keys.Escape))
+                .Run(() => new CRUDAgentes().AgentesABM_V2());
+            Assert.True(open, "frmAgentesV2 closed after a failed update");
+            Assert.Equal(ag.Nombre, AgentesDA.AgentesSelectById(ag.Generadorid).Nombre);
+        }
+
+        [Fact]
         public void Condicion_Iva_edit_with_a_non_numeric_code_shows_the_error_and_stays_open_on_F11()
         {
             Db.Ready();

@@ -133,7 +133,7 @@ namespace Privenex.AgentesRoles.Frm
 
                 // History is written after the update because InsertHistory reads the row back
                 // from the database, so an "M" row holds the values just saved.
-                AgentesDA.AgentesUpDate(_Agentes);
+                if (AgentesDA.AgentesUpDate(_Agentes) < 0) return -1;
                 //insertamos en el history
                 InsertHistory(_Agentes.Generadorid, "M");
                 _parent.cancel(false);
