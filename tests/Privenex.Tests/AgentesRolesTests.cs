@@ -449,6 +449,31 @@ namespace Privenex.Tests
                 name, () => DespaduDA.SelectAll().Select(x => x.Nombre));
         }
 
+        [Fact]
+        public void Despachantes_edit_stays_open_when_the_save_fails()
+        {
+            Db.Ready();
+            Despadu d = new Despadu { Cuit = "20999999995", Nombre = "Despachante " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            Assert.True(DespaduDA.DespaduInsert(d) > 0);
+            bool open = false;
+            using (frmMain main = Main())
+            {
+                new Driver()
+                    .Then<frmListDespadu>(l => { PickRow(l, d.Nombre); Press(l, "strBtnOpen"); })
+                    .Then<frmDespadu>(f =>
+                    {
+                        Field<TextBox>(f, "txtNombre").Text = d.Nombre + " bis";
+                        WhileAnotherSessionWrites("Despadu", "Id", d.Id, () => Press(f, "strBtnUpdate"));
+                        open = f.Visible;
+                        Leave(f);
+                    })
+                    .Then<frmListDespadu>(l => Press(l, "strBtnSalir"))
+                    .Run(() => Btn(main, "btnDespachantes").PerformClick());
+            }
+            Assert.True(open, "frmDespadu closed after a failed update");
+            Assert.Equal(d.Nombre, DespaduDA.DespaduSelectById(d.Id).Nombre);
+        }
+
         // ---- entry points other parts call ----
 
         [Fact]

@@ -445,7 +445,7 @@ namespace Privenex.AgentesRoles.Frm
                 _Despadu.Cuit = txtCuit.Text;
                 _Despadu.Nombre = txtNombre.Text;
 
-                DespaduDA.DespaduUpDate(_Despadu);
+                if (DespaduDA.DespaduUpDate(_Despadu) < 0) return -1;
                 _formParent.setCancel(false);
                 return 1;
             }
