@@ -609,6 +609,35 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void Agent_document_edit_stays_open_when_the_save_fails()
+        {
+            Db.Ready();
+            TalsaNia.Dao.Factory.getLoginByAdmin();
+            string referencia = "Ref " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            TalsaNia.Dao.DTO.AgentesDocumentos doc = new TalsaNia.Dao.DTO.AgentesDocumentos
+            {
+                IdAgente = 1, Referencia = referencia,
+                FechaOriginal = DateTime.Today, FechaCopia = DateTime.Today, IdTipoDocumento = 1, Descripcion = "Copia"
+            };
+            Assert.True(TalsaNia.Dao.SqlGenericaFactoryDA.getAgentesDocumentosDA().insert(doc) > 0);
+            CRUDAgentes parent = new CRUDAgentes();
+            parent.setSelectedObject(doc);
+            using (DialogCloser closer = new DialogCloser())
+            using (frmAgentesDocumentos f = new frmAgentesDocumentos())
+            {
+                f.setParent(parent, CRUD.LOAD);
+                f.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, "txtReferencia").Text = "Otra";
+                WhileAnotherSessionWrites("AgentesDocumentos", "GeneradorId", doc.GeneradorId,
+                    () => Field<DevExpress.XtraBars.BarButtonItem>(f, "btiGuardar").PerformClick());
+                Assert.True(!f.IsDisposed && f.Visible, "frmAgentesDocumentos closed after a failed update");
+                f.Close();
+            }
+            Assert.Contains(TalsaNia.Dao.SqlGenericaFactoryDA.getAgentesDocumentosDA().selectByIdAgente(1), x => x.GeneradorId == doc.GeneradorId && x.Referencia == referencia);
+        }
+
+        [Fact]
         public void Agent_and_seller_detail_toolbars_keep_only_the_action_of_their_mode()
         {
             Db.Ready();

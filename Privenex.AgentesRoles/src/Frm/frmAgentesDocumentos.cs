@@ -318,7 +318,8 @@ namespace Privenex.AgentesRoles.Frm
         
         /// <summary>
         /// Expects the parent's selected object to be an AgentesDocumentos. Returns 0 on success
-        /// and -1 on any exception, after logging it and showing it.
+        /// and -1 when the data layer reports a failed update or on any exception, after logging
+        /// it and showing it.
         /// </summary>
         public int frmUpdate()
         {
@@ -339,7 +340,7 @@ namespace Privenex.AgentesRoles.Frm
                 }
                 dto.Descripcion = txtDescripcion.Text;
 
-                TalsaNia.Dao.SqlGenericaFactoryDA.getAgentesDocumentosDA().update(dto);
+                if (TalsaNia.Dao.SqlGenericaFactoryDA.getAgentesDocumentosDA().update(dto) < 0) return -1;
 
                     return 0;
             }
