@@ -393,6 +393,7 @@ namespace Privenex.AgentesRoles.Frm
                 case CRUD.add:
                     btnInsert.Visible = true;
                     break;
+                case CRUD.save:
                 case CRUD.open:
                     btnUpdate.Visible = true;
                     frmLoad();
@@ -535,7 +536,7 @@ namespace Privenex.AgentesRoles.Frm
                     Close();
                     break;
                 case CRUD.save:
-                    if (frmInsert() >= 0)
+                    if (frmUpdate() >= 0)
                     {
                         Close();
                         _formParent.setCancel(false);
