@@ -183,6 +183,7 @@ namespace Privenex.AgentesRoles.Frm
                 case CRUD.Modificarm:
                     {
                         frmLoadFrom();
+                        frmLoad();
                         break;
                     }
                 case CRUD.Insertar:
@@ -504,7 +505,7 @@ namespace Privenex.AgentesRoles.Frm
                     frmClose();
                     break;
                 case CRUD.Modificarm:
-                    if (frmInsert() < 0)
+                    if (frmUpdate() < 0)
                     {
                     }
                     else
