@@ -1213,10 +1213,10 @@ namespace Privenex.AgentesRoles.Frm
             btnDelete.Visible = false;
             btnUpdate.Visible = false;
 
-            // Only Update and Delete load the record; Insert starts with empty controls, and
-            // Select shows no side button and loads nothing.
+            // Select, Update and Delete load the record; Insert starts with empty controls.
             switch (_modo)
             {
+                case CRUD.Select:
                 case CRUD.Insert:
                 case CRUD.Update:
                     // cargo datos a controles del formulario si es Update
@@ -1388,10 +1388,10 @@ namespace Privenex.AgentesRoles.Frm
                     frmDelete();
                     Close();
                     break;
-                // Select mode also inserts here, so F11 in Select creates a new record from the
-                // controls' current values.
+                // Select mode also updates here, so F11 in Select saves the controls' current
+                // values to the selected record.
                 case CRUD.Select:
-                    if (frmInsert() >= 0)
+                    if (frmUpdate() >= 0)
                     {
                         // Close runs before the parent is told, the reverse of the Insert and
                         // Update cases.
