@@ -289,6 +289,7 @@ namespace Privenex.AgentesRoles.Frm
             {
                 case CRUD.Find:
                     frmLoadFrom();
+                    frmLoad();
                     break;
                 case CRUD.Insert:
                     break;
@@ -448,8 +449,8 @@ namespace Privenex.AgentesRoles.Frm
                     Close();
                     break;
                 case CRUD.Find:
-                    // In Find mode this path also calls frmInsert.
-                    if (this.frmInsert() >= 0)
+                    // In Find mode this path also calls frmUpdate.
+                    if (this.frmUpdate() >= 0)
                     {
                         Close();
                         _formParent.setCancel(false);
