@@ -587,6 +587,45 @@ namespace Privenex.Tests
         }
 
         [Fact]
+        public void F11_in_the_mode_titled_modifying_updates_the_selected_role_document_type_subregimen_and_carrier()
+        {
+            Db.Ready();
+            TalsaNia.Dao.Factory.getLoginByAdmin();
+            string u = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), sub = "M" + u.Substring(0, 3);
+            RolesDA.RolesInsert(new Roles { Rol = "Rol " + u, Creadopor = 7, Creadoel = DateTime.Today, Modificadoel = DateTime.Today });
+            TiposDocumentosdeIdentidadDA.TiposDocumentosdeIdentidadInsert(new TiposDocumentosdeIdentidad { DocumentoNombre = "Doc " + u, CodigoAfip = 5, Creadopor = "Admin", Creadoel = DateTime.Today, Modificadopor = "Admin", Modificadoel = DateTime.Today });
+            subregimenDA.subregimenInsert(new subregimen { id = sub, descripcion = "Sub " + u, tipo = "I" });
+            int carrier = TransporteDA.TransporteInsert(new Transporte { Cuit = "30" + u, Nombre = "Transporte " + u });
+            Roles rol = RolesDA.SelectAll().Single(x => x.Rol == "Rol " + u);
+            TiposDocumentosdeIdentidad doc = TiposDocumentosdeIdentidadDA.SelectAll().Single(x => x.DocumentoNombre == "Doc " + u);
+            Func<int[]> counts = () => new[] { RolesDA.SelectAll().Count, TiposDocumentosdeIdentidadDA.SelectAll().Count, subregimenDA.SelectAll().Count, TransporteDA.SelectAll().Count };
+            int[] before = counts();
+            // Each form opened on the stored row in its mode titled "Modificando la Tarea Seleccionada":
+            // F11 saves the edit onto that row, keeps what was not typed, and adds no row.
+            CRUDAgentes parent = new CRUDAgentes();
+            using (new DialogCloser())
+            {
+                parent.setIndex((int)rol.Generadorid);
+                EditOnF11(new frmRoles(), f => f.setFormParent(parent, CRUD.save), "txtRol", "Rol " + u + " bis");
+                parent.setIndex((int)doc.Generadorid);
+                EditOnF11(new frmTiposDocumentosdeIdentidad(), f => f.setFormParent(parent, CRUD.Select), "txtDocumentoNombre", "Doc " + u + " bis");
+                parent.setSelectedObject(subregimenDA.subregimenSelectById(sub));
+                EditOnF11(new frmsubregimen(), f => f.setFormParent(parent, CRUD.Modificarm), "txtdescripcion", "Sub " + u + " bis");
+                parent.setIndex(carrier);
+                EditOnF11(new frmTransporte(), f => f.setFormParent(parent, CRUD.Find), "txtNombre", "Transporte " + u + " bis");
+            }
+            Assert.Equal(before, counts());
+            Assert.Equal("Rol " + u + " bis", RolesDA.RolesSelectById(rol.Generadorid).Rol);
+            Assert.Equal(7m, RolesDA.RolesSelectById(rol.Generadorid).Creadopor);
+            Assert.Equal("Doc " + u + " bis", TiposDocumentosdeIdentidadDA.TiposDocumentosdeIdentidadSelectById(doc.Generadorid).DocumentoNombre);
+            Assert.Equal(5m, TiposDocumentosdeIdentidadDA.TiposDocumentosdeIdentidadSelectById(doc.Generadorid).CodigoAfip);
+            Assert.Equal("Sub " + u + " bis", subregimenDA.subregimenSelectById(sub).descripcion);
+            Assert.Equal("I", subregimenDA.subregimenSelectById(sub).tipo);
+            Assert.Equal("Transporte " + u + " bis", TransporteDA.TransporteSelectById(carrier).Nombre);
+            Assert.Equal("30" + u, TransporteDA.TransporteSelectById(carrier).Cuit);
+        }
+
+        [Fact]
         public void Agent_document_without_a_file_is_stored_as_a_record_only()
         {
             Db.Ready();
@@ -719,6 +758,19 @@ namespace Privenex.Tests
                 Assert.StartsWith("Agregando", titles[0]);
                 Assert.StartsWith("Modificando", titles[1]);
                 Assert.StartsWith("Borrando", titles[2]);
+            }
+        }
+
+        /// <summary>Opens a detail form on its record, changes one text box and presses F11.</summary>
+        private static void EditOnF11<T>(T f, Action<T> open, string box, string text) where T : Form
+        {
+            using (f)
+            {
+                open(f);
+                f.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, box).Text = text;
+                Key(f, Keys.F11);
             }
         }
 
