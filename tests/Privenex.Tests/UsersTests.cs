@@ -254,7 +254,7 @@ namespace Privenex.Tests
         }
 
         [Fact]
-        public void Modules_toolbar_save_with_a_wrong_number_keeps_the_form_open()
+        public void Modules_toolbar_save_with_a_wrong_number_keeps_the_form_open_and_select_mode_F11_updates()
         {
             string name = Login("Admin", "Admin") + "modn";
             List<string> messages = new Driver()
@@ -275,6 +275,20 @@ namespace Privenex.Tests
                 .Run(() => new CRUDModulos().ABM());
             Assert.Equal(2, messages.Count);
             Assert.Single(ModulosDA.SelectAll(), m => m.Modulo == name);
+            // Opened in SELECT mode, titled as modifying, F11 saves onto the selected module.
+            int count = ModulosDA.SelectAll().Count;
+            using (frmListModulos list = new frmListModulos())
+            using (frmModulos f = new frmModulos())
+            {
+                list.setSelectedObject(ModulosDA.SelectAll().Single(m => m.Modulo == name));
+                f.setParent(list, CRUD.SELECT);
+                f.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, "txtModulo").Text = name + "s";
+                Key(f, Keys.F11);
+            }
+            Assert.Equal(count, ModulosDA.SelectAll().Count);
+            name += "s";
             ModulosDA.ModulosDeleteById(ModulosDA.SelectAll().Single(m => m.Modulo == name).Id_Modulo);
         }
 

@@ -449,10 +449,11 @@ namespace Privenex.Users.Frm
 			btnInsert.Visible = false;
 			btnDelete.Visible = false;
 			btnUpdate.Visible = false;
-            // INSERT leaves the fields at their designer defaults. UPDATE and DELETE fill them
-            // from frmLoad.
+            // INSERT leaves the fields at their designer defaults. SELECT, UPDATE and DELETE fill
+            // them from frmLoad.
             switch (_paramMode)
             {
+                case CRUD.SELECT:
                 case CRUD.INSERT: //'btnInsert Click
                 case CRUD.UPDATE: //'btnUpdate Click
                     if (_paramMode == CRUD.INSERT)
@@ -584,8 +585,8 @@ namespace Privenex.Users.Frm
                     Close();
                     break;
                 case CRUD.SELECT:
-                    // SELECT mode confirms by inserting a new record.
-                    if ((frmInsert()) >= 0)
+                    // SELECT mode, titled as modifying, saves the changes to the selected record.
+                    if ((frmUpdate()) >= 0)
                     {
                         Close();
                         _parent.cancel(false);
