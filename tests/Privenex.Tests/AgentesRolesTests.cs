@@ -761,19 +761,6 @@ namespace Privenex.Tests
             }
         }
 
-        /// <summary>Opens a detail form on its record, changes one text box and presses F11.</summary>
-        private static void EditOnF11<T>(T f, Action<T> open, string box, string text) where T : Form
-        {
-            using (f)
-            {
-                open(f);
-                f.Show();
-                Application.DoEvents();
-                Field<TextBox>(f, box).Text = text;
-                Key(f, Keys.F11);
-            }
-        }
-
         private static frmMain Main()
         {
             frmMain main = new frmMain();

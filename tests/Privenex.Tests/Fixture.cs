@@ -229,6 +229,19 @@ namespace Privenex.Tests
                 .Invoke(f, new object[] { new KeyEventArgs(k) });
         }
 
+        /// <summary>Opens a detail form on its record, changes one text box and presses F11.</summary>
+        public static void EditOnF11<T>(T f, Action<T> open, string box, string text) where T : Form
+        {
+            using (f)
+            {
+                open(f);
+                f.Show();
+                Application.DoEvents();
+                Field<TextBox>(f, box).Text = text;
+                Key(f, Keys.F11);
+            }
+        }
+
         /// <summary>The first row of the list's grid with a cell holding text, or null.</summary>
         public static DataGridViewRow FindRow(Form list, string text, string grid = "dgv")
         {

@@ -278,14 +278,9 @@ namespace Privenex.Tests
             // Opened in SELECT mode, titled as modifying, F11 saves onto the selected module.
             int count = ModulosDA.SelectAll().Count;
             using (frmListModulos list = new frmListModulos())
-            using (frmModulos f = new frmModulos())
             {
                 list.setSelectedObject(ModulosDA.SelectAll().Single(m => m.Modulo == name));
-                f.setParent(list, CRUD.SELECT);
-                f.Show();
-                Application.DoEvents();
-                Field<TextBox>(f, "txtModulo").Text = name + "s";
-                Key(f, Keys.F11);
+                EditOnF11(new frmModulos(), f => f.setParent(list, CRUD.SELECT), "txtModulo", name + "s");
             }
             Assert.Equal(count, ModulosDA.SelectAll().Count);
             name += "s";
