@@ -5,6 +5,7 @@ namespace Privenex.AgentesRoles.DTO
     /// <summary>
     /// Plain data holder for one country row; the first five fields follow the same layout as
     /// IVACondiciones.
+    /// Filled by PaisesDA; NULL columns leave the default values here untouched.
     /// </summary>
     public class Paises
     {
@@ -54,6 +55,7 @@ namespace Privenex.AgentesRoles.DTO
         private decimal _Creadopor = 0;
         /// <summary>
         /// Both timestamps default to construction time, not to a database value.
+        /// That value is sent on insert or update unless it is overwritten first.
         /// </summary>
         private DateTime _Creadoel = DateTime.Now;
         private decimal _Modificadopor = 0;
